@@ -14,6 +14,11 @@ namespace Astrology
 
     public class Miscellaneous
     {
+        /// <summary>
+        /// The mode in which FrmMain2 opens the birth-data dialog.
+        /// </summary>
+        public enum HFCommnd { Horoscope, Prasanam, OnePageHoro, Panchangam }
+
 
         /// <summary>
         /// Holds one row of the Win32_DiskDrive WMI query; every property is a plain string copied

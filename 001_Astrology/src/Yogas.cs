@@ -291,7 +291,7 @@ namespace Astrology
             SaraswatiYoga118(Planet);
 
             // 119 if Moon in 11th House from Lagnam , Pragya_Yoga
-            if (this.BhavaNumber(Planet[0].RasiNumber ,Planet[2].RasiNumber) == 11)
+            if (BhavaNumber(Planet[0].RasiNumber ,Planet[2].RasiNumber) == 11)
             {
                 // Pragya rule: the Moon in the 11th sign counted from the Lagna.
                 this.MakeYogaApplicable("119");

@@ -38,7 +38,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			// The data folder is My Documents plus the last folder name of the start-up path. For
 			// example, a start-up path of C:\Apps\Prophet gives <Documents>\Prophet, and every
@@ -87,7 +87,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
@@ -124,7 +124,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			if (flag == 1)
@@ -163,7 +163,7 @@ namespace PROPHET2012
 			}
 			else if (flag == 2)
 			{
-				SqlConnection selectConnection2 = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\LatLon2010SQL.mdf;Integrated Security=True;User Instance=True");
+				SqlConnection selectConnection2 = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True");
 				SqlCommand selectCommand2 = new SqlCommand("SELECT * FROM LATLON", selectConnection2)
 				{
 					CommandTimeout = 30
@@ -225,7 +225,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
@@ -241,7 +241,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
@@ -254,7 +254,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
@@ -267,7 +267,7 @@ namespace PROPHET2012
 			this.InitializeComponent();
 			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
-				'\\'
+				System.IO.Path.DirectorySeparatorChar
 			});
 			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
 			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
@@ -290,7 +290,7 @@ namespace PROPHET2012
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\DlyPanchanga.rpt");
 			// ReportsCrystal fills the already loaded document through the ref argument, so Load
 			// must come first.
-			new ReportsCrystal(ref this.reportDocument1, HoroInData, ReportType.VarshikaPanchanga);
+			new ReportsCrystal(ref this.reportDocument1, HoroInData, ReportType.Ephemeris);
 			this.crystalReportViewer1.ToolPanelView = ToolPanelViewType.None;
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 		}
@@ -303,7 +303,7 @@ namespace PROPHET2012
 			// The horoscope exception settings are used here, while the match uses the match
 			// exception settings.
 			this.HoroM = new Horoscope(HoroInData, this.CDpath, Miscellaneous.GetRegistryHoroPapaExceptions());
-			this.FillOnePageHoroscopeRasiNavamsaBhava(font, RasiCharStyle.WEStyle);
+			this.FillOnePageHoroscopeRasiNavamsaBhava(font, RasiCharStyle.South);
 			this.FillOnePageFaceCol1(font);
 			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example" + this.GenOpts.OwnAddress);
 		}
@@ -554,8 +554,8 @@ namespace PROPHET2012
 			// Opened here but read only for the footer at the end. OpenSubKey returns null if the
 			// key is absent.
 			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\MatchOptions");
-			// South style pairs MatSouth.rpt with WEStyle charts, and north pairs MatNorth.rpt
-			// with NSStyle. The report file and the chart style must agree.
+			// South style pairs MatSouth.rpt with South charts, and north pairs MatNorth.rpt
+			// with North charts. The report file and the chart style must agree.
 			if (this.GenOpts.RasiCharSouth)
 			{
 				this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\MatSouth.rpt");
@@ -593,11 +593,11 @@ namespace PROPHET2012
 				}
 				if (this.GenOpts.RasiCharSouth)
 				{
-					this.FillMatchRasiNavamsa(font, RasiCharStyle.WEStyle);
+					this.FillMatchRasiNavamsa(font, RasiCharStyle.South);
 				}
 				else
 				{
-					this.FillMatchRasiNavamsa(font, RasiCharStyle.NSStyle);
+					this.FillMatchRasiNavamsa(font, RasiCharStyle.North);
 				}
 				(this.reportDocument1.ReportDefinition.Sections["SecFace"].ReportObjects["Rasi13"] as TextObject).Text = this.GenOpts.RelSymbol;
 				(this.reportDocument1.ReportDefinition.Sections["SecFace"].ReportObjects["Nav13"] as TextObject).Text = this.GenOpts.RelSymbol;
@@ -1004,7 +1004,7 @@ namespace PROPHET2012
 			// The reference point stays fixed for the whole scan; only Saturn's position is
 			// recomputed.
 			double position = this.HoroM.ThePlanet[2].Position;
-			Planets planets = new Planets(this.HoroM.Location, Ayanamsa.LahiriPROPHET);
+			Planets planets = new Planets(this.HoroM.Location, Ayanamsa.Lahari);
 			DateTime dateTime = this.HoroM.Time;
 			// Upper limit of the scan is 80 years from birth, stepped one day at a time (roughly
 			// 29,200 Saturn calculations).
@@ -2009,7 +2009,7 @@ namespace PROPHET2012
 		private string GetStarList(LatLonStr latlonStr, DateTime bDateTime, DateTime dateFrom, DateTime dateTo, bool isMonthly)
 		{
 			LatLonLoc latlonLoc = new LatLonLoc(latlonStr);
-			Planets planets = new Planets(latlonLoc, Ayanamsa.LahiriPROPHET);
+			Planets planets = new Planets(latlonLoc, Ayanamsa.Lahari);
 			int month = planets.EngDateToMalayalam(bDateTime).Month;
 			string text = "";
 			double moonPosition;

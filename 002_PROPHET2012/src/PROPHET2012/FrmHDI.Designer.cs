@@ -259,7 +259,7 @@ namespace PROPHET2012
             string BirthDates_0 = "";
             string[] LatLonName = labelLatLon.Text.Split('|');
             Astrology.LatLonLoc llloc = new Astrology.LatLonLoc(LatLonName[0], LatLonName[1], LatLonName[2], "", comboBoxPlace.Text);
-            Astrology.Planets P = new Astrology.Planets(llloc, Astrology.Ayanamsa.LahiriNc);
+            Astrology.Planets P = new Astrology.Planets(llloc, Astrology.Ayanamsa.Lahari);
 
             if (isMonthly == true)
             {

@@ -425,7 +425,7 @@ namespace PROPHET2012
                 MalDateTime MalDT = (MalDateTime)MalForm.Tag;
                 // The Malayalam date is converted back with the Lahiri ayanamsa at the same
                 // location, then written into the birth date-time picker.
-                Planets PlanetCalc = new Planets(new LatLonLoc(locdata[0], locdata[1], locdata[2], "", comboBoxPlace.Text), Ayanamsa.Lahiri);
+                Planets PlanetCalc = new Planets(new LatLonLoc(locdata[0], locdata[1], locdata[2], "", comboBoxPlace.Text), Ayanamsa.Lahari);
                 bDateTime.Value = PlanetCalc.MalToEngDateTime(MalDT);
             }
         }

@@ -654,14 +654,14 @@ namespace PROPHET2012
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             // The filter lists exact file names rather than a wildcard, so only these three
             // database files can be picked.
-            openFileDialog1.Filter = "PROPHET2012 database|Prophet2014SQL.mdf;LatLon2010SQL.mdf;Customers2010.mdf";
+            openFileDialog1.Filter = "PROPHET2012 database|Prophet2014SQL.mdf;LatLon2015SQL.mdf;Customers2010.mdf";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                 string strSourcePath = openFileDialog1.FileName;
-                string[] appPath = System.Windows.Forms.Application.StartupPath.Split('\\');
+                string[] appPath = System.Windows.Forms.Application.StartupPath.Split(Path.DirectorySeparatorChar);
                 // Restore target is Documents\<last folder of the startup path>\<picked file
                 // name>. For example, a startup path of "C:\Program Files\PROPHET2015" gives
-                // "<Documents>\PROPHET2015\LatLon2010SQL.mdf". Backup reads from the same folder,
+                // "<Documents>\PROPHET2015\LatLon2015SQL.mdf". Backup reads from the same folder,
                 // so the two derivations must stay in step.
                 string strDestPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + appPath[appPath.Length - 1] + "\\" + Path.GetFileName(strSourcePath);
 
@@ -724,7 +724,7 @@ namespace PROPHET2012
                 string strSourceFile = ((ListBox)(frmFileCopy.Controls["listBoxFiles"])).SelectedItem.ToString();
                 string strDestPath = frmFileCopy.Tag.ToString();
 
-                string[] appPath = System.Windows.Forms.Application.StartupPath.Split('\\');
+                string[] appPath = System.Windows.Forms.Application.StartupPath.Split(Path.DirectorySeparatorChar);
                 // Same Documents\<startup folder name> location that restore writes to.
                 string strSourcePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + appPath[appPath.Length - 1] + "\\" + strSourceFile;    
 

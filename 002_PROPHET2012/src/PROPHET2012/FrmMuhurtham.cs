@@ -44,9 +44,9 @@ namespace PROPHET2012
             // Chart style follows the same flag that chose ImagePath, so the images and the layout
             // match.
             if (GenOpts.RasiCharSouth == true)
-                ChStyle = RasiCharStyle.SouthIndian;
+                ChStyle = RasiCharStyle.South;
             else
-                ChStyle = RasiCharStyle.NorthIndian;
+                ChStyle = RasiCharStyle.North;
 
             textBoxPanchanga.Font = Font1;
 

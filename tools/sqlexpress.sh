@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Sourced by start.sh and test.sh: starts the SQL Server Express stand-in (stubs/SqlServerExpress)
+# and sets what the program's SQL client needs for an integrated-security login on Linux.
+export MONO_IOMAP=all
+export NTLM_USER_FILE="${NTLM_USER_FILE:-/tmp/prophet2012-ntlm-user}"
+[ -f "$NTLM_USER_FILE" ] || echo "WORKGROUP:prophet:prophet" > "$NTLM_USER_FILE"
+top=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
+dotnet "$top/stubs/SqlServerExpress/bin/Debug/net10.0/SqlServerExpress.dll" > /tmp/sqlexpress.log 2>&1 &
+SQLEXPRESS_PID=$!
+sleep 2
