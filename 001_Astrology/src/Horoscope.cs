@@ -124,9 +124,9 @@ namespace Astrology
 					if (i > 2 && i < 8 )
 					{
 						if (ThePlanet[i].Position2 > ThePlanet[i].Position)
-							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + ">";
+							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + (ThePlanet[i].Direction = ">");
 						else 
-							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + "<";
+							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + (ThePlanet[i].Direction = "<");
 					}
 				}
 				else
@@ -277,9 +277,9 @@ namespace Astrology
 					if (i > 2 && i < 8 )
 					{
 						if (ThePlanet[i].Position2 > ThePlanet[i].Position)
-							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + ">";
+							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + (ThePlanet[i].Direction = ">");
 						else 
-							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + "<";
+							ThePlanet[i].RasiDegree = ThePlanet[i].RasiDegree + (ThePlanet[i].Direction = "<");
 					}
 				}
 				else
