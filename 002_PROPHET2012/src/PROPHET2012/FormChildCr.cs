@@ -295,6 +295,103 @@ namespace PROPHET2012
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 		}
 
+		/// <summary>
+		/// The full horoscope: fills each part that the HoroOptions stored by FrmHDI's Apply ask
+		/// for and suppresses the others. The cover and the face page are always filled.
+		/// </summary>
+		private void BuildHoroscope(HoroscopeInData HoroInData, DateTime DasaStartTime, DateTime DasaEndTime, StatusStrip statusStrip, string cdPath)
+		{
+			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			RasiCharStyle chartStyle = this.GenOpts.RasiCharSouth ? RasiCharStyle.South : RasiCharStyle.North;
+			bool leftJustified = this.GenOpts.ConLanguage == "ENG";
+			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\HoroOptions");
+			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\Horoscope.rpt");
+			this.crystalReportViewer1.ReportSource = this.reportDocument1;
+			statusStrip.Items[0].Text = "Calculating Horoscope... Please Wait...";
+			statusStrip.Refresh();
+			this.HoroM = new Horoscope(HoroInData, cdPath, Miscellaneous.GetRegistryHoroPapaExceptions());
+			this.isEnglishM = this.HoroM.Name == string.Empty || (int)this.HoroM.Name[0] < 300;
+			(this.reportDocument1.ReportDefinition.Sections["SecCover"].ReportObjects["CoverName"] as TextObject).Text = this.HoroM.Name;
+			(this.reportDocument1.ReportDefinition.Sections["SecCover"].ReportObjects["CoverName"] as TextObject).ApplyFont(new Font(font.Name, font.Size + 8f));
+			statusStrip.Items[0].Text = "Writing Horoscope Face... Please Wait...";
+			statusStrip.Refresh();
+			this.FillHoroscopePage1(font);
+			string[] parts = new string[] { "Rasi", "Position", "BhavaTable", "BhavaChart", "AmsakamCharts", "Varga", "Astak", "Panchanga", "Lagna", "RasiPredictions", "MahaDasa", "Gochara", "Yogas" };
+			string[] sections = new string[] { "SecRasiNav", "SecPosition", "SecBhava", "SecBhavCharts", "SecChartsAll", "SecShdvarga", "SecAshtak", "SecPanchanga", "SecLeg", "PredGen", "SecDasa", "SecGochara", "SecYoga" };
+			for (int i = 0; i < parts.Length; i++)
+			{
+				if (!bool.Parse(registryKey.GetValue(parts[i], false).ToString()))
+				{
+					this.reportDocument1.ReportDefinition.Sections[sections[i]].SectionFormat.EnableSuppress = true;
+					continue;
+				}
+				statusStrip.Items[0].Text = "Writing " + parts[i] + "... Please Wait...";
+				statusStrip.Refresh();
+				switch (parts[i])
+				{
+				case "Rasi":
+					this.FillHoroscopePage2RasiNavamsa(font, chartStyle);
+					break;
+				case "Position":
+					this.FillHoroscopePage3PlanetPositions(font);
+					break;
+				case "BhavaTable":
+					this.FillHoroscopePage4Bhavam(font);
+					break;
+				case "BhavaChart":
+					this.FillHoroscopePage5BhavamChakram(font, chartStyle);
+					this.PapaValueOnRasi(font);
+					this.PapaValueOnBhava(font);
+					break;
+				case "AmsakamCharts":
+					this.FillHoroscopePage6AmskaChakram(font, chartStyle);
+					break;
+				case "Varga":
+					this.FillHoroscopePage7ShadVargam(font);
+					break;
+				case "Astak":
+					this.FillHoroscopePage8AshtaVargam(font);
+					break;
+				case "Panchanga":
+					this.PanchangaPredictions(font, leftJustified);
+					break;
+				case "Lagna":
+					this.LagnaPredictions(font, leftJustified);
+					break;
+				case "RasiPredictions":
+					this.FillHoroscopeRasiPredictions(font, leftJustified);
+					break;
+				case "MahaDasa":
+					this.VimsothariDasaPredictions(font, leftJustified, DasaStartTime, DasaEndTime);
+					break;
+				case "Gochara":
+					string text = "";
+					if (bool.Parse(registryKey.GetValue("SevenHalfSaturn", false).ToString()) || bool.Parse(registryKey.GetValue("KandakaSaturn", false).ToString()) || bool.Parse(registryKey.GetValue("AshtamaSaturn", false).ToString()))
+					{
+						text = this.SevenHalfSaturnPeriods(bool.Parse(registryKey.GetValue("RasiOrBava", true).ToString())) + "\r\n";
+					}
+					text += this.GetStarList(HoroInData.Location, HoroInData.BirTime, DasaStartTime, DasaEndTime, false);
+					(this.reportDocument1.ReportDefinition.Sections["SecGochara"].ReportObjects["GocharaPred"] as FieldObject).ApplyFont(font);
+					this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["GocharaPred"], text);
+					break;
+				case "Yogas":
+					Yogas yogas = new Yogas(HoroInData);
+					string text2 = "";
+					foreach (YogaIdName yogaIdName in (bool.Parse(registryKey.GetValue("AllAppYogas", true).ToString()) ? yogas.AllApplicableYogaList : yogas.AllApplicableBenificialYogaList))
+					{
+						YogaData yogaData = SqlData.GetSqlDataYogaDetailes(this.DataConnString, yogaIdName.YogaID, this.GenOpts.ConLanguage);
+						text2 = text2 + yogaData.Name + "\r\n" + yogaData.Condition + "\r\n" + yogaData.Result + "\r\n\r\n";
+					}
+					(this.reportDocument1.ReportDefinition.Sections["SecYoga"].ReportObjects["YogaPred"] as FieldObject).ApplyFont(font);
+					this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["YogaPred"], text2);
+					break;
+				}
+			}
+			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["PgFoot"], "Software by: Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress);
+			statusStrip.Items[0].Text = "Ready";
+			this.crystalReportViewer1.ToolPanelView = ToolPanelViewType.None;
+		}
+
 		private void BuildOnePageHoro(HoroscopeInData HoroInData, StatusStrip statusStrip)
 		{
 			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
