@@ -21,6 +21,7 @@ static class Program
             Create(args[1], args[2]);
             return 0;
         }
+        var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
         var tcp = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
         tcp.Bind(new IPEndPoint(IPAddress.Loopback, 0));
         tcp.Listen(64);
@@ -29,7 +30,6 @@ static class Program
         pipe.Bind(new UnixDomainSocketEndPoint(PipePath));
         pipe.Listen(64);
         File.SetUnixFileMode(PipePath, (UnixFileMode)0x1FF);
-        var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
         int port = ((IPEndPoint)tcp.LocalEndPoint).Port;
         new Thread(() => Serve(tcp)) { IsBackground = true }.Start();
         new Thread(() => Serve(pipe)) { IsBackground = true }.Start();

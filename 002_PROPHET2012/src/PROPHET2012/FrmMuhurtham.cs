@@ -64,8 +64,8 @@ namespace PROPHET2012
 
             muhoortham = new Muhoortham(LatLonStr1, Language);
             // comboBoxEvent gets its selection only in Load, which runs after the constructor, so
-            // the first graph uses the fixed type "Multipurpose".
-            DrawGraph(LatLonStr1, Language, StartDateTime.Value, numericUpDownDays.Value, "Multipurpose");
+            // the first graph uses the fixed type "General purpose".
+            DrawGraph(LatLonStr1, Language, StartDateTime.Value, numericUpDownDays.Value, "General purpose");
 
             // Setting this picker raises ValueChanged, which runs UpdatePanchanga, so muhoortham,
             // Font1, ImagePath and ChStyle must already be set by this point. The event fires only
