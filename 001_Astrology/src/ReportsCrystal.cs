@@ -84,12 +84,12 @@ namespace Astrology
             }
         }
         /// <summary>
-        /// Turns plain text into a Crystal formula string literal. Each CRLF becomes a chr(10)
-        /// join. Example: "A\r\nB" becomes 'A' + chr(10) + 'B'.
+        /// Turns plain text into a Crystal formula string literal. Single quotes are doubled and
+        /// each CRLF becomes a chr(10) join. Example: "A\r\nB" becomes 'A' + chr(10) + 'B'.
         /// </summary>
         private void SetFormulaText(FormulaFieldDefinition formulaFieldDefinition, string p)
         {
-            formulaFieldDefinition.Text = "'" + p.Replace("\r\n", "' + chr(10) + '") + "'";
+            formulaFieldDefinition.Text = "'" + p.Replace("'", "''").Replace("\r\n", "' + chr(10) + '") + "'";
         }
     }
 }

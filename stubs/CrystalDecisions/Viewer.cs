@@ -61,8 +61,17 @@ namespace CrystalDecisions.Windows.Forms
 						e.Graphics.DrawString(lines[next++], textBox.Font, Brushes.Black, e.MarginBounds.Left, y);
 					e.HasMorePages = next < lines.Length;
 				};
-				if (dialog.ShowDialog(this) == DialogResult.OK)
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				// As a viewer does, a printing error (under Mono: no printer installed) is shown, not thrown.
+				try
+				{
 					document.Print();
+				}
+				catch (InvalidPrinterException e)
+				{
+					MessageBox.Show(this, e.Message, "Print", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 		}
 

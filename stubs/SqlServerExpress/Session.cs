@@ -24,7 +24,10 @@ sealed class Session(Stream s)
         {
             while (true)
             {
-                byte[] m = Read(out int type);
+                byte[] m = Read(out int type, out int status);
+                // A pooled connection taken again starts afresh: the database file is opened anew, so a
+                // file replaced meanwhile (Restore, Initialize) is the one read.
+                if ((status & 0x08) != 0 && db != null) Open(db.DataSource);
                 if (type == 0x12) PreLogin();
                 else if (type == 0x10) { if (!Login(m)) return; }
                 else if (type is 0x01 or 0x03) Exec(m, type == 0x03);
@@ -36,15 +39,22 @@ sealed class Session(Stream s)
         finally { db?.Dispose(); s.Dispose(); }
     }
 
-    byte[] Read(out int type)
+    void Open(string path)
+    {
+        db?.Dispose();
+        db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Mode = SqliteOpenMode.ReadWrite, Pooling = false }.ToString());
+        db.Open();
+    }
+
+    byte[] Read(out int type, out int status)
     {
         var msg = new MemoryStream();
         var h = new byte[8];
-        type = -1;
+        type = status = -1;
         while (true)
         {
             s.ReadExactly(h);
-            if (type < 0) type = h[0];
+            if (type < 0) { type = h[0]; status = h[1]; }
             var b = new byte[(h[2] << 8 | h[3]) - 8];
             s.ReadExactly(b);
             msg.Write(b);
@@ -90,7 +100,7 @@ sealed class Session(Stream s)
             byte[] token = Challenge(m.AsSpan(U16(m, 78), U16(m, 80)));
             w.Write((byte)0xED); w.Write((ushort)token.Length); w.Write(token);
             Send();
-            Read(out _);
+            Read(out _, out _);
         }
         string path = attach.Replace('\\', '/');
         if (attach != "" && !File.Exists(path))
@@ -101,10 +111,7 @@ sealed class Session(Stream s)
             return false;
         }
         if (attach != "")
-        {
-            db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Mode = SqliteOpenMode.ReadWrite }.ToString());
-            db.Open();
-        }
+            Open(path);
         Env(1, attach == "" ? "master" : Path.GetFileNameWithoutExtension(path), "master");
         w.Write([0xE3, 8, 0, 7, 5, .. Collation, 0]);
         Env(4, packetSize.ToString(Inv), "4096");
