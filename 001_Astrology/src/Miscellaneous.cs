@@ -94,7 +94,7 @@ namespace Astrology
                     FilePath = StartupPath + "\\Images\\ChartNorth\\nRasiCO.jpg";
                 }
             }
-            return FilePath;
+            return FilePath.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>

@@ -116,6 +116,39 @@ namespace PROPHET2012
             rbBenfYogas.Enabled = cbYogas.Checked;
         }
 
+        private void CbMdasa_CheckedChanged(object sender, System.EventArgs e)
+        {
+            CbAdasa.Enabled = CbMahaPrediction.Enabled = label5.Enabled = DTdasaFrom.Enabled =
+                label6.Enabled = DTdasaTo.Enabled = CbMdasa.Checked;
+            CbPratyantar.Enabled = CbAntharPrediction.Enabled = CbMdasa.Checked && CbAdasa.Checked;
+        }
+
+        private void CbAdasa_CheckedChanged(object sender, System.EventArgs e)
+        {
+            CbPratyantar.Enabled = CbAntharPrediction.Enabled = CbAdasa.Checked;
+        }
+
+        private void BtnSelect_Click(object sender, System.EventArgs e)
+        {
+            CbCover.Checked = true;
+            CbFacePage.Checked = true;
+            CbRasi.Checked = true;
+            CbPosition.Checked = true;
+            this.cbBhavaPosition.Checked = true;
+            CbBavaChart.Checked = true;
+            this.cbPapaValueBhava.Checked = true;
+            this.CbAmsakaCharts.Checked = true;
+            this.CbVarga.Checked = true;
+            this.CbAstak.Checked = true;
+            this.CbPanchanga.Checked = true;
+            this.CbPredictionsG.Checked = true;
+            this.CbLagna.Checked = true;
+            CbMdasa.Checked = true;
+            cbGochara.Checked = true;
+            cbYogas.Checked = true;
+            cbBirthStar.Checked = true;
+        }
+
         private void btnUnselect_Click(object sender, System.EventArgs e)
         {
             CbCover.Checked = false;
@@ -141,6 +174,13 @@ namespace PROPHET2012
         private void button2_Click(object sender, System.EventArgs e)
         {
             bDateTime.Value = System.DateTime.Now;
+        }
+
+        private void BtnOK_Click(object sender, System.EventArgs e)
+        {
+            // The horoscope accept saves the input and leaves it in Tag as the other three
+            // accept buttons do.
+            buttonPrasnam_Click(sender, e);
         }
 
         private void buttonPrasnam_Click(object sender, System.EventArgs e)

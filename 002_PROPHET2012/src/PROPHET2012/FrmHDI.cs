@@ -14,6 +14,38 @@ namespace PROPHET2012
 {
     public partial class FrmHDI : Form
     {
+        public FrmHDI(string CDPath, int mode)
+        {
+            InitializeComponent();
+            // CDPath reaches every preview Horoscope, so its "Evl" date rule applies here too.
+            this.CDPath = CDPath;
+            // The data folder is My Documents plus the last folder name of the startup path, as in
+            // FrmMuhurtham.
+            string[] SaveFolder = Application.StartupPath.Split(System.IO.Path.DirectorySeparatorChar);
+            DatabasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + SaveFolder[SaveFolder.Length - 1];
+            DataConnString = @"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+            GenOpts = Miscellaneous.GetRegistryGenOptions();
+            Language = GenOpts.ConLanguage;
+            Font1 = new Font(GenOpts.ConFontName, GenOpts.ConFontSize, FontStyle.Regular);
+            Font2 = new Font(Font1, FontStyle.Bold);
+            ImagePath = Miscellaneous.GetImagePath(GenOpts.RasiCharSouth, GenOpts.RasiChartBW, Application.StartupPath);
+            if (GenOpts.RasiCharSouth == true)
+                ChStyle = RasiCharStyle.South;
+            else
+                ChStyle = RasiCharStyle.North;
+            // The chart lists show 200x200 images; the size is set before any image is added.
+            imageListChart = new ImageList(components);
+            imageListChart.ImageSize = new Size(200, 200);
+            imageListChartAstro = new ImageList(components);
+            imageListChartAstro.ImageSize = new Size(200, 200);
+            // Only the accept button of the asked mode is shown, since FrmMain2 ignores the results
+            // of the others.
+            BtnOK.Visible = mode == (int)Miscellaneous.HFCommnd.Horoscope;
+            buttonPrasnam.Visible = mode == (int)Miscellaneous.HFCommnd.Prasanam;
+            buttonOnePageHoro.Visible = mode == (int)Miscellaneous.HFCommnd.OnePageHoro;
+            buttonPanchangam.Visible = mode == (int)Miscellaneous.HFCommnd.Panchangam;
+        }
+
         #region Functions_To_Draw
 
         private void DrawShadVarga()
@@ -355,9 +387,100 @@ namespace PROPHET2012
             DasaTree.EndUpdate();
         }
 
+        private void DrawPapaValue()
+        {
+            // The papa values depend on the exceptions ticked on this tab, so the horoscope is
+            // built again with them.
+            PapaExceptions Flags = BuildPapaExceptionsFlags();
+            HoroM = new Horoscope(TxbName.Text, RbtnMale.Checked, bDateTime.Value, HoroM.Location, Language, CDPath, Flags);
+            PapaValues PV = rbRasiBasedPapa.Checked ? HoroM.PapaValuesRasi : HoroM.PapaValuesBhava;
+            labelPapa1.Font = Font2;
+            labelPapa1.Text = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", rbRasiBasedPapa.Checked ? "Papa1a" : "Papa1b");
+            listViewPapaRasi.Font = Font1;
+            listViewPapaRasi.Clear();
+            // Papa2 holds the eight column titles, and each of the three rows has eight cells.
+            string[] PapaHd = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Papa2").Split('?');
+            for (int i = 0; i < 8; i++)
+                listViewPapaRasi.Columns.Add(PapaHd[i], 70, HorizontalAlignment.Left);
+            for (int i = 0; i < 3; i++)
+                listViewPapaRasi.Items.Add(new ListViewItem(PV.PapaStr[i].Split('?')));
+            labelPapa2.Font = Font1;
+            labelPapa2.Text = PV.PapaStr[3].Replace("?", " = ");
+            labelPapa3.Text = Miscellaneous.BuileExceptionsHeds(Flags, SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PapaException"));
+            // The rasi chart goes with rasi-based values and the bhava chart (9) with bhava-based.
+            string PlanetList;
+            listViewPapaCharts.Clear();
+            listViewPapaCharts.LargeImageList = new ImageList();
+            listViewPapaCharts.LargeImageList.ImageSize = new Size(200, 200);
+            listViewPapaCharts.LargeImageList.Images.Add(HoroM.DrawRasiChart(ImagePath, new Size(200, 200), rbRasiBasedPapa.Checked ? 0 : 9, ChStyle, Font1, out PlanetList));
+            listViewPapaCharts.Items.Add(new ListViewItem(PlanetList, 0));
+            splitContainerPapa.Visible = true;
+        }
+
         #endregion Functions_To_Draw
 
         #region Form_Events
+
+        private void FrmHDI_Load(object sender, EventArgs e)
+        {
+            // Opened writable and created if absent, as in FrmMuhurtham_Load.
+            RegistryKey HoroRegKey = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2015\HoroOptions", true);
+            if (HoroRegKey == null)
+                HoroRegKey = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2015\HoroOptions");
+
+            SqlConnection connC = new SqlConnection(@"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + "\\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True");
+            SqlCommand queryCommandC = new SqlCommand("SELECT PLACE FROM LatLon ORDER BY PLACE", connC);
+            connC.Open();
+            SqlDataReader reader = queryCommandC.ExecuteReader();
+            while (reader.Read())
+                comboBoxPlace.Items.Add(reader.GetString(0));
+            reader.Close();
+            connC.Close();
+
+            // The input last saved by Save or an accept button comes back. Selecting the place
+            // fills labelLatLon through comboBoxPlace_SelectedIndexChanged.
+            TxbName.Text = (string)HoroRegKey.GetValue("Name", "");
+            RbtnFemale.Checked = (string)HoroRegKey.GetValue("Sex", "True") == "False";
+            comboBoxPlace.SelectedItem = (string)HoroRegKey.GetValue("District", "TRIVANDRUM, KERALA");
+            bDateTime.Value = DateTime.Parse((string)HoroRegKey.GetValue("DateTime", bDateTime.Value.ToString()));
+            // Neither the place nor the time changed: the previews are built here.
+            if (HoroM == null)
+                bDateTime_ValueChanged(sender, e);
+        }
+
+        private void bDateTime_ValueChanged(object sender, EventArgs e)
+        {
+            // Also wired to labelLatLon.TextChanged: a new time or place builds the horoscope of
+            // the previews again.
+            Astrology.HoroscopeInData HoroData = new Astrology.HoroscopeInData();
+            HoroData.Name = TxbName.Text;
+            HoroData.Sex = RbtnMale.Checked;
+            HoroData.BirTime = bDateTime.Value;
+            string[] locdata = labelLatLon.Text.Split('|');
+            HoroData.Location.Latitude = locdata[0];
+            HoroData.Location.Longitude = locdata[1];
+            HoroData.Location.TimeZone = locdata[2];
+            HoroData.Location.State = "";
+            HoroData.Location.Place = comboBoxPlace.Text;
+            HoroData.Language = Language;
+            HoroM = new Horoscope(HoroData, CDPath, BuildPapaExceptionsFlags());
+            if (CbRefresh.Checked)
+                tabControl1_SelectedIndexChanged(sender, e);
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The selected preview tab is drawn from HoroM.
+            TabPage Tab = tabControlPreview.SelectedTab;
+            if (Tab == tabPageFace) DrawFace();
+            else if (Tab == tabPageCharts) DrawRasiChars();
+            else if (Tab == tabPageDasa) DrawDasa();
+            else if (Tab == tabPageBhava) DrawBhava();
+            else if (Tab == tabPageShadV) DrawShadVarga();
+            else if (Tab == tabPagePapa) DrawPapaValue();
+            else if (Tab == tabPageYogas) DrawYoga();
+            else if (Tab == tabPageAstro) DrawForAstrologr();
+        }
 
         private void CbRefresh_CheckedChanged(object sender, EventArgs e)
         {

@@ -694,9 +694,7 @@ namespace PROPHET2012
 
         private void toolStripMenuItemInitialize_Click(object sender, EventArgs e)
             {
-            // The product key must already exist under HKCU; OpenSubKey returns null when it does
-            // not.
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2015", true))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2015"))
                 {
                 // DeleteSubKeyTree throws on a missing subkey, hence the existence checks. These
                 // option keys are removed before the confirmation below, so they are gone
