@@ -7,4 +7,4 @@ export NTLM_USER_FILE="${NTLM_USER_FILE:-/tmp/prophet2012-ntlm-user}"
 top=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 dotnet "$top/stubs/SqlServerExpress/bin/Debug/net10.0/SqlServerExpress.dll" > /tmp/sqlexpress.log 2>&1 &
 SQLEXPRESS_PID=$!
-until grep -q ready /tmp/sqlexpress.log || ! kill -0 $SQLEXPRESS_PID 2>/dev/null; do sleep 0.2; done
+until grep -qs ready /tmp/sqlexpress.log || ! kill -0 $SQLEXPRESS_PID 2>/dev/null; do sleep 0.2; done
