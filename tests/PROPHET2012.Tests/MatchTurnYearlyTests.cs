@@ -32,6 +32,7 @@ namespace PROPHET2012.Tests
 			return text.Split(new[] { "\r\n" }, StringSplitOptions.None);
 		}
 
+		/// <summary>A text of the program's language tables, as the library reads it.</summary>
 		static string Text(string table, string column, string id)
 		{
 			return SqlData.GetSqlData("Data Source=.\\SQLEXPRESS;AttachDbFilename=" + Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\"
@@ -46,7 +47,7 @@ namespace PROPHET2012.Tests
 			{
 				Miscellaneous.InitDatabase(false);
 				Handle(dialog, "FrmMatch_Load");
-				// Both at the first place (Trivandrum, IST). The bride's Moon is in Pooram (star 10, Simha), the
+				// Both at the dialog's default place (Trivandrum, IST). The bride's Moon is in Pooram (star 10, Simha), the
 				// groom's in Uthrattathi (star 25, Meenam), two hours after the new moon of 19 March 2007.
 				Field<TextBox>(dialog, "TxbNameF").Text = "Bride";
 				Field<DateTimePicker>(dialog, "bDateTimeF").Value = new DateTime(2007, 3, 4, 10, 0, 0);
