@@ -40,7 +40,9 @@ namespace PROPHET2012
         {
             listViewCust.Items.Clear();
             SqlConnection con = new SqlConnection(CustConnString);
-            SqlCommand cmd = new SqlCommand("SELECT RegNo, Name, Sex, BTime, State, District FROM " + TableName + " WHERE (Name LIKE @Name) ORDER BY Name", con);
+            // Bureau rows are typed into a grid, so their cells may be empty; one without a birth
+            // time cannot be picked.
+            SqlCommand cmd = new SqlCommand("SELECT RegNo, Name, Sex, BTime, State, District FROM " + TableName + " WHERE (Name LIKE @Name) AND (BTime IS NOT NULL) ORDER BY Name", con);
             cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 200).Value = "%" + textBoxName.Text + "%";
             con.Open();
             SqlDataReader rdr = cmd.ExecuteReader();
@@ -48,10 +50,10 @@ namespace PROPHET2012
             {
                 HoroscopeInData HoroData = new HoroscopeInData();
                 HoroData.Name = rdr.GetString(1);
-                HoroData.Sex = rdr.GetBoolean(2);
+                HoroData.Sex = !rdr.IsDBNull(2) && rdr.GetBoolean(2);
                 HoroData.BirTime = rdr.GetDateTime(3);
-                HoroData.Location.State = rdr.GetString(4);
-                HoroData.Location.Place = rdr.GetString(5);
+                HoroData.Location.State = rdr.GetValue(4).ToString();
+                HoroData.Location.Place = rdr.GetValue(5).ToString();
                 ListViewItem Item = new ListViewItem(new string[] { rdr.GetInt32(0).ToString(), HoroData.Name, HoroData.Sex ? "Male" : "Female",
                     HoroData.BirTime.ToString("dd'/'MM'/'yyyy  hh':'mm':'ss tt"), HoroData.Location.Place });
                 Item.Tag = HoroData;

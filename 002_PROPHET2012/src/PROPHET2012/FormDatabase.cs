@@ -7,8 +7,9 @@ using System.Windows.Forms;
 namespace PROPHET2012
 {
     /// <summary>
-    /// Edit > Prophet: a grid over the table that the SELECT statement names, in Prophet2014SQL.mdf.
-    /// Save writes the changed, added and deleted rows back; the first column is the key.
+    /// Edit > Prophet: a grid over the table that the SELECT statement names, in Prophet2014SQL.mdf
+    /// (FrmBureau: Customers2010.mdf). Save writes the changed, added and deleted rows back; the
+    /// first column is the key.
     /// </summary>
     public partial class FormDatabase : Form
     {
