@@ -402,7 +402,8 @@ namespace PROPHET2012
 			this.HoroM = new Horoscope(HoroInData, this.CDpath, Miscellaneous.GetRegistryHoroPapaExceptions());
 			this.FillOnePageHoroscopeRasiNavamsaBhava(font, RasiCharStyle.South);
 			this.FillOnePageFaceCol1(font);
-			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example" + this.GenOpts.OwnAddress);
+			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress);
+			statusStrip.Items[0].Text = "Ready";
 		}
 
 		private void FillOnePageFaceCol1(Font font)
@@ -445,7 +446,7 @@ namespace PROPHET2012
 				});
 			}
 			DasaPeriod[] array = Horoscope.BuildDasaList(this.HoroM.BalanceDasa, this.HoroM.Time, this.GenOpts.ConLanguage);
-			// Dasa periods are printed two per line.
+			// Dasa periods are printed two per line; the ninth gets a line of its own after the loop.
 			for (int i = 0; i < array.Length - 1; i += 2)
 			{
 				text = string.Concat(new string[]
@@ -465,6 +466,7 @@ namespace PROPHET2012
 					array[i + 1].EndDT.ToString("dd-MM-yyyy")
 				});
 			}
+			text = text + "\r\n" + array[8].DasaName + ": " + array[8].StartDT.ToString("dd-MM-yyyy") + " ... " + array[8].EndDT.ToString("dd-MM-yyyy");
 			text = text + "\r\n" + Horoscope.NowDasaAntharDasa(this.HoroM.BalanceDasa, this.HoroM.Time, this.GenOpts.ConLanguage);
 			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["Col1"], text);
 		}
