@@ -7,8 +7,9 @@ dotnet build "$top/PROPHET2012.sln"
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 tests="$top/tests/PROPHET2012.Tests/bin/Debug/net48"
 # The runner is started from the tests' folder, so that Application.StartupPath is that folder, as the
-# program's own folder is for the program.
+# program's own folder is for the program, with the database files beside it.
 cp -n "$packages"/xunit.runner.console/2.9.3/tools/net48/* "$tests/"
+mkdir -p "$tests/SqlData" && cp "$top"/002_PROPHET2012/bin/Debug/net48/SqlData/*.mdf "$tests/SqlData/"
 source "$top/tools/sqlexpress.sh"
 trap 'kill $SQLEXPRESS_PID $XVFB_PID 2>/dev/null' EXIT
 if [ -z "$DISPLAY" ]; then Xvfb :98 -screen 0 1280x1024x24 & XVFB_PID=$!; export DISPLAY=:98; sleep 1; fi
