@@ -9,3 +9,4 @@ rm -f /tmp/sqlexpress.log
 dotnet "$top/stubs/SqlServerExpress/bin/Debug/net10.0/SqlServerExpress.dll" > /tmp/sqlexpress.log 2>&1 &
 SQLEXPRESS_PID=$!
 until grep -qs ready /tmp/sqlexpress.log || ! kill -0 $SQLEXPRESS_PID 2>/dev/null; do sleep 0.2; done
+grep -q ready /tmp/sqlexpress.log || { cat /tmp/sqlexpress.log >&2; exit 1; }

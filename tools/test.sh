@@ -11,9 +11,13 @@ tests="$top/tests/PROPHET2012.Tests/bin/Debug/net48"
 cp -n "$packages"/xunit.runner.console/2.9.3/tools/net48/* "$tests/"
 mkdir -p "$tests/SqlData" && cp "$top"/002_PROPHET2012/bin/Debug/net48/SqlData/*.mdf "$tests/SqlData/"
 source "$top/tools/sqlexpress.sh"
-trap 'kill $SQLEXPRESS_PID $XVFB_PID 2>/dev/null' EXIT
-if [ -z "$DISPLAY" ]; then Xvfb :98 -screen 0 1280x1024x24 & XVFB_PID=$!; export DISPLAY=:98; sleep 1; fi
 # A fresh home: the data folder and Mono's registry start empty, as on a new machine.
-export HOME=$(mktemp -d)
+home=$(mktemp -d)
+trap 'kill $SQLEXPRESS_PID $XVFB_PID 2>/dev/null; rm -rf "$home"' EXIT
+if [ -z "$DISPLAY" ]; then
+  Xvfb :98 -screen 0 1280x1024x24 & XVFB_PID=$!; export DISPLAY=:98
+  until [ -e /tmp/.X11-unix/X98 ]; do sleep 0.1; done
+fi
+export HOME=$home
 cd "$tests"
 mono xunit.console.exe PROPHET2012.Tests.dll -parallel none

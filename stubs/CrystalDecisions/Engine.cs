@@ -128,7 +128,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 		internal string Name { get; }
 		public SectionFormat SectionFormat { get; } = new SectionFormat();
 		/// <summary>Every object is made as a FieldObject, which is also a TextObject, so it fits every cast.</summary>
-		public ReportCollection<ReportObject> ReportObjects { get; } = new ReportCollection<ReportObject>(n => new FieldObject(n));
+		public ReportCollection<ReportObject> ReportObjects { get; } = new ReportCollection<ReportObject>(n => new FieldObject());
 	}
 
 	public class SectionFormat
@@ -138,8 +138,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 
 	public class ReportObject
 	{
-		internal ReportObject(string name) { Name = name; }
-		internal string Name { get; }
 		public ObjectFormat ObjectFormat { get; } = new ObjectFormat();
 	}
 
@@ -151,19 +149,16 @@ namespace CrystalDecisions.CrystalReports.Engine
 
 	public class TextObject : ReportObject
 	{
-		internal TextObject(string name) : base(name) { }
 		public string Text { get; set; }
-		public Font Font { get; private set; }
 
+		/// <summary>The rendering is plain text in one font, so the font is not kept.</summary>
 		public void ApplyFont(Font font)
 		{
-			Font = font;
 		}
 	}
 
 	public class FieldObject : TextObject
 	{
-		internal FieldObject(string name) : base(name) { }
 	}
 
 	public class FormulaFieldDefinition

@@ -173,6 +173,7 @@ sealed class Session(Stream s)
     void Exec(byte[] m, bool rpc)
     {
         byte done = (byte)(rpc ? 0xFF : 0xFD);
+        long mark = buf.Length;
         try
         {
             int p = BitConverter.ToInt32(m, 0);
@@ -207,6 +208,7 @@ sealed class Session(Stream s)
         }
         catch (Exception e)
         {
+            buf.SetLength(mark); // a result cut short by the error is not sent
             string msg = e.Message;
             Error(msg, msg.Contains("no such table") ? 208 : msg.Contains("no such column") ? 207 : 50000, 16);
             Done(done, 2, 0, 0);

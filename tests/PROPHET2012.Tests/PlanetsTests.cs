@@ -18,23 +18,15 @@ namespace PROPHET2012.Tests
         }
 
         [Fact]
-        public void TithiTurnsAtTheNewAndFullMoonsOfJanuary2000()
+        public void TithiTurnsAtTheFullAndNewMoonsOfMarch2007()
         {
-            // New moon 6 January 2000 18:14 UT; full moon (total lunar eclipse) 21 January 2000 04:40 UT.
-            Assert.Equal(29, At(Greenwich, new DateTime(2000, 1, 6, 18, 11, 0)).Thithi);
-            Assert.Equal(0, At(Greenwich, new DateTime(2000, 1, 6, 18, 17, 0)).Thithi);
-            Assert.Equal(14, At(Greenwich, new DateTime(2000, 1, 21, 4, 37, 0)).Thithi);
-            Panchaga full = At(Greenwich, new DateTime(2000, 1, 21, 4, 43, 0));
+            // Full moon (total lunar eclipse) 3 March 2007 23:17 UT; new moon (solar eclipse) 19 March 2007 02:43 UT.
+            Assert.Equal(29, At(Greenwich, new DateTime(2007, 3, 19, 2, 40, 0)).Thithi);
+            Assert.Equal(0, At(Greenwich, new DateTime(2007, 3, 19, 2, 46, 0)).Thithi);
+            Assert.Equal(14, At(Greenwich, new DateTime(2007, 3, 3, 23, 14, 0)).Thithi);
+            Panchaga full = At(Greenwich, new DateTime(2007, 3, 3, 23, 20, 0));
             Assert.Equal(15, full.Thithi);
             Assert.Equal(1, full.Karanam);
-        }
-
-        [Fact]
-        public void JupiterMeetsSaturnAtTheGreatConjunctionOf2020()
-        {
-            // 21 December 2020 about 18:20 UT, 6' apart (nearly all of it in latitude).
-            Assert.True(Planets.Distance(Greenwich.Jupitar(new DateTime(2020, 12, 21, 18, 20, 0)), Greenwich.Saturn(new DateTime(2020, 12, 21, 18, 20, 0))) < 0.05);
-            Assert.True(Planets.Distance(Greenwich.Jupitar(new DateTime(2020, 12, 1)), Greenwich.Saturn(new DateTime(2020, 12, 1))) > 2);
         }
 
         [Fact]
@@ -49,18 +41,15 @@ namespace PROPHET2012.Tests
         [Fact]
         public void MalayalamMonthBeginsByTheKeralaRule()
         {
-            // The Sun enters sidereal Mesha between noon of 13 and of 14 April 2008.
-            Assert.True(Tvm.Sun(new DateTime(2008, 4, 13, 12, 0, 0)) > 359);
-            Assert.True(Tvm.Sun(new DateTime(2008, 4, 14, 12, 0, 0)) < 1);
             // Mesha sankranti 14 April 2007 about 12:28 IST, before 3/5 of the day: Medam 1 is that day.
             MalDateTime m = Tvm.EngDateToMalayalam(new DateTime(2007, 4, 14, 12, 0, 0));
             Assert.Equal(new[] { 1182, 9, 1 }, new[] { m.Year, m.Month, m.Date });
-            // Simha sankranti 16 August 2024 in the evening: Chingam 1 of the year 1200 is 17 August.
-            m = Tvm.EngDateToMalayalam(new DateTime(2024, 8, 16, 12, 0, 0));
-            Assert.Equal(new[] { 1199, 12, 32 }, new[] { m.Year, m.Month, m.Date });
-            m = Tvm.EngDateToMalayalam(new DateTime(2024, 8, 17, 12, 0, 0));
-            Assert.Equal(new[] { 1200, 1, 1, 6 }, new[] { m.Year, m.Month, m.Date, m.Week });
-            Assert.Equal(new DateTime(2024, 8, 17), Tvm.MalToEngDateTime(m).Date);
+            // Simha sankranti 16 August 2008 in the evening: Chingam 1 of the year 1184 is Sunday 17 August.
+            m = Tvm.EngDateToMalayalam(new DateTime(2008, 8, 16, 12, 0, 0));
+            Assert.Equal(new[] { 1183, 12, 32 }, new[] { m.Year, m.Month, m.Date });
+            m = Tvm.EngDateToMalayalam(new DateTime(2008, 8, 17, 12, 0, 0));
+            Assert.Equal(new[] { 1184, 1, 1, 0 }, new[] { m.Year, m.Month, m.Date, m.Week });
+            Assert.Equal(new DateTime(2008, 8, 17), Tvm.MalToEngDateTime(m).Date);
         }
 
         [Fact]

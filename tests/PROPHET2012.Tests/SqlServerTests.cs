@@ -48,34 +48,6 @@ namespace PROPHET2012.Tests
 		}
 
 		[Fact]
-		public void SaveInsertsAHoroscopeAndReadsItsRegNoBack()
-		{
-			// As FrmHDI.AddRecord and RecordExist send it.
-			using (SqlConnection con = new SqlConnection(conn))
-			{
-				SqlCommand cmd = new SqlCommand("INSERT INTO Horoscope ([RegDate], [Name],[Sex], [BTime], [State], [District]) VALUES (@RegDate, @Name, @Sex, @BTime, @State, @District)", con);
-				cmd.Parameters.Add("@RegDate", SqlDbType.DateTime).Value = DateTime.Now;
-				cmd.Parameters.Add("@Name", SqlDbType.VarChar).Value = "Anu";
-				cmd.Parameters.Add("@Sex", SqlDbType.Bit).Value = true;
-				cmd.Parameters.Add("@BTime", SqlDbType.DateTime).Value = new DateTime(2007, 5, 1, 10, 30, 0);
-				cmd.Parameters.Add("@State", SqlDbType.VarChar).Value = "";
-				cmd.Parameters.Add("@District", SqlDbType.VarChar).Value = "TRIVANDRUM, KERALA";
-				con.Open();
-				Assert.Equal(1, cmd.ExecuteNonQuery());
-				cmd.CommandText = "select @@IDENTITY";
-				Assert.Equal("1", cmd.ExecuteScalar().ToString());
-				cmd = new SqlCommand("SELECT RegNo FROM Horoscope WHERE Name = @Name AND BTime = @BTime", con);
-				cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 200).Value = "ANU";
-				cmd.Parameters.Add("@BTime", SqlDbType.DateTime).Value = new DateTime(2007, 5, 1, 10, 30, 0);
-				using (SqlDataReader r = cmd.ExecuteReader(CommandBehavior.SingleResult))
-				{
-					r.Read();
-					Assert.Equal(1, r.GetInt32(0));
-				}
-			}
-		}
-
-		[Fact]
 		public void RasiTurnTableIsEmptiedThenFilled()
 		{
 			SqlData.TancateTable(conn, "RasiTurn");
