@@ -201,6 +201,7 @@ namespace PROPHET2012 {
 			// 
 			this.labelLatLon.Location = new System.Drawing.Point(8, 47);
 			this.labelLatLon.Name = "labelLatLon";
+			this.labelLatLon.Text = "8:31 N|76:56 E|5:30, IST";
 			this.labelLatLon.Size = new System.Drawing.Size(234, 20);
 			// 
 			// groupBox1

@@ -178,8 +178,9 @@ namespace PROPHET2012
 
         private void BtnOK_Click(object sender, System.EventArgs e)
         {
-            // The horoscope accept saves the input and leaves it in Tag as the other three
-            // accept buttons do.
+            // The horoscope accept stores the report options the report reads, then saves the input
+            // and leaves it in Tag as the other three accept buttons do.
+            buttonApply_Click(sender, e);
             buttonPrasnam_Click(sender, e);
         }
 

@@ -24,7 +24,8 @@ namespace PROPHET2012
             string DatabasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + SaveFolder[SaveFolder.Length - 1];
             SqlConnection con = new SqlConnection(@"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + @"\Customers2010.mdf;Integrated Security=True;User Instance=True");
             SqlCommand cmd = new SqlCommand("SELECT Name, Sex, BTime, State, District FROM Horoscope WHERE RegNo = @RegNo", con);
-            cmd.Parameters.Add("@RegNo", SqlDbType.Int).Value = int.Parse(tbRegNo.Text);
+            int RegNo;
+            cmd.Parameters.Add("@RegNo", SqlDbType.Int).Value = int.TryParse(tbRegNo.Text, out RegNo) ? RegNo : 0;
             con.Open();
             SqlDataReader sqldr = cmd.ExecuteReader();
             if (sqldr.Read())

@@ -132,6 +132,7 @@ namespace PROPHET2012 {
 			// 
 			this.labelLatLonF.Location = new System.Drawing.Point(8, 106);
 			this.labelLatLonF.Name = "labelLatLonF";
+			this.labelLatLonF.Text = "8:31 N|76:56 E|5:30, IST";
 			this.labelLatLonF.Size = new System.Drawing.Size(252, 20);
 			// 
 			// groupBoxM
@@ -204,6 +205,7 @@ namespace PROPHET2012 {
 			// 
 			this.labelLatLonM.Location = new System.Drawing.Point(8, 106);
 			this.labelLatLonM.Name = "labelLatLonM";
+			this.labelLatLonM.Text = "8:31 N|76:56 E|5:30, IST";
 			this.labelLatLonM.Size = new System.Drawing.Size(252, 20);
 			// 
 			// groupBoxOptions
