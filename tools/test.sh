@@ -20,4 +20,9 @@ if [ -z "$DISPLAY" ]; then
 fi
 export HOME=$home
 cd "$tests"
-mono xunit.console.exe PROPHET2012.Tests.dll -parallel none
+set +e
+mono xunit.console.exe PROPHET2012.Tests.dll -parallel none | tee "$home/xunit.log"
+rc=${PIPESTATUS[0]}
+# Mono 6.8 now and then aborts (134) while shutting down after every test has run: the summary decides.
+[ $rc -eq 134 ] && grep -q "Errors: 0, Failed: 0" "$home/xunit.log" && rc=0
+exit $rc
