@@ -61,20 +61,10 @@ namespace PROPHET2012 {
 		}
 
 		private void DistCB_SelectedIndexChanged(object sender, EventArgs e) {
-			SqlConnection conn = new SqlConnection(@"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + @"\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True");
-			SqlCommand cmd = new SqlCommand(@"SELECT * FROM LatLon WHERE (PLACE = @PLC)", conn);
-			cmd.Parameters.Add("@PLC", SqlDbType.NVarChar, 255, "PLACE").Value = DistCB.Text;
-			conn.Open();
-			SqlDataReader RDR = cmd.ExecuteReader();
-			RDR.Read();
-			try {
-				DistCB.Text = RDR.GetString(1);
-				labelLatLon.Text = RDR.GetValue(2).ToString() + ":" + RDR.GetValue(3).ToString() + " " + RDR.GetString(4) + "|" +
-					RDR.GetValue(5).ToString() + ":" + RDR.GetValue(6).ToString() + " " + RDR.GetString(7) + "|" +
-					RDR.GetString(8) + ":" + RDR.GetValue(9).ToString() + ", " + RDR.GetString(10);
-			}
-			catch { MessageBox.Show("Error in Latitude Longitude of this place, Please select another place "); }
-			finally { cmd.Dispose(); conn.Close(); conn.Dispose(); }
+			// "lat|lon|tz|state" of the place, or "Error" when it is not in the table.
+			string[] Str = Astrology.SqlData.GetLatLonTZ(@"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + @"\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True", DistCB.Text).Split('|');
+			if (Str.Length < 3) MessageBox.Show("Error in Latitude Longitude of this place, Please select another place ");
+			else labelLatLon.Text = string.Join("|", Str, 0, 3);
 		}
 	}
 }
