@@ -516,8 +516,8 @@ namespace Astrology
         /// The day runs from sunrise to sunrise: before sunrise, date, weekday (0 Sunday) and
         /// Kali day are the previous civil day's, and the time counts from the previous sunset.
         /// Month 1 Chingam .. 12 Karkidakam, the Kollam year turning at Chingam 1. Saka date: the
-        /// national calendar as "year month day". Ayanam true = dakshinayanam (Sun in Karkidakam ..
-        /// Dhanu), Rethu 1..6 from Vasantha (Meenam-Medam) by solar months.
+        /// national calendar as "year month day". Ayanam true = uttarayanam (Sun in Makaram ..
+        /// Mithunam), Rethu 1..6 from Vasantha (Meenam-Medam) by solar months.
         /// </summary>
         public MalDateTime EngDateToMalayalam(DateTime t)
         {
@@ -538,7 +538,7 @@ namespace Astrology
             m.Date = (int)(day - MonthStart(day, sign)).TotalDays + 1;
             m.Year = day.Year - 825 + (m.Month <= 5 && day.Month >= 7 ? 1 : 0);
             double sun = Sun(t);
-            m.Ayanam = sun >= 90 && sun < 270;
+            m.Ayanam = sun < 90 || sun >= 270;
             m.Rethu = (int)NormalizeDegree(sun + 30) / 60 + 1;
             int y = day.Year, leap = DateTime.IsLeapYear(y) ? 1 : 0;
             DateTime c1 = new DateTime(y, 3, 22 - leap);

@@ -154,7 +154,9 @@ namespace PROPHET2012.Tests
                 Field<RadioButton>(dialog, "RbtnMale").Checked = true;
                 Field<DateTimePicker>(dialog, "bDateTime").Value = new DateTime(2005, 1, 1);
                 Field<ComboBox>(dialog, "comboBoxPlace").SelectedItem = "LONDON, UK";
-                Run(dialog, "BtnImport_Click", f => { Field<TextBox>(f, "tbRegNo").Text = Saved(name).ToString(); Press("&Import")(f); });
+                // A number not on file is told, and the dialog stays open for another.
+                Run(dialog, "BtnImport_Click", f => { Field<TextBox>(f, "tbRegNo").Text = ""; Press("&Import")(f); }, Press("OK"),
+                    f => { Field<TextBox>(f, "tbRegNo").Text = Saved(name).ToString(); Press("&Import")(f); });
                 Assert.Equal(name, Field<TextBox>(dialog, "TxbName").Text);
                 Assert.True(Field<RadioButton>(dialog, "RbtnFemale").Checked);
                 Assert.Equal(Birth, Field<DateTimePicker>(dialog, "bDateTime").Value);

@@ -111,6 +111,8 @@ namespace PROPHET2012.Tests
 			// One row a day. On 4 March 2007 the Moon goes from Pooram (star 10) into Uthram (star 11) at
 			// about 20:04 IST.
 			Assert.Equal(2, rows.Length);
+			// The Sun is in Kumbham: the half-year is Uttarayanam.
+			Assert.Contains(Text("HeadStrings", "HED" + data.Language, "Ayn2"), rows[0]);
 			string star = rows[0].Split(new[] { " | " }, StringSplitOptions.None).First(c => c.StartsWith(Text("NAKSHATRA", "NAK" + data.Language, "S10") + " 04-Mar, "));
 			Assert.EndsWith(" " + Text("NAKSHATRA", "NAK" + data.Language, "S11"), star);
 			DateTime change = DateTime.ParseExact("2007 " + star.Substring(star.IndexOf("04-Mar, "), 16), "yyyy dd-MMM, hh:mm tt", null);

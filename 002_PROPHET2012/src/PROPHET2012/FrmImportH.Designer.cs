@@ -40,7 +40,6 @@ namespace PROPHET2012
             // 
             // buttonImport
             // 
-            this.buttonImport.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonImport.Location = new System.Drawing.Point(200, 10);
             this.buttonImport.Name = "buttonImport";
             this.buttonImport.Size = new System.Drawing.Size(90, 23);

@@ -37,12 +37,12 @@ namespace PROPHET2012
                 HoroData.Location.State = sqldr.GetString(3);
                 HoroData.Location.Place = sqldr.GetString(4);
                 Tag = HoroData;
+                DialogResult = DialogResult.OK;
             }
             else
             {
                 // The dialog stays open for another number.
                 MessageBox.Show("No horoscope with Reg. No. " + tbRegNo.Text, "Import");
-                DialogResult = DialogResult.None;
             }
             con.Close();
         }
