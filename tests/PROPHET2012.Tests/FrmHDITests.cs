@@ -111,13 +111,17 @@ namespace PROPHET2012.Tests
                 TabControl tabs = Field<TabControl>(dialog, "tabControlPreview");
                 Func<string, ListView> list = name => Field<ListView>(dialog, name);
                 Func<string, TreeView> tree = name => Field<TreeView>(dialog, name);
-                foreach (string page in new[] { "tabPageFace", "tabPageCharts", "tabPageDasa", "tabPageBhava", "tabPageShadV", "tabPagePapa", "tabPageYogas", "tabPageAstro" })
+                foreach (string page in new[] { "tabPageFace", "tabPageCharts", "tabPageDasa", "tabPageBhava", "tabPageShadV", "tabPageAstaka", "tabPagePapa", "tabPageYogas", "tabPageAstro" })
                     tabs.SelectedTab = Field<TabPage>(dialog, page);
                 Assert.StartsWith(Text("NAKSHATRA", "NAK" + lang, "S10"), list("listViewFace").Columns[1].Text);
                 Assert.StartsWith(Text("HeadStrings", "HED" + lang, "RASI5") + ",", list("listViewPos").Items[2].SubItems[1].Text);
                 Assert.Equal(new[] { 7, 12, 20, 3, 3 }, new[] { "listViewChart", "listViewBhava", "listViewShadV", "listViewPapaRasi", "listViewChartAstro" }.Select(n => list(n).Items.Count));
                 Assert.Contains(" - " + Text("HeadStrings", "HED" + lang, "DP1") + ", ", tree("DasaTree").Nodes[0].Text);
                 Assert.Equal(9, tree("DasaTreeAstro").Nodes.Count);
+                // Ashtakavarga: the seven planets' bindus always total 48, 49, 39, 54, 56, 52 and 39, in all 337.
+                Assert.Equal(14, list("listViewAstakV").Columns.Count);
+                Assert.Equal(new[] { "48", "49", "39", "54", "56", "52", "39", "337" }, list("listViewAstakV").Items.Cast<ListViewItem>().Select(i => i.SubItems[13].Text));
+                Assert.Equal(new[] { 8, 8 }, new[] { list("listViewAstakIm").Items.Count, list("listViewAstakIm").LargeImageList.Images.Count });
                 Assert.Equal(Field<Yogas>(dialog, "ListOfYogas").AllApplicableYogaList.Count, Field<ListBox>(dialog, "lbxYoga").Items.Count);
                 // The papa tab builds the horoscope again with the exceptions ticked on it.
                 string retrograde = Text("HeadStrings", "HED" + lang, "PapaException").Split(':', ',')[7];

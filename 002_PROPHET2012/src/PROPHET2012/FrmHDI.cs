@@ -90,6 +90,31 @@ namespace PROPHET2012
             labelShadV.Visible = true;
         }
 
+        private void DrawAshtakaVarga()
+        {
+            labelAstak.Font = Font2;
+            listViewAstakV.Font = Font1;
+            labelAstak.Text = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + this.Language, "IdStr", "AHTAK1");
+            // Row 0 holds the column titles, rows 1 to 7 the planets and row 8 the total, each
+            // with the twelve signs' numbers and their sum.
+            string[] AstakStr = HoroM.BuildAshtavargaString(HoroM.AshVarga);
+            listViewAstakV.Clear();
+            foreach (string Title in AstakStr[0].Split('?'))
+                listViewAstakV.Columns.Add(Title, listViewAstakV.Columns.Count == 0 ? 70 : 45, HorizontalAlignment.Left);
+            // One chart of the twelve numbers for each row, labelled with the row's name.
+            listViewAstakIm.Clear();
+            listViewAstakIm.Font = Font2;
+            listViewAstakIm.LargeImageList = new ImageList();
+            listViewAstakIm.LargeImageList.ImageSize = new Size(200, 200);
+            for (int i = 1; i < AstakStr.Length; i++)
+            {
+                string[] Row = AstakStr[i].Split('?');
+                listViewAstakV.Items.Add(new ListViewItem(Row));
+                listViewAstakIm.LargeImageList.Images.Add(HoroM.DrawAshtakChart(ImagePath, new Size(200, 200), AstakStr[i], ChStyle, Font1));
+                listViewAstakIm.Items.Add(new ListViewItem(Row[0], i - 1));
+            }
+        }
+
         private void DrawBhava()
         {
             listViewBhava.Clear();
@@ -477,6 +502,7 @@ namespace PROPHET2012
             else if (Tab == tabPageDasa) DrawDasa();
             else if (Tab == tabPageBhava) DrawBhava();
             else if (Tab == tabPageShadV) DrawShadVarga();
+            else if (Tab == tabPageAstaka) DrawAshtakaVarga();
             else if (Tab == tabPagePapa) DrawPapaValue();
             else if (Tab == tabPageYogas) DrawYoga();
             else if (Tab == tabPageAstro) DrawForAstrologr();
