@@ -368,11 +368,9 @@ namespace Astrology
 				StrX = ">";
 			else
 				StrX = "<";
-			// The proximity mark appended here is lost, because StrX is reassigned on the next
-			// line.
 			if (Planets.Distance(sun, mars) <= 17)
 				StrX = StrX + "☺";
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(mars * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(mars * 3 / 40));
 			RasiNo = (int)(mars / (double)30) + 1; //rasi idha ;
 			Mars = Heads[3] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(mars - (RasiNo - 1) * 30, true) + StrX + "?" + GetMarsRiseSet(BirTime, 1) + " To " + GetMarsRiseSet(BirTime, -1);
 
@@ -388,7 +386,7 @@ namespace Astrology
 
 
 
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(mercury * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(mercury * 3 / 40));
 			RasiNo = (int)(mercury / (double)30) + 1; //rasi idha ;
 			Mercury = Heads[4] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(mercury - (RasiNo - 1) * 30, true) + StrX + "?" + GetMercuryRiseSet(BirTime, 1) + " To " + GetMercuryRiseSet(BirTime, -1);
 
@@ -401,7 +399,7 @@ namespace Astrology
 				StrX = StrX + "☺";
 			RasiNo = (int)(jupitar / (double)30) + 1; //rasi idha ;
 
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(jupitar * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(jupitar * 3 / 40));
 			Jupitar = Heads[5] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(jupitar - (RasiNo - 1) * 30, true) + StrX + "?" + GetJupitarRiseSet(BirTime, 1) + " To " + GetJupitarRiseSet(BirTime, -1);
 
 			abhi = Plan.Venus(BirTime.AddDays(1));
@@ -414,7 +412,7 @@ namespace Astrology
 				StrX = StrX + "☺";
 			RasiNo = (int)(venus / (double)30) + 1; //rasi idha ;
 
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(venus * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(venus * 3 / 40));
 			Venus = Heads[6] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(venus - (RasiNo - 1) * 30, true) + StrX + "?" + GetVenusRiseSet(BirTime, 1) + " To " + GetVenusRiseSet(BirTime, -1);
 
 			double saturn = Plan.Saturn(BirTime);
@@ -428,7 +426,7 @@ namespace Astrology
 				StrX = StrX + "☺";
 			RasiNo = (int)(saturn / (double)30) + 1; //rasi idha ;
 
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(saturn * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(saturn * 3 / 40));
 			Saturn = Heads[7] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(saturn - (RasiNo - 1) * 30, true) + StrX + "?" + GetSaturnRiseSet(BirTime, 1) + " To " + GetSaturnRiseSet(BirTime, -1);
 
 
@@ -770,7 +768,7 @@ namespace Astrology
 					StarN = StarN + GetNjatuvelaString(birTime);
 					birTime = birTime.AddDays(12);
 					i = i + 12;
-					Star = POStar;
+					POStar = Star;
 				}
 			}
 			return StarN;

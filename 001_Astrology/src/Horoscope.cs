@@ -1004,6 +1004,9 @@ namespace Astrology
                 drawRect.Y = RasiChartImg.Height * 3 / 4;
                 graphicObject.DrawString(arry[5], drawFont, brush, drawRect, cFormat); //Right Bottom
             }
+            graphicObject.Dispose();
+            cFormat.Dispose();
+            brush.Dispose();
             return RasiChartImg;
         }
 
@@ -1071,6 +1074,9 @@ namespace Astrology
                 graphicObject.DrawString(arry[11], drawFont, brush, AShtakImg.Width * 7 / 8, AShtakImg.Height / 4, cFormat);
                 graphicObject.DrawString(arry[12], drawFont, brush, AShtakImg.Width * 3 / 4, AShtakImg.Height / 8, cFormat);
             }
+            graphicObject.Dispose();
+            cFormat.Dispose();
+            brush.Dispose();
             return AShtakImg;
         }
         #endregion

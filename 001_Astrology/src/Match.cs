@@ -514,7 +514,7 @@ namespace Astrology
             {
                 num += 27;
             }
-            // Only these counts are Good. Every count not listed, including 22, is Bad.
+            // Only these counts, every third from 4, are Good. Every count not listed is Bad.
             switch (num)
             {
                 case 4:
@@ -523,6 +523,7 @@ namespace Astrology
                 case 13:
                 case 16:
                 case 19:
+                case 22:
                 case 25:
                     return Results.Good;
             }
@@ -942,10 +943,9 @@ namespace Astrology
             MatchNeedFlags mFlags;
 
             RegistryKey currentUser = Registry.CurrentUser;
-            // If the options key is missing, OpenSubKey returns null and the first GetValue call
-            // throws. Each value must be stored as a string for the cast and Boolean.Parse to
-            // work.
-            RegistryKey optionsKey = currentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\MatchOptions");
+            // A missing options key is created, so each value falls back to its default. Each value
+            // must be stored as a string for the cast and Boolean.Parse to work.
+            RegistryKey optionsKey = currentUser.CreateSubKey("Software\\SoldavoPROPHET2015\\MatchOptions");
             mFlags.FacePage = Boolean.Parse((String)optionsKey.GetValue("FacePage", "true"));
 
             // Both charts are always requested, regardless of the registry.
@@ -957,6 +957,7 @@ namespace Astrology
             mFlags.RasiBased = Boolean.Parse((String)optionsKey.GetValue("RasiOrBava", "true"));
             mFlags.DasaMatch = Boolean.Parse((String)optionsKey.GetValue("DasaMatch", "true"));
             mFlags.FinalResult = Boolean.Parse((String)optionsKey.GetValue("FinalResult", "true"));
+            optionsKey.Close();
             return mFlags;
         }
 

@@ -161,9 +161,10 @@ namespace Astrology
 
             // Deleting and copying never happen in one call; with Delete set, the files are not
             // copied again until a later call with Delete false.
-            if ((Delete == true) && Directory.Exists(DestDB))
+            if (Delete == true)
             {
-                Directory.Delete(DestDB, true);
+                if (Directory.Exists(DestDB))
+                    Directory.Delete(DestDB, true);
             }
             else
             {
@@ -271,6 +272,7 @@ namespace Astrology
             strPapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
             strPapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
             strPapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
+            rKey.Close();
             
             return strPapaEx;
         }
@@ -300,6 +302,7 @@ namespace Astrology
             strPapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
             strPapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
             strPapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
+            rKey.Close();
             
             return strPapaEx;
         }
@@ -576,11 +579,11 @@ namespace Astrology
         }
         
         /// <summary>
-        /// Clears hours, minutes and seconds, but milliseconds and ticks are kept, so the result is
-        /// not always exactly midnight.
+        /// Clears hours, minutes, seconds and the parts of a second, so the result is midnight.
         /// </summary>
         public static DateTime InitTimeto12AM(DateTime datTime)
         {
+            datTime = datTime.AddTicks(-(datTime.Ticks % TimeSpan.TicksPerSecond));
             datTime = datTime.AddSeconds(-1 * datTime.Second);
             datTime = datTime.AddMinutes(-1 * datTime.Minute);
             datTime = datTime.AddHours(-1 * datTime.Hour);

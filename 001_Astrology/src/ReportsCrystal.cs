@@ -82,6 +82,8 @@ namespace Astrology
                 ((FieldObject)reportDocument1.ReportDefinition.Sections["Section3"].ReportObjects["Details1"]).ApplyFont(font1);
                 this.SetFormulaText(reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by Soldavo,1 Sample Road,Exampletown-1,Samplestate. Tel:5550100, 5550101(R). www.soldavoweb.example\r\n" + genId1.OwnAddress);
             }
+            font1.Dispose();
+            font2.Dispose();
         }
         /// <summary>
         /// Turns plain text into a Crystal formula string literal. Single quotes are doubled and

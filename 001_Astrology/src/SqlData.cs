@@ -30,7 +30,8 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Any insert error is swallowed, so the caller cannot tell whether the row was written.
+        /// An insert error closes the connection and goes on to the caller. A null remark is
+        /// stored as NULL.
         /// </summary>
         public static void InserInPanchaga(String ConnString, PanchangaTurn panTurn)
         {
@@ -40,13 +41,15 @@ namespace Astrology
             Command.Parameters.Add("@EngDate", SqlDbType.DateTime).Value = panTurn.Engdate;
             Command.Parameters.Add("@MalDate", SqlDbType.NVarChar).Value = panTurn.MalDate;
             Command.Parameters.Add("@Panchanga", SqlDbType.NVarChar).Value = panTurn.Panchaga;
-            Command.Parameters.Add("@Remarks", SqlDbType.NVarChar).Value = panTurn.Remarks;
+            Command.Parameters.Add("@Remarks", SqlDbType.NVarChar).Value = (object)panTurn.Remarks ?? DBNull.Value;
             try
             {
                 Command.ExecuteNonQuery();
             }
             catch
             {
+                PanConnection.Close();
+                throw;
             }
             finally
             {
@@ -56,8 +59,8 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Uses one connection for all rows; a failing row is skipped silently and the loop goes
-        /// on.
+        /// Uses one connection for all rows; a failing row closes it and its error goes on to the
+        /// caller, so the rows after it are not written.
         /// </summary>
         public static void InsertInRasiTurnList(String ConnString, List<rasiTurn> rasiTurnList, String PlntName)
         {
@@ -76,6 +79,8 @@ namespace Astrology
                 }
                 catch
                 {
+                    PanConnection.Close();
+                    throw;
                 }
                 finally
                 {
@@ -91,9 +96,15 @@ namespace Astrology
 
             SqlCommand myCommand = new SqlCommand("TRUNCATE TABLE " + CheckName(TableName), SqlConn);
             SqlConn.Open();
-            myCommand.ExecuteNonQuery();
-            myCommand.Dispose();
-            SqlConn.Close();
+            try
+            {
+                myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                myCommand.Dispose();
+                SqlConn.Close();
+            }
 
         }
 
@@ -114,7 +125,7 @@ namespace Astrology
 
         /// <summary>
         /// When no row matches, GetInt32 throws, since Read's result is not checked. A NULL or
-        /// non-int column also throws.
+        /// non-int column also throws. The connection is closed either way.
         /// </summary>
         public static int GetSqlDataInt(String ConnString, String TableName, String ColName, String IdCol, String IdNoValue)
         {
@@ -127,11 +138,17 @@ namespace Astrology
             Command.Parameters.Add("@PARA", SqlDbType.VarChar, 255, IdCol).Value = IdNoValue;
             Connection.Open();
             reader = Command.ExecuteReader();
-            reader.Read();
-            IntMan = reader.GetInt32(0);
-            reader.Close();
-            Command.Dispose();
-            Connection.Close();
+            try
+            {
+                reader.Read();
+                IntMan = reader.GetInt32(0);
+            }
+            finally
+            {
+                reader.Close();
+                Command.Dispose();
+                Connection.Close();
+            }
 
             return IntMan;
         }
@@ -147,11 +164,17 @@ namespace Astrology
             Command.Parameters.Add("@PARA", SqlDbType.VarChar, 255, IdCol).Value = IdNoValue;
             Connection.Open();
             reader = Command.ExecuteReader();
-            reader.Read();
-            StrMan = reader.GetString(0);
-            reader.Close();
-            Command.Dispose();
-            Connection.Close();
+            try
+            {
+                reader.Read();
+                StrMan = reader.GetString(0);
+            }
+            finally
+            {
+                reader.Close();
+                Command.Dispose();
+                Connection.Close();
+            }
             // Quotes and backticks in the stored text are turned into spaces before it is
             // returned.
             StrMan = StrMan.Replace('\'', ' ').Replace('`', ' ');
@@ -160,7 +183,8 @@ namespace Astrology
 
         /// <summary>
         /// Looks up keys IdNoValue+Start through IdNoValue+End inclusive; for "Y", 1 and 3 the keys
-        /// are "Y1", "Y2" and "Y3". Every key must exist, or GetString throws.
+        /// are "Y1", "Y2" and "Y3". Every key must exist, or GetString throws; the connection is
+        /// closed either way.
         /// </summary>
         public static List<String> GetSqlDataGroup(String ConnString, String TableName, String ColName, String IdCol, String IdNoValue, int Start, int End)
         {
@@ -173,18 +197,24 @@ namespace Astrology
             Command.Connection = Connection;
             Command.CommandText = "SELECT " + CheckName(ColName) + " FROM " + CheckName(TableName) + " WHERE (" + CheckName(IdCol) + " = @PARA)";
             Connection.Open();
-            for (int i = Start; i <= End; i++)
+            try
             {
-                Command.Parameters.Clear();
-                Command.Parameters.Add("@PARA", SqlDbType.VarChar, 255, IdCol).Value = IdNoValue + i.ToString();
-                reader = Command.ExecuteReader();
-                reader.Read();
-                RetStr.Add(reader.GetString(0));
-                reader.Close();
+                for (int i = Start; i <= End; i++)
+                {
+                    Command.Parameters.Clear();
+                    Command.Parameters.Add("@PARA", SqlDbType.VarChar, 255, IdCol).Value = IdNoValue + i.ToString();
+                    reader = Command.ExecuteReader();
+                    reader.Read();
+                    RetStr.Add(reader.GetString(0));
+                    reader.Close();
+                }
             }
-            Connection.Close();
-            Command.Dispose();
-            Connection.Dispose();
+            finally
+            {
+                Connection.Close();
+                Command.Dispose();
+                Connection.Dispose();
+            }
 
             return RetStr;
         }
@@ -240,17 +270,22 @@ namespace Astrology
             Connection.Open();
 
             reader = Command.ExecuteReader();
-            reader.Read();
-            YT.ID = IdNoValue;
-            YT.Name = reader.GetString(1);
-            YT.Type = reader.GetString(0);
-            YT.Condition = reader.GetString(2);
-            YT.Result = reader.GetString(3);
-
-            reader.Close();
-            Connection.Close();
-            Command.Dispose();
-            Connection.Dispose();
+            try
+            {
+                reader.Read();
+                YT.ID = IdNoValue;
+                YT.Name = reader.GetString(1);
+                YT.Type = reader.GetString(0);
+                YT.Condition = reader.GetString(2);
+                YT.Result = reader.GetString(3);
+            }
+            finally
+            {
+                reader.Close();
+                Connection.Close();
+                Command.Dispose();
+                Connection.Dispose();
+            }
 
             return YT;
 

@@ -2926,8 +2926,8 @@ namespace Astrology
             //505
             if (BhavaNumber(Planet[2].RasiNumber, Planet[5].RasiNumber) == 12)
             {
-                // ID 505 again, here for Jupiter in the 12th from the Moon.
-                MakeYogaApplicable("505");
+                // ID 506, Jupiter in the 12th from the Moon.
+                MakeYogaApplicable("506");
 
                 if (BhavaNumber(Planet[2].RasiNumber, Planet[7].RasiNumber) == 2)
                     MakeYogaApplicable("5267");
@@ -3015,7 +3015,7 @@ namespace Astrology
                         MakeYogaApplicable("8129");
                         break;
                     case 10:
-                        MakeYogaApplicable("81310");
+                        MakeYogaApplicable("81210");
                         break;
                     default:
                         MakeYogaApplicable("712");
@@ -3025,7 +3025,7 @@ namespace Astrology
                 // Groups that contain the Sun and the Moon.
                 if (Planet[1].RasiNumber == Planet[4].RasiNumber)
                 {
-                    MakeYogaApplicable("13678");
+                    MakeYogaApplicable("7123");
                     if (Planet[1].RasiNumber == Planet[5].RasiNumber)
                     {
                         MakeYogaApplicable("1236");
@@ -3462,10 +3462,9 @@ namespace Astrology
                 {
                     MakeYogaApplicable("7237");
                 }
-                // This repeats the condition of the enclosing if, so it always holds here.
-                if (Planet[2].RasiNumber == Planet[4].RasiNumber)
+                if (Planet[2].RasiNumber == Planet[6].RasiNumber)
                 {
-                    MakeYogaApplicable("2367");
+                    MakeYogaApplicable("7234");
                     if (Planet[2].RasiNumber == Planet[7].RasiNumber)
                     {
                         MakeYogaApplicable("2347");
@@ -3620,12 +3619,13 @@ namespace Astrology
                     default: MakeYogaApplicable("767"); break;
                 }
             }
-            // Jupiter and Venus. House 1 has no case of its own, so it falls to the default ID.
+            // Jupiter and Venus.
             if (Planet[5].RasiNumber == Planet[6].RasiNumber)
             {
                 int _Hno = BhavaNumber(Planet[0].RasiNumber, Planet[5].RasiNumber);
                 switch (_Hno)
                 {
+                    case 1: MakeYogaApplicable("8461"); break;
                     case 4: MakeYogaApplicable("8464"); break;
                     case 7: MakeYogaApplicable("8467"); break;
                     case 9: MakeYogaApplicable("8469"); break;
@@ -3633,7 +3633,7 @@ namespace Astrology
                     default: MakeYogaApplicable("746"); break;
                 }
             }
-            // Mars and Jupiter. House 7 has no case of its own, so it falls to the default ID.
+            // Mars and Jupiter.
             if (Planet[3].RasiNumber == Planet[5].RasiNumber)
             {
                 int _Hno = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
@@ -3641,16 +3641,15 @@ namespace Astrology
                 {
                     case 1: MakeYogaApplicable("8561"); break;
                     case 4: MakeYogaApplicable("8564"); break;
+                    case 7: MakeYogaApplicable("8567"); break;
                     case 9: MakeYogaApplicable("8569"); break;
                     case 10: MakeYogaApplicable("85610"); break;
                     default: MakeYogaApplicable("756"); break;
                 }
-                // This inner test compares Mercury with Saturn and Venus, not the Mars-Jupiter
-                // pair.
-                if (Planet[4].RasiNumber == Planet[7].RasiNumber)
+                if (Planet[3].RasiNumber == Planet[7].RasiNumber)
                 {
                     MakeYogaApplicable("7567");
-                    if (Planet[4].RasiNumber == Planet[6].RasiNumber)
+                    if (Planet[3].RasiNumber == Planet[6].RasiNumber)
                     {
                         MakeYogaApplicable("4567");
                     }

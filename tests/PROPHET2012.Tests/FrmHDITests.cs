@@ -131,10 +131,27 @@ namespace PROPHET2012.Tests
             }
         }
 
+        // At Trivandrum, each birth holds one group of planets, and the yoga that names that group is marked.
+        [Theory]
+        [InlineData(2005, 1, 4, 20, "506")] // Jupiter in the 12th from the Moon
+        [InlineData(2005, 1, 9, 6, "7123")] // the Sun, Moon and Mercury in one sign
+        [InlineData(2005, 3, 9, 12, "81210")] // the Sun and Moon in the 10th house
+        [InlineData(2005, 6, 8, 16, "7234")] // the Moon, Mercury and Venus in one sign
+        [InlineData(2005, 8, 12, 10, "8461")] // Jupiter and Venus in the Lagna
+        [InlineData(2006, 10, 15, 20, "8567")] // Mars and Jupiter in the 7th house
+        public void YogasNameThePlanetsTheyFind(int year, int month, int day, int hour, string id)
+        {
+            Miscellaneous.InitDatabase(false);
+            HoroscopeInData birth = new HoroscopeInData { Language = Miscellaneous.GetRegistryGenOptions().ConLanguage, BirTime = new DateTime(year, month, day, hour, 0, 0) };
+            birth.Location = new LatLonStr { Latitude = "8:31 N", Longitude = "76:56 E", TimeZone = "5:30, IST", State = "", Place = "TRIVANDRUM, KERALA" };
+            Assert.Contains(id, new Yogas(birth).AllApplicableYogaList.Cast<YogaIdName>().Select(y => y.YogaID));
+        }
+
         [Fact]
         public void SaveStoresTheBirthAndAsksBeforeADuplicate()
         {
-            string name = "Save " + DateTime.Now.Ticks;
+            // A name in Malayalam script is kept as it is, and so found again.
+            string name = "ജാതകം " + DateTime.Now.Ticks;
             using (FrmHDI dialog = Dialog(Miscellaneous.HFCommnd.Horoscope, name))
             {
                 Run(dialog, "btnSave_Click", Press("OK"));

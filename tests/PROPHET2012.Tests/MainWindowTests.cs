@@ -154,6 +154,10 @@ namespace PROPHET2012.Tests
             using (FrmMain2 main = new FrmMain2())
             {
                 main.Show();
+                // No leaves the options and the data as they are.
+                Run(Item(main, "toolisToolStripMenuItem", "toolStripMenuItemInitialize"), Press("No"));
+                Assert.True(Directory.Exists(DataFolder));
+                Assert.NotNull(Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2015\HoroOptions"));
                 Run(Item(main, "toolisToolStripMenuItem", "toolStripMenuItemInitialize"), Press("Yes"));
             }
             Assert.False(Directory.Exists(DataFolder));

@@ -4,9 +4,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Astrology;
 using CrystalDecisions.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace PROPHET2012.Tests
@@ -66,6 +68,17 @@ namespace PROPHET2012.Tests
 			// groom's star is the 16th, Good (half of 2). Rajju: same band, groom's band 20, Bad. Vedha: Pooram
 			// and Uthrattathi are a pair, Bad.
 			Assert.Equal(new[] { "0.5", "1.0", "1.0", "0.0", "0.0" }, new[] { points[0], points[6], points[7], points[8], points[9] });
+		}
+
+		[Fact]
+		public void MatchRulesWithNoStoredOptions()
+		{
+			Registry.CurrentUser.DeleteSubKeyTree(@"Software\SoldavoPROPHET2015\MatchOptions", false);
+			MatchNeedFlags flags = Match.GetNeededMatchFlags();
+			Assert.True(flags.FacePage && flags.StarMatch && flags.Papasamya && flags.RasiBased && flags.DasaMatch && flags.FinalResult);
+			// Mahendra: the groom's star 22nd from the bride's, Makayiram (4) from Pooram (10), is one of every third from the 4th.
+			MethodInfo mahendra = typeof(Match).GetMethod("MahendhraPorutham", BindingFlags.NonPublic | BindingFlags.Instance);
+			Assert.Equal(Results.Good, mahendra.Invoke(FormatterServices.GetUninitializedObject(typeof(Match)), new object[] { 10, 4 }));
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
-// Test of the Muhurtham job: FrmMuhurtham draws the day strengths of the chosen event into its chart.
+// Tests of the Muhurtham job: FrmMuhurtham draws the day strengths of the chosen event into its chart, and
+// tells the panchanga of a chosen day at the chosen place.
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -45,6 +46,21 @@ namespace PROPHET2012.Tests
                         Assert.Equal(new DateTime(2007, 3, 4, 10, 0, 0).AddDays(days[d]), DateTime.FromOADate(point.XValue));
                         Assert.Equal(SqlData.GetSqlDataInt(conn, "Muhoortham", "WedPow", "IdStr", keys[d][s]), point.YValues[0]);
                     }
+            }
+        }
+
+        [Fact]
+        public void DaysPanchangaIsWorkedOutForTheChosenPlace()
+        {
+            Miscellaneous.InitDatabase(false);
+            using (FrmMuhurtham form = new FrmMuhurtham())
+            {
+                form.Show();
+                Field<ComboBox>(form, "DistCB").SelectedItem = "LONDON, UK";
+                // 17:00 GMT on 4 March 2007 is after the Moon went from Pooram into Uthram (20:04 IST, 14:34 GMT).
+                Field<DateTimePicker>(form, "dateTimePickerPanchanga").Value = new DateTime(2007, 3, 4, 17, 0, 0);
+                string uthram = SqlData.GetSqlData(Field<string>(form, "DataConnString"), "MemoStrings", Field<string>(form, "Language"), "IdStr", "Nak12");
+                Assert.Contains(uthram, Field<TextBox>(form, "textBoxPanchanga").Text);
             }
         }
     }

@@ -1,8 +1,10 @@
 // Tests of a report window's jobs: the daily panchanga that FormChildCr builds, and File > Save As and
 // File > Print of FrmMain2 on that window. The modal dialogs are answered from a timer, as a user would.
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Astrology;
 using Xunit;
@@ -64,7 +66,8 @@ namespace PROPHET2012.Tests
 		{
 			using (FrmMain2 main = new FrmMain2())
 			{
-				string[] lines = Shown(Panchanga(main)).Split(new[] { "\r\n" }, StringSplitOptions.None);
+				FormChildCr report = Panchanga(main);
+				string[] lines = Shown(report).Split(new[] { "\r\n" }, StringSplitOptions.None);
 				Assert.Equal(new[] { "DlyPanchanga.rpt", "", "[Section1]", "Daily Panchangam" }, lines.Take(4));
 				// The full moon (a lunar eclipse) was at 04:47 IST: the first thithi of the dark half began then, and
 				// at noon the Moon is 3° past the opposition to the Sun. 20 Kumbham 1182 of the Kollam era. The Moon
@@ -72,6 +75,11 @@ namespace PROPHET2012.Tests
 				Assert.Contains("Malayalam date  Sunday, 1182 Kumbham  20,", lines.First(l => l.StartsWith("Malayalam date")));
 				Assert.Matches("^Star  03-03-2007 .+ PM To 04-03-2007 0(7:5|8:0)\\d:\\d\\d PM, Pooram, ", lines.First(l => l.StartsWith("Star")));
 				Assert.Matches("^Thithi  04-03-2007 04:4\\d:\\d\\d AM To 05-03-2007 .+ AM, Krishna Prathama, .+, Thulam 03°\\d\\d'\\d\\d\", $", lines.First(l => l.StartsWith("Thithi")));
+				// Closing the window releases its report.
+				bool released = false;
+				((Component)typeof(FormChildCr).GetField("reportDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report)).Disposed += (s, e) => released = true;
+				report.Close();
+				Assert.True(released);
 			}
 		}
 

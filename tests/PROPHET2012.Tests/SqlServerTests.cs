@@ -63,6 +63,7 @@ namespace PROPHET2012.Tests
 		{
 			Assert.Throws<InvalidOperationException>(() => SqlData.GetSqlData(conn, "HeadStrings", "HEDMAL", "IdStr", "RASI13"));
 			Assert.Throws<SqlException>(() => SqlData.TancateTable(conn, "Panchanga"));
+			Assert.Throws<SqlException>(() => SqlData.InserInPanchaga(conn, new PanchangaTurn { Engdate = new DateTime(2007, 3, 4), MalDate = "", Panchaga = "" }));
 		}
 	}
 }

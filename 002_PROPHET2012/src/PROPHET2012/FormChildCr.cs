@@ -1133,6 +1133,11 @@ namespace PROPHET2012
 						break;
 					}
 				}
+				// The limit was reached with Saturn still in its place: there is no change to report.
+				if (bhavaPlace2 == bhavaPlace)
+				{
+					break;
+				}
 				// bhavaPlace is the place left and bhavaPlace2 the place entered. The neighbour it
 				// came from picks the text key: entering 1 from 12 uses Sa1D, while entering 1
 				// from anywhere else uses Sa1R.
@@ -2220,6 +2225,10 @@ namespace PROPHET2012
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
+			}
+			if (disposing)
+			{
+				this.reportDocument1.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -18,6 +18,7 @@ namespace PROPHET2012
             reg.SetValue("State", "");
             reg.SetValue("District", comboBoxPlace.Text);
             reg.SetValue("LatLonTZ", labelLatLon.Text);
+            reg.Close();
             Astrology.HoroscopeInData hrs = new Astrology.HoroscopeInData();
             hrs.Name = TxbName.Text;
             hrs.Sex = RbtnMale.Checked;
@@ -200,6 +201,7 @@ namespace PROPHET2012
             reg.SetValue("State", "");
             reg.SetValue("District", comboBoxPlace.Text);
             reg.SetValue("LatLonTZ", labelLatLon.Text);
+            reg.Close();
 
             Astrology.HoroscopeInData hrs = new Astrology.HoroscopeInData();
             hrs.Name = TxbName.Text;
@@ -234,6 +236,7 @@ namespace PROPHET2012
             reg.SetValue("State", "");
             reg.SetValue("District", comboBoxPlace.Text);
             reg.SetValue("LatLonTZ", labelLatLon.Text);
+            reg.Close();
 
             Astrology.HoroscopeInData hrs = new Astrology.HoroscopeInData();
             hrs.Name = TxbName.Text;
@@ -269,6 +272,7 @@ namespace PROPHET2012
             reg.SetValue("State", "");
             reg.SetValue("District", comboBoxPlace.Text);
             reg.SetValue("LatLonTZ", labelLatLon.Text);
+            reg.Close();
 
             Astrology.HoroscopeInData hrs = new Astrology.HoroscopeInData();
             hrs.Name = TxbName.Text;

@@ -562,6 +562,7 @@ namespace PROPHET2012
             OptKey.SetValue("ExMowddyam", cbMowddyam.Checked);
             OptKey.SetValue("ExRet", cbRet.Checked);
             OptKey.SetValue("ExJupiterAspect", cbJupiterAspect.Checked);
+            OptKey.Close();
         }
 
         private void btnMalDateCon_Click(object sender, EventArgs e)
@@ -651,14 +652,20 @@ namespace PROPHET2012
             // The SQL DateTime type has about 3 ms precision, so birth times are compared at that
             // resolution.
             cmd.Parameters.Add("@BTime", SqlDbType.DateTime).Value = HoroData.BirTime;
-            con.Open();
-            SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.SingleResult);
-            sqldr.Read();
-            // Only the first matching row is read. A RegNo of 0 is treated the same as no match.
-            if (sqldr.HasRows) RegNo = sqldr.GetInt32(0); else RegNo = 0;
-            cmd.Dispose();
-            con.Close();
-            con.Dispose();
+            try
+            {
+                con.Open();
+                SqlDataReader sqldr = cmd.ExecuteReader(CommandBehavior.SingleResult);
+                sqldr.Read();
+                // Only the first matching row is read. A RegNo of 0 is treated the same as no match.
+                if (sqldr.HasRows) RegNo = sqldr.GetInt32(0); else RegNo = 0;
+            }
+            finally
+            {
+                cmd.Dispose();
+                con.Close();
+                con.Dispose();
+            }
 
             // Without a match, the method returns before any dialog is shown.
             if (RegNo == 0) return false;
@@ -684,7 +691,7 @@ namespace PROPHET2012
                                         "(@RegDate, @Name, @Sex, @BTime, @State, @District)", con);
             // RegDate is the local time at the moment of insertion.
             cmd.Parameters.Add("@RegDate", SqlDbType.DateTime).Value = System.DateTime.Now;
-            cmd.Parameters.Add("@Name", SqlDbType.VarChar).Value = HoroData.Name;
+            cmd.Parameters.Add("@Name", SqlDbType.NVarChar).Value = HoroData.Name;
             cmd.Parameters.Add("@Sex", SqlDbType.Bit).Value = HoroData.Sex;
             cmd.Parameters.Add("@BTime", SqlDbType.DateTime).Value = HoroData.BirTime;
             cmd.Parameters.Add("@State", SqlDbType.VarChar).Value = HoroData.Location.State;

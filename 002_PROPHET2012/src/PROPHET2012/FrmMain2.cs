@@ -360,7 +360,7 @@ namespace PROPHET2012
                 FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,3);
                 frmChildCr.MdiParent = this;
                 frmChildCr.Show();
-                frmChildCr.Text = "One Page Horoscope: " + HoroscopeInputData.Name;
+                frmChildCr.Text = "Panchangam: " + HoroscopeInputData.Name;
                 frmChildCr.WindowState = FormWindowState.Maximized;
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 StatusLabel0.Text = "Ready";
@@ -439,6 +439,7 @@ namespace PROPHET2012
 
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
+            FrmMatch1.Dispose();
         }
 
 
@@ -596,7 +597,7 @@ namespace PROPHET2012
                 FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,3);
                 frmChildCr.MdiParent = this;
                 frmChildCr.Show();
-                frmChildCr.Text = "One Page Horoscope: " + HoroscopeInputData.Name;
+                frmChildCr.Text = "Panchangam: " + HoroscopeInputData.Name;
                 frmChildCr.WindowState = FormWindowState.Maximized;
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 StatusLabel0.Text = "Ready";
@@ -694,19 +695,17 @@ namespace PROPHET2012
 
         private void toolStripMenuItemInitialize_Click(object sender, EventArgs e)
             {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2015"))
-                {
-                // DeleteSubKeyTree throws on a missing subkey, hence the existence checks. These
-                // option keys are removed before the confirmation below, so they are gone
-                // whichever answer is given.
-                if (key.OpenSubKey("HoroOptions") != null)
-                    key.DeleteSubKeyTree("HoroOptions");
-                if (key.OpenSubKey("MatchOptions") != null)
-                    key.DeleteSubKeyTree("MatchOptions");
-                }
             if (DialogResult.Yes == MessageBox.Show("This will undo any changes had been done to PROPHET2015 database.\n Do you want to continue?\n\n If unsuccessful, restart your computer and repeat this again.", "Initialize PROPHET2015 to recover from an Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                // The database reset runs only on Yes.
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2015"))
+                    {
+                    // DeleteSubKeyTree throws on a missing subkey, hence the existence checks.
+                    if (key.OpenSubKey("HoroOptions") != null)
+                        key.DeleteSubKeyTree("HoroOptions");
+                    if (key.OpenSubKey("MatchOptions") != null)
+                        key.DeleteSubKeyTree("MatchOptions");
+                    }
+                // The option keys and the database are reset only on Yes.
                 Miscellaneous.InitDatabase(true);
                 }
             }

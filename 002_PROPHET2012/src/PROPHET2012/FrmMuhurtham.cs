@@ -231,6 +231,9 @@ namespace PROPHET2012
                     + reader.GetString(4) + "|" + reader.GetValue(5).ToString() + ":" + reader.GetValue(6).ToString() + " "
                     + reader.GetString(7) + "|" + reader.GetString(8) + ":" + reader.GetValue(9).ToString() + ", "
                     + reader.GetString(10);
+                // The day's panchanga text is worked out for the place chosen here, as its chart is.
+                string[] strLatLon = labelLatLon.Text.Split('|');
+                muhoortham = new Muhoortham(new LatLonStr { Latitude = strLatLon[0], Longitude = strLatLon[1], TimeZone = strLatLon[2], State = "", Place = DistCB.Text }, Language);
             }
             catch
             {
@@ -285,6 +288,7 @@ namespace PROPHET2012
             // matches a list item, the index change fires DistCB_SelectedIndexChanged, which
             // reloads labelLatLon.
             DistCB.SelectedItem = (string)HoroRegKey.GetValue("District", "TRIVANDRUM, KERALA");
+            HoroRegKey.Close();
 
             // Options are read again so Language reflects the registry at load time.
             GenOpts = Miscellaneous.GetRegistryGenOptions();

@@ -64,6 +64,7 @@ namespace PROPHET2012 {
 			// Items must be loaded first so the saved place can match; a successful match raises
 			// SelectedIndexChanged, which fills labelLatLon.
 			DistCB.SelectedItem = (string)rk.GetValue("District", "TRIVANDRUM, KERALA");
+			rk.Close();
 			GenOpts = Astrology.Miscellaneous.GetRegistryGenOptions();
 			Language = GenOpts.ConLanguage;
 		}
