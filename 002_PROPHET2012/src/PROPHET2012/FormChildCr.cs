@@ -54,8 +54,14 @@ namespace PROPHET2012
 			sqlDataAdapter.SelectCommand = selectCommand;
 			selectConnection.Open();
 			DataSet dataSet = new DataSet();
-			sqlDataAdapter.Fill(dataSet, "Panchanga");
-			selectConnection.Close();
+			try
+			{
+				sqlDataAdapter.Fill(dataSet, "Panchanga");
+			}
+			finally
+			{
+				selectConnection.Close();
+			}
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\Panchanga.rpt");
 			// Fonts are applied after the data source is set. The report file must contain every
 			// object named below.
@@ -99,8 +105,14 @@ namespace PROPHET2012
 			sqlDataAdapter.SelectCommand = selectCommand;
 			selectConnection.Open();
 			DataSet dataSet = new DataSet();
-			sqlDataAdapter.Fill(dataSet, "RasiTurn");
-			selectConnection.Close();
+			try
+			{
+				sqlDataAdapter.Fill(dataSet, "RasiTurn");
+			}
+			finally
+			{
+				selectConnection.Close();
+			}
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\RasiTurnR.rpt");
 			this.reportDocument1.SetDataSource(dataSet);
 			(this.reportDocument1.ReportDefinition.Sections["ReprtDet"].ReportObjects["FromRasi1"] as FieldObject).ApplyFont(font);
@@ -141,8 +153,14 @@ namespace PROPHET2012
 				sqlDataAdapter.SelectCommand = selectCommand;
 				selectConnection.Open();
 				DataSet dataSet = new DataSet();
-				sqlDataAdapter.Fill(dataSet, "MarriageBureau");
-				selectConnection.Close();
+				try
+				{
+					sqlDataAdapter.Fill(dataSet, "MarriageBureau");
+				}
+				finally
+				{
+					selectConnection.Close();
+				}
 				this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\MarriageBureau.rpt");
 				this.reportDocument1.SetDataSource(dataSet);
 				// Fonts go on Field4 through Field30, except Field18.
