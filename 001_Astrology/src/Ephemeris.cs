@@ -351,12 +351,13 @@ namespace Astrology
 			RasiNo = (int)(sun / (double)30) + 1; //rasi idha ;
 			Sun0 = Heads[1] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(sun - (RasiNo - 1) * 30, true) + StrX + "?" + GetSunRiseSet(BirTime, 1) + ", " + GetSunRiseSet(BirTime, -1);
 			Sun1 = "          --?" + GetNjattuvela(BirTime);
+			StrX = "";
 			if (Planets.Distance(sun, moon) <= 12)
 				StrX = StrX + "☺";
 
 
 
-			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(moon * 3 / 40));
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(moon * 3 / 40));
 			RasiNo = (int)(moon / (double)30) + 1; //rasi idha ;
 			Moon = Heads[2] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(moon - (RasiNo - 1) * 30, true) + StrX + "?" + GetMoonRiseSet(BirTime, 1) + " To " + GetMoonRiseSet(BirTime, -1);
 			Moon1 = ChandraVelaEtc(moon);

@@ -240,6 +240,7 @@ namespace Astrology
             strGenOption.USBKey = rKey.GetValue("USBKey", "XXXX").ToString();
             // The MACKey field is read from the registry value named CIDKey.
             strGenOption.MACKey = rKey.GetValue("CIDKey", "XXXX").ToString();
+            rKey.Close();
             return strGenOption;
         }
 

@@ -385,11 +385,12 @@ namespace PROPHET2012
 
             Scmd.Parameters.Add("@PLC", System.Data.SqlDbType.NVarChar, 255, "PLACE").Value = comboBoxPlace.Text;
             Sda.Open();
-            System.Data.SqlClient.SqlDataReader SDr = Scmd.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader SDr = null;
 
-            SDr.Read();
             try
             {
+                SDr = Scmd.ExecuteReader();
+                SDr.Read();
                 comboBoxPlace.Text = SDr.GetString(1);
                 labelLatLon.Text = SDr.GetValue(2).ToString() + ":" + SDr.GetValue(3).ToString() + " " + SDr.GetString(4) + "|" + SDr.GetValue(5).ToString() + ":" + SDr.GetValue(6).ToString() + " " + SDr.GetString(7) + "|" + SDr.GetString(8) + ":" + SDr.GetValue(9).ToString() + ", " + SDr.GetString(10);
             }
@@ -399,6 +400,7 @@ namespace PROPHET2012
             }
             finally
             {
+                if (SDr != null) SDr.Close();
                 Scmd.Dispose();
                 Sda.Close();
                 Sda.Dispose();

@@ -217,12 +217,13 @@ namespace PROPHET2012
             comm.Parameters.Add("@PLC", System.Data.SqlDbType.NVarChar, 255, "PLACE").Value = DistCB.Text;
 
             conn.Open();
-            SqlDataReader reader = comm.ExecuteReader();
-            // The result of Read is not checked. If no row matches the place, the Get calls below
-            // throw, and the catch shows the message instead.
-            reader.Read();
+            SqlDataReader reader = null;
+            // The result of Read is not checked. If the query fails or no row matches the place,
+            // the calls below throw, and the catch shows the message instead.
             try
             {
+                reader = comm.ExecuteReader();
+                reader.Read();
                 DistCB.Text = reader.GetString(1);
                 // Builds the "lat|lon|zone" text that every Split('|') on labelLatLon relies on.
                 // Each part is "value:value text" taken from columns 2–4, 5–7 and 8–10 of the
@@ -241,6 +242,7 @@ namespace PROPHET2012
             }
             finally
             {
+                if (reader != null) reader.Close();
                 comm.Dispose();
                 conn.Close();
                 conn.Dispose();

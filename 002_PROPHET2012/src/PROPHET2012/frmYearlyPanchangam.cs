@@ -77,19 +77,22 @@ namespace PROPHET2012 {
 			cmd.CommandText = @"SELECT * FROM LatLon WHERE (PLACE = @PLC)";
 			cmd.Parameters.Add("@PLC", SqlDbType.NVarChar, 255, "PLACE").Value = DistCB.Text;
 			conn.Open();
-			SqlDataReader RDR = cmd.ExecuteReader();
-			// When no row matches, the reads below throw and the catch shows the message.
-			RDR.Read();
+			SqlDataReader RDR = null;
+			// When the query fails or no row matches, the reads below throw and the catch shows the message.
 			try {
+				RDR = cmd.ExecuteReader();
+				RDR.Read();
 				// Replaces the typed text with the stored place name.
 				DistCB.Text = RDR.GetString(1);
 				// Columns 2-4, 5-7 and 8-10 become the three label fields.
 				labelLatLon.Text = RDR.GetValue(2).ToString() + ":" + RDR.GetValue(3).ToString() + " " + RDR.GetString(4) + "|" +
 					RDR.GetValue(5).ToString() + ":" + RDR.GetValue(6).ToString() + " " + RDR.GetString(7) + "|" +
 					RDR.GetString(8) + ":" + RDR.GetValue(9).ToString() + ", " + RDR.GetString(10);
+				btnOK.Enabled = true;
 			}
-			catch { MessageBox.Show("Error in Latitude Longitude of this place, Please select another place "); }
-			finally { cmd.Dispose(); conn.Close(); conn.Dispose(); }
+			// OK stays off until a place is read whole, so the label never lends its coordinates to another place.
+			catch { btnOK.Enabled = false; MessageBox.Show("Error in Latitude Longitude of this place, Please select another place "); }
+			finally { if (RDR != null) RDR.Close(); cmd.Dispose(); conn.Close(); conn.Dispose(); }
 		}
 	}
 }
