@@ -63,6 +63,8 @@ namespace PROPHET2012 {
 		private void DistCB_SelectedIndexChanged(object sender, EventArgs e) {
 			// "lat|lon|tz|state" of the place, or "Error" when it is not in the table.
 			string[] Str = Astrology.SqlData.GetLatLonTZ(@"Data Source=.\SQLExpress;AttachDbFileName=" + DatabasePath + @"\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True", DistCB.Text).Split('|');
+			// OK stays off until a place is found, as in frmYearlyPanchangam.
+			btnOK.Enabled = Str.Length >= 3;
 			if (Str.Length < 3) MessageBox.Show("Error in Latitude Longitude of this place, Please select another place ");
 			else labelLatLon.Text = string.Join("|", Str, 0, 3);
 		}
