@@ -19,7 +19,7 @@ namespace Astrology
 		public String Moon1;
 		public String Mars;
 		public String Mercury;
-		public String Jupitar;
+		public String Jupiter;
 		public String Venus;
 		public String Saturn;
 		public String sRahu;
@@ -80,7 +80,7 @@ namespace Astrology
 			DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + FaderLocation + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			Language = Lan;
 
-			double moon, rahu, kethu, sun, lagna, mars, jupitar, venus, abhi;
+			double moon, rahu, kethu, sun, lagna, mars, jupiter, venus, abhi;
 			int RasiNo = 0;
 			String StrX = "";
 
@@ -89,7 +89,7 @@ namespace Astrology
 			sun = Plan.Sun(BirTime);
 			lagna = Plan.Lagnam(BirTime);
 			mars = Plan.Mars(BirTime);
-			jupitar = Plan.Jupitar(BirTime);
+			jupiter = Plan.Jupiter(BirTime);
 			venus = Plan.Venus(BirTime);
 
 			Panchaga PanchngaTmp = Plan.Panchanga(sun, moon);
@@ -391,17 +391,17 @@ namespace Astrology
 			RasiNo = (int)(mercury / (double)30) + 1; //rasi idha ;
 			Mercury = Heads[4] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(mercury - (RasiNo - 1) * 30, true) + StrX + "?" + GetMercuryRiseSet(BirTime, 1) + " To " + GetMercuryRiseSet(BirTime, -1);
 
-			abhi = Plan.Jupitar(BirTime.AddDays(1));
-			if (jupitar < abhi)
+			abhi = Plan.Jupiter(BirTime.AddDays(1));
+			if (jupiter < abhi)
 				StrX = ">";
 			else
 				StrX = "<";
-			if (Planets.Distance(sun, jupitar) <= 11)
+			if (Planets.Distance(sun, jupiter) <= 11)
 				StrX = StrX + "☺";
-			RasiNo = (int)(jupitar / (double)30) + 1; //rasi idha ;
+			RasiNo = (int)(jupiter / (double)30) + 1; //rasi idha ;
 
-			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(jupitar * 3 / 40));
-			Jupitar = Heads[5] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(jupitar - (RasiNo - 1) * 30, true) + StrX + "?" + GetJupitarRiseSet(BirTime, 1) + " To " + GetJupitarRiseSet(BirTime, -1);
+			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(jupiter * 3 / 40));
+			Jupiter = Heads[5] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(jupiter - (RasiNo - 1) * 30, true) + StrX + "?" + GetJupiterRiseSet(BirTime, 1) + " To " + GetJupiterRiseSet(BirTime, -1);
 
 			abhi = Plan.Venus(BirTime.AddDays(1));
 
@@ -453,12 +453,12 @@ namespace Astrology
 			Degrees = SpPoint - (RasiNo - 1) * 30;
 			BhaghyatharaSpudam = Heads[0] + "?" + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(Degrees, true);
 
-			SpPoint = Planets.NormalizeDegree(sun + venus + jupitar);
+			SpPoint = Planets.NormalizeDegree(sun + venus + jupiter);
 			RasiNo = (int)(SpPoint / (double)30) + 1;
 			Degrees = SpPoint - (RasiNo - 1) * 30;
 			BheejaSpudam = Heads[1] + "?" + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(Degrees, true);
 
-			SpPoint = Planets.NormalizeDegree(moon + mars + jupitar);
+			SpPoint = Planets.NormalizeDegree(moon + mars + jupiter);
 			RasiNo = (int)(SpPoint / (double)30) + 1;
 			Degrees = SpPoint - (RasiNo - 1) * 30;
 			ShethraSpudam = Heads[2] + "?" + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(Degrees, true);
@@ -1489,35 +1489,35 @@ namespace Astrology
 			TmpRasiNo = RasiNo;
 			return birTime.ToString("dd-MM-yyyy hh:mm:ss tt");
 		}
-		private String GetJupitarRiseSet(DateTime birTime, int Dir)
+		private String GetJupiterRiseSet(DateTime birTime, int Dir)
 		{
-			int RasiNo = (int)(Plan.Jupitar(birTime) / (double)30) + 1;
+			int RasiNo = (int)(Plan.Jupiter(birTime) / (double)30) + 1;
 			int TmpRasiNo = 0;
 			do
 			{ // For 1 Day
 				birTime = birTime.AddDays(-1 * Dir);
-				TmpRasiNo = (int)(Plan.Jupitar(birTime) / (double)30) + 1;
+				TmpRasiNo = (int)(Plan.Jupiter(birTime) / (double)30) + 1;
 			} while (RasiNo == TmpRasiNo);
 			birTime = birTime.AddDays(Dir);
 			TmpRasiNo = RasiNo;
 			do
 			{ // For 1 Hour
 				birTime = birTime.AddHours(-1 * Dir);
-				TmpRasiNo = (int)(Plan.Jupitar(birTime) / (double)30) + 1;
+				TmpRasiNo = (int)(Plan.Jupiter(birTime) / (double)30) + 1;
 			} while (RasiNo == TmpRasiNo);
 			birTime = birTime.AddHours(Dir);
 			TmpRasiNo = RasiNo;
 			do
 			{ // For 1 Minute
 				birTime = birTime.AddMinutes(-1 * Dir);
-				TmpRasiNo = (int)(Plan.Jupitar(birTime) / (double)30) + 1;
+				TmpRasiNo = (int)(Plan.Jupiter(birTime) / (double)30) + 1;
 			} while (RasiNo == TmpRasiNo);
 			birTime = birTime.AddMinutes(Dir);
 			TmpRasiNo = RasiNo;
 			do
 			{ // For 1 Second
 				birTime = birTime.AddSeconds(-1 * Dir);
-				TmpRasiNo = (int)(Plan.Jupitar(birTime) / (double)30) + 1;
+				TmpRasiNo = (int)(Plan.Jupiter(birTime) / (double)30) + 1;
 			} while (RasiNo == TmpRasiNo);
 			birTime = birTime.AddSeconds(Dir);
 			TmpRasiNo = RasiNo;

@@ -312,7 +312,7 @@ namespace Astrology
         /// p must split on ':' and ',' into at least eight parts, for example "Head:a,b,c,d,e,f,g";
         /// otherwise "..." is returned.
         /// </summary>
-        public static String BuileExceptionsHeds(PapaExceptions papaExceptions, String p)
+        public static String BuildExceptionsHeds(PapaExceptions papaExceptions, String p)
         {
             String heds="";
             // Parts 5 to 7 are paired with JupiterAspect, Mowddyam and Ret in that order, which

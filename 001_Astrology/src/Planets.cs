@@ -405,9 +405,9 @@ namespace Astrology
         public double Mercury(DateTime t) { return Geo(t, 0); }
         public double Venus(DateTime t) { return Geo(t, 1); }
         public double Mars(DateTime t) { return Geo(t, 2); }
-        public double Jupitar(DateTime t) { return Geo(t, 3); }
+        public double Jupiter(DateTime t) { return Geo(t, 3); }
         public double Saturn(DateTime t) { return Geo(t, 4); }
-        public double Uranas(DateTime t) { return Geo(t, 5); }
+        public double Uranus(DateTime t) { return Geo(t, 5); }
         public double Neptune(DateTime t) { return Geo(t, 6); }
         public double Pluto(DateTime t) { return Geo(t, 7); }
         #endregion
@@ -674,7 +674,7 @@ namespace Astrology
         public int[,] AshtaVargam(DateTime t)
         {
             double ra, ke;
-            double[] pos = { Sun(t), MoonRahuKethu(t, out ra, out ke), Mars(t), Mercury(t), Jupitar(t), Venus(t), Saturn(t), Lagnam(t) };
+            double[] pos = { Sun(t), MoonRahuKethu(t, out ra, out ke), Mars(t), Mercury(t), Jupiter(t), Venus(t), Saturn(t), Lagnam(t) };
             int[,] a = new int[8, 13];
             for (int i = 0; i < 7; i++)
             {

@@ -42,7 +42,7 @@ namespace Astrology
             DataConnString2 = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + DatabasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True";
             // Emptied first so each run holds only the turns from this request, not rows left by
             // an earlier one.
-            SqlData.TancateTable(DataConnString2, "RasiTurn"); // Truncate the table
+            SqlData.TruncateTable(DataConnString2, "RasiTurn"); // Truncate the table
             LatLonLoc LatLonLoc1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
             Plan = new Planets(LatLonLoc1, Ayanamsa.Lahari);
             
@@ -57,7 +57,7 @@ namespace Astrology
             if (rasiTurnDataIn.isMercury)
                 SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillMercuryRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[4]);
             if (rasiTurnDataIn.isJupiter)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillJupitarRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
+                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillJupiterRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
             if (rasiTurnDataIn.isVenus)
                 SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillVenusRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[6]);
             if (rasiTurnDataIn.isSaturn)
@@ -179,18 +179,18 @@ namespace Astrology
             return RasiTurnsList;
         }
 
-        List<rasiTurn> FillJupitarRiseSet(DateTime FromTime, DateTime ToTime)
+        List<rasiTurn> FillJupiterRiseSet(DateTime FromTime, DateTime ToTime)
         {
             List<rasiTurn> RasiTurnsList = new List<rasiTurn>();
             rasiTurn RasiTurns = default(rasiTurn);
-            RasiTurns.rasiNameTo = RasiStr[(int)Plan.Jupitar(FromTime) / 30];
+            RasiTurns.rasiNameTo = RasiStr[(int)Plan.Jupiter(FromTime) / 30];
 
             do
             {
                 RasiTurns.rasiNameFrom = RasiTurns.rasiNameTo;
-                FromTime = RasiTurns.turnTime = this.GetJupitarRiseSet(FromTime);
+                FromTime = RasiTurns.turnTime = this.GetJupiterRiseSet(FromTime);
                 FromTime = FromTime.AddDays(1);
-                RasiTurns.rasiNameTo = RasiStr[(int)Plan.Jupitar(FromTime) / 30];
+                RasiTurns.rasiNameTo = RasiStr[(int)Plan.Jupiter(FromTime) / 30];
                 RasiTurnsList.Add(RasiTurns);
             }
             while (FromTime <= ToTime);
@@ -552,15 +552,15 @@ namespace Astrology
             return birTime;
         }
 
-        DateTime GetJupitarRiseSet(DateTime birTime)
+        DateTime GetJupiterRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Jupitar(birTime) / 30)+1;
+            int dasaNoStart = (int)(Plan.Jupiter(birTime) / 30)+1;
 
             int dasaNo = dasaNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Jupitar(birTime) / 30)+1;
+                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
             while (dasaNoStart == dasaNo);
             birTime = birTime.AddDays(-1);
@@ -569,7 +569,7 @@ namespace Astrology
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Jupitar(birTime) / 30)+1;
+                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
             while (dasaNoStart == dasaNo);
             birTime = birTime.AddHours(-1);
@@ -578,7 +578,7 @@ namespace Astrology
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Jupitar(birTime) / 30)+1;
+                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
             while (dasaNoStart == dasaNo);
             birTime = birTime.AddMinutes(-1);
@@ -587,7 +587,7 @@ namespace Astrology
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Jupitar(birTime) / 30)+1;
+                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
             while (dasaNoStart == dasaNo);
             birTime = birTime.AddSeconds(-1);

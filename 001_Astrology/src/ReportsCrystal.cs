@@ -49,7 +49,7 @@ namespace Astrology
                 + eph1.Moon + "\r\n"
                 + eph1.Mars + "\r\n"
                 + eph1.Mercury + "\r\n"
-                + eph1.Jupitar + "\r\n"
+                + eph1.Jupiter + "\r\n"
                 + eph1.Venus + "\r\n"
                 + eph1.Saturn + "\r\n"
                 + eph1.sRahu + "\r\n"

@@ -33,7 +33,7 @@ namespace Astrology
         /// An insert error closes the connection and goes on to the caller. A null remark is
         /// stored as NULL.
         /// </summary>
-        public static void InserInPanchaga(String ConnString, PanchangaTurn panTurn)
+        public static void InsertInPanchaga(String ConnString, PanchangaTurn panTurn)
         {
             SqlConnection PanConnection = new SqlConnection(ConnString);
             PanConnection.Open();
@@ -90,7 +90,7 @@ namespace Astrology
             PanConnection.Close();
         }
 
-        public static void TancateTable(String ConnString, String TableName)
+        public static void TruncateTable(String ConnString, String TableName)
         {
             SqlConnection SqlConn = new SqlConnection(ConnString);
 
@@ -108,7 +108,7 @@ namespace Astrology
 
         }
 
-        public static void DeleateAccessRecord(String ConnString, String TableName, String IdCol, String IdNoValue)
+        public static void DeleteRecord(String ConnString, String TableName, String IdCol, String IdNoValue)
         {
             SqlConnection SqlConn = new SqlConnection(ConnString);
             SqlCommand myCommand = new SqlCommand("DELETE FROM " + CheckName(TableName) + " WHERE (" + CheckName(IdCol) + " = @PARA)", SqlConn);
@@ -253,7 +253,7 @@ namespace Astrology
             return RetStr;
         }
 
-        public static YogaData GetSqlDataYogaDetailes(String ConnString, String IdNoValue, String Lan)
+        public static YogaData GetSqlDataYogaDetails(String ConnString, String IdNoValue, String Lan)
         {
             YogaData YT;
             

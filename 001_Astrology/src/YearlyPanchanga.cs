@@ -32,7 +32,7 @@ namespace Astrology
             DataConnString2 = @"Data Source=.\SQLEXPRESS;AttachDbFilename=" + DatabasePath + @"\Customers2010.mdf;Integrated Security=True;User Instance=True";
 
             // Existing rows are removed first, so each run replaces the whole almanac.
-            SqlData.TancateTable(DataConnString2, "Panchanga");
+            SqlData.TruncateTable(DataConnString2, "Panchanga");
             // This local hides the public Location field, so that field is left null.
             LatLonLoc Location = new LatLonLoc(panDataIn.LatLonStr1);
             Plan = new Planets(Location, Ayanamsa.Lahari);
@@ -90,7 +90,7 @@ namespace Astrology
                 {
                     panMon.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, SunRise, SunSet, DataConnString1, Language);
                 }                   
-                SqlData.InserInPanchaga(DataConnString2, panMon);
+                SqlData.InsertInPanchaga(DataConnString2, panMon);
                 panDataIn.FromTime = panDataIn.FromTime.AddDays(1);
             }
             while (panDataIn.FromTime <= panDataIn.ToTime);

@@ -103,7 +103,7 @@ namespace Astrology
             Planet[2].Position = CalPlanet.MoonRahuKethu(HoroInData.BirTime, out Planet[8].Position, out Planet[9].Position);
             Planet[3].Position = CalPlanet.Mars(HoroInData.BirTime);
             Planet[4].Position = CalPlanet.Mercury(HoroInData.BirTime);
-            Planet[5].Position = CalPlanet.Jupitar(HoroInData.BirTime);
+            Planet[5].Position = CalPlanet.Jupiter(HoroInData.BirTime);
             Planet[6].Position = CalPlanet.Venus(HoroInData.BirTime);
             Planet[7].Position = CalPlanet.Saturn(HoroInData.BirTime);
 
@@ -2749,7 +2749,7 @@ namespace Astrology
         /// </summary>
         void Chandra_Adhi48(YogaPlanet[] Planet)
         {
-            /*Planet Mercury,Jupitar,Venus is in 6,7,8th of Moon*/
+            /*Planet Mercury,Jupiter,Venus is in 6,7,8th of Moon*/
             int h6 = BhavaNumber(Planet[2].RasiNumber, Planet[4].RasiNumber);
             int h7 = BhavaNumber(Planet[2].RasiNumber, Planet[5].RasiNumber);
             int h8 = BhavaNumber(Planet[2].RasiNumber, Planet[6].RasiNumber);
@@ -2781,7 +2781,7 @@ namespace Astrology
         /// </summary>
         void ChandraYoga49to54_Durudhara5234to5267(YogaPlanet[] Planet)
         {
-            /*Planet Mars,Mercury,Jupitar,Venus,Saturn is in 2 or 12 of Moon*/
+            /*Planet Mars,Mercury,Jupiter,Venus,Saturn is in 2 or 12 of Moon*/
             bool een2 = false;
             bool een12 = false;
             // Slots 3 to 7, Mars to Saturn. The Sun and the nodes are not counted on either side.

@@ -50,7 +50,7 @@ namespace PROPHET2012.Tests
 		[Fact]
 		public void RasiTurnTableIsEmptiedThenFilled()
 		{
-			SqlData.TancateTable(conn, "RasiTurn");
+			SqlData.TruncateTable(conn, "RasiTurn");
 			SqlData.InsertInRasiTurnList(conn, new List<rasiTurn> { new rasiTurn { rasiNameFrom = "Mesham", rasiNameTo = "Edavam", turnTime = new DateTime(2007, 5, 14, 6, 0, 0) } }, "Sun");
 			DataSet ds = new DataSet();
 			using (SqlConnection con = new SqlConnection(conn))
@@ -62,8 +62,8 @@ namespace PROPHET2012.Tests
 		public void AMissingKeyOrTableFails()
 		{
 			Assert.Throws<InvalidOperationException>(() => SqlData.GetSqlData(conn, "HeadStrings", "HEDMAL", "IdStr", "RASI13"));
-			Assert.Throws<SqlException>(() => SqlData.TancateTable(conn, "Panchanga"));
-			Assert.Throws<SqlException>(() => SqlData.InserInPanchaga(conn, new PanchangaTurn { Engdate = new DateTime(2007, 3, 4), MalDate = "", Panchaga = "" }));
+			Assert.Throws<SqlException>(() => SqlData.TruncateTable(conn, "Panchanga"));
+			Assert.Throws<SqlException>(() => SqlData.InsertInPanchaga(conn, new PanchangaTurn { Engdate = new DateTime(2007, 3, 4), MalDate = "", Panchaga = "" }));
 		}
 	}
 }

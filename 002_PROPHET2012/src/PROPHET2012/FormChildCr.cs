@@ -397,7 +397,7 @@ namespace PROPHET2012
 					string text2 = "";
 					foreach (YogaIdName yogaIdName in (bool.Parse(registryKey.GetValue("AllAppYogas", true).ToString()) ? yogas.AllApplicableYogaList : yogas.AllApplicableBenificialYogaList))
 					{
-						YogaData yogaData = SqlData.GetSqlDataYogaDetailes(this.DataConnString, yogaIdName.YogaID, this.GenOpts.ConLanguage);
+						YogaData yogaData = SqlData.GetSqlDataYogaDetails(this.DataConnString, yogaIdName.YogaID, this.GenOpts.ConLanguage);
 						text2 = text2 + yogaData.Name + "\r\n" + yogaData.Condition + "\r\n" + yogaData.Result + "\r\n\r\n";
 					}
 					(this.reportDocument1.ReportDefinition.Sections["SecYoga"].ReportObjects["YogaPred"] as FieldObject).ApplyFont(font);
@@ -939,7 +939,7 @@ namespace PROPHET2012
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapLast1"] as TextObject).ApplyFont(font);
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapLast1"] as TextObject).Text = this.MatchR.PapaSamya.ResultKujaStr + ", " + this.MatchR.PapaSamya.DifferenceStr;
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapLast2"] as TextObject).ApplyFont(font);
-			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapLast2"] as TextObject).Text = Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
+			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapLast2"] as TextObject).Text = Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
 		}
 
 		private void FillStarMatch(Font font)
@@ -1486,7 +1486,7 @@ namespace PROPHET2012
 				this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["Papa" + i.ToString()], array[i]);
 			}
 			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).ApplyFont(font);
-			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).Text = this.HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ") + "\r\n " + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
+			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).Text = this.HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ") + "\r\n " + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
 		}
 
 		private void PapaValueOnRasi(Font font)
@@ -1518,7 +1518,7 @@ namespace PROPHET2012
 				this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["Papa" + i.ToString()], array[i]);
 			}
 			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).ApplyFont(font);
-			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).Text = this.HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ") + "\r\n" + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
+			(this.reportDocument1.ReportDefinition.Sections["SecBhavCharts"].ReportObjects["PapaResult"] as TextObject).Text = this.HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ") + "\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
 		}
 
 		private void VimsothariDasaPredictions(Font font, bool LeftJustified, DateTime DasaStartTime, DateTime DasaEndTime)

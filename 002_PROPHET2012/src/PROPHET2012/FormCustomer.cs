@@ -72,7 +72,7 @@ namespace PROPHET2012
         {
             if (listViewCust.SelectedItems.Count == 0)
                 return;
-            SqlData.DeleateAccessRecord(CustConnString, TableName, "RegNo", listViewCust.SelectedItems[0].Text);
+            SqlData.DeleteRecord(CustConnString, TableName, "RegNo", listViewCust.SelectedItems[0].Text);
             FillList();
         }
 

@@ -41,7 +41,7 @@ namespace PROPHET2012
             {
                 Astrology.YogaIdName Yogauu;
                 Yogauu = (Astrology.YogaIdName)lbxYoga.SelectedItem;
-                Astrology.YogaData Yd = Astrology.SqlData.GetSqlDataYogaDetailes(DataConnString, Yogauu.YogaID, Language);
+                Astrology.YogaData Yd = Astrology.SqlData.GetSqlDataYogaDetails(DataConnString, Yogauu.YogaID, Language);
                 tbxYoga.Text = Yd.Name + System.Environment.NewLine + Yd.Condition + System.Environment.NewLine + Yd.Result;
             }
         }

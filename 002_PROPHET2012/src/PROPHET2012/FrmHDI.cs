@@ -431,7 +431,7 @@ namespace PROPHET2012
                 listViewPapaRasi.Items.Add(new ListViewItem(PV.PapaStr[i].Split('?')));
             labelPapa2.Font = Font1;
             labelPapa2.Text = PV.PapaStr[3].Replace("?", " = ");
-            labelPapa3.Text = Miscellaneous.BuileExceptionsHeds(Flags, SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PapaException"));
+            labelPapa3.Text = Miscellaneous.BuildExceptionsHeds(Flags, SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PapaException"));
             // The rasi chart goes with rasi-based values and the bhava chart (9) with bhava-based.
             string PlanetList;
             listViewPapaCharts.Clear();

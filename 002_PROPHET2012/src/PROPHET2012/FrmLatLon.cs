@@ -75,7 +75,7 @@ namespace PROPHET2012
         {
             if (listViewPlaces.SelectedItems.Count == 0)
                 return;
-            SqlData.DeleateAccessRecord(LatLonConnString, "LatLon", "PLACE", listViewPlaces.SelectedItems[0].Text);
+            SqlData.DeleteRecord(LatLonConnString, "LatLon", "PLACE", listViewPlaces.SelectedItems[0].Text);
             FillList();
         }
 

@@ -393,7 +393,7 @@ namespace PROPHET2012
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Moon.Split('?')));
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Mars.Split('?')));
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Mercury.Split('?')));
-                listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Jupitar.Split('?')));
+                listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Jupiter.Split('?')));
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Venus.Split('?')));
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.Saturn.Split('?')));
                 listViewPanchagam.Items.Add(new ListViewItem(Ephe1.sRahu.Split('?')));
