@@ -34,7 +34,7 @@ namespace Astrology
 		public String PridhiSat;
 		public String KalanSat;
 		public String RahuKal;
-		public String DethDefects;
+		public String DeathDefects;
 		public String Dhuma;
 		public String Vyathipataha;
 		public String Pariveksha;
@@ -76,8 +76,8 @@ namespace Astrology
 			// The database file is expected in the Personal folder, under a subfolder named after
 			// the last segment of the current directory.
 			String[] Path = System.IO.Path.GetFullPath(Environment.CurrentDirectory).Split(System.IO.Path.DirectorySeparatorChar);
-			String FaderLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Path[Path.Length - 1];
-			DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + FaderLocation + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+			String FolderLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Path[Path.Length - 1];
+			DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + FolderLocation + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			Language = Lan;
 
 			double moon, rahu, kethu, sun, lagna, mars, jupiter, venus, abhi;
@@ -117,18 +117,18 @@ namespace Astrology
 
 
 			//PindaNool
-			DethDefects = "";
+			DeathDefects = "";
 			TmpHD[0] = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PindaNool");
 			if ((PanchngaTmp.Star == 1) || (PanchngaTmp.Star == 2) || (PanchngaTmp.Star == 5) || (PanchngaTmp.Star == 8)
 				|| (PanchngaTmp.Star == 10) || (PanchngaTmp.Star == 17) || (PanchngaTmp.Star == 18) || (PanchngaTmp.Star == 19)
 				|| (PanchngaTmp.Star == 24))
 			{
 				PindaNool = true;
-				DethDefects = TmpHD[0] + "?" + TmpHD[1];
+				DeathDefects = TmpHD[0] + "?" + TmpHD[1];
 			}
 			else
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
-			DethDefects = DethDefects + ". " + PStr.Star + "|";
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
+			DeathDefects = DeathDefects + ". " + PStr.Star + "|";
 
 
 			//Dhanishtam, Sathayam => V.Panchakam
@@ -139,19 +139,19 @@ namespace Astrology
 				if (PanchngaTmp.StarPada > 2)
 				{
 					VasuPanchakam = true;
-					DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[1];
+					DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[1];
 				}
 				else
-					DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
+					DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
 			}
 			else if (PanchngaTmp.Star > 22)
 			{
 				VasuPanchakam = true;
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[1];
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[1];
 			}
 			else
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
-			DethDefects = DethDefects + ". " + PStr.Star + " - " + PanchngaTmp.StarPada + "|";
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
+			DeathDefects = DeathDefects + ". " + PStr.Star + " - " + PanchngaTmp.StarPada + "|";
 
 
 			//KariNall
@@ -169,17 +169,17 @@ namespace Astrology
 						|| (PanchngaTmp.Thithi == 29))
 					{
 						KariNall = true;
-						DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[1];
+						DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[1];
 					}
 					else
-						DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
+						DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
 				}
 				else
-					DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
+					DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
 			}
 			else
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
-			DethDefects = DethDefects + ". " + RasiStr[RasiNo - 1] + "," + PStr.Star + "," + PStr.Thithi + "|";
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
+			DeathDefects = DeathDefects + ". " + RasiStr[RasiNo - 1] + "," + PStr.Star + "," + PStr.Thithi + "|";
 
 
 
@@ -199,27 +199,27 @@ namespace Astrology
 						|| (PanchngaTmp.Thithi == 29))
 					{
 						KariNall = true;
-						DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[1];
+						DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[1];
 					}
 					else
-						DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
+						DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
 				}
 				else
-					DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
+					DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
 			}
 			else
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
-			DethDefects = DethDefects + ". " + RasiStr[RasiNo - 1] + "," + PStr.Star + "," + PStr.Thithi + "|";
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
+			DeathDefects = DeathDefects + ". " + RasiStr[RasiNo - 1] + "," + PStr.Star + "," + PStr.Thithi + "|";
 
 			//AkamNaalPuraNaal
 			TmpHD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "AkaNalPuraNal").Split('?');
 			// sun * 3 / 40 is the Sun's 0-based star index, and it is compared with the Moon's
 			// star.
 			if (Planets.IsAkamNaal(PanchngaTmp.Star, (int)(sun * 3 / 40)))
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[1];
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[1];
 			else
-				DethDefects = DethDefects + TmpHD[0] + "?" + TmpHD[2];
-			DethDefects = DethDefects + ". " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(sun * 3 / 40)) + " : " + PStr.Star + "|";
+				DeathDefects = DeathDefects + TmpHD[0] + "?" + TmpHD[2];
+			DeathDefects = DeathDefects + ". " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(sun * 3 / 40)) + " : " + PStr.Star + "|";
 
 
 
@@ -230,7 +230,7 @@ namespace Astrology
 
 			DateTime starrise = GetStarRiseSet(BirTime, 1);
 			DateTime starset = GetStarRiseSet(BirTime, -1);
-			Star = PStr.SrarHD + "?" + starrise.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + starset.ToString("dd-MM-yyyy hh:mm:ss tt") + ", " + PStr.Star + ", " + PStr.StarPada + ", " + PanchngaTmp.StarNazika + ":" + PanchngaTmp.StarVnazika + " " + ZeroNazika + ", ";
+			Star = PStr.StarHD + "?" + starrise.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + starset.ToString("dd-MM-yyyy hh:mm:ss tt") + ", " + PStr.Star + ", " + PStr.StarPada + ", " + PanchngaTmp.StarNazika + ":" + PanchngaTmp.StarVnazika + " " + ZeroNazika + ", ";
 
 			TmpHD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "TmlKariNal").Split('?');
 			if (IsTamilKariNal(MalDtTime))
@@ -294,7 +294,7 @@ namespace Astrology
 			AmruthaTime = Heads[17] + TimH[1];
 			UshnaShikaTime = Heads[18] + TimH[2];
 
-			KalaHora = KalaHora + "|" + Heads[10] + "|" + GatKalaHoraX(BirTime, rise, set);
+			KalaHora = KalaHora + "|" + Heads[10] + "|" + GetKalaHoraTimes(BirTime, rise, set);
 
 			//For Satellites
 			Heads = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PLNPOS", 50, 56);
@@ -1287,7 +1287,7 @@ namespace Astrology
 		/// indices, which index into the "PL" headings, in 28 entries. That length lets pos = i +
 		/// DOI * 3 - 1 run past 7 without wrapping on every day.
 		/// </summary>
-		private String GatKalaHoraX(DateTime BirTime, DateTime SunRise, DateTime SunSet)
+		private String GetKalaHoraTimes(DateTime BirTime, DateTime SunRise, DateTime SunSet)
 		{
 			String M = "   <<<- " + BirTime.ToString("dd-MM-yyyy hh:mm:ss tt") + "|";
 

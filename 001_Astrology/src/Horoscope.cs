@@ -114,7 +114,7 @@ namespace Astrology
 				ThePlanet[i].DegreeString = Planets.DegreeToString(ThePlanet[i].Position, false);
 				// Each star spans 40/3 degrees, so Position * 3/40 is the star index. The fraction
 				// times 4 gives pada 1 to 4. Example: 100 degrees gives 7.5, so star S7, pada 3.
-				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" , "NAK" + Language, "IdStr", "S" + (int)( ThePlanet[i].Position * 3 / 40 )) + ", " + ((int)(Planets.InternalFunction.fract((double)ThePlanet[i].Position * 3 / 40) * 4) + 1).ToString();
+				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" , "NAK" + Language, "IdStr", "S" + (int)( ThePlanet[i].Position * 3 / 40 )) + ", " + ((int)(Planets.InternalFunction.fract(ThePlanet[i].Position * 3 / 40) * 4) + 1).ToString();
 				if (i != 0 && i < 10 )
 				{
 					ThePlanet[i].PosStreng = Planets.PositionalStrength(ThePlanet[i].Position, (PlanetsID)i);
@@ -168,7 +168,7 @@ namespace Astrology
 				ThePlanet[i].RasiName = SqlData.GetSqlData(DataConnString,"HeadStrings" , "HED"+ Language, "IdStr", "RASI"+ ThePlanet[i].RasiNumber.ToString());
 				ThePlanet[i].RasiDegree = Planets.DegreeToString(ThePlanet[i].Position - (ThePlanet[i].RasiNumber - 1) * 30, true);
 				ThePlanet[i].DegreeString = Planets.DegreeToString(ThePlanet[i].Position, false);
-				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" ,"NAK"+ Language, "IdStr", "S" + (int)( ThePlanet[i].Position * 3 / 40 )) + ", " + ((int)(Planets.InternalFunction.fract((double)ThePlanet[i].Position * 3 / 40) * 4) + 1).ToString();
+				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" ,"NAK"+ Language, "IdStr", "S" + (int)( ThePlanet[i].Position * 3 / 40 )) + ", " + ((int)(Planets.InternalFunction.fract(ThePlanet[i].Position * 3 / 40) * 4) + 1).ToString();
 
 			}
 
@@ -184,9 +184,9 @@ namespace Astrology
 			Bhava = p1.Mid12Bhavas(Time);
 			// SVargas must be filled before the papa values and the chart string, which index it.
 			// It also needs Bhava, which is set just before it.
-			SVargas = InitilizeSVarghas();
-			PapaValuesRasi = BuildPapaValueString(true, papaExceptions);
-			PapaValuesBhava = BuildPapaValueString(false, papaExceptions);
+			SVargas = InitializeSVargas();
+			PapaValuesRasi = BuildPapaValues(true, papaExceptions);
+			PapaValuesBhava = BuildPapaValues(false, papaExceptions);
 			AshVarga = p1.AshtaVargam(Time);
 			RasiChart = BuildPlanetRasiStrBureau(0, out i1, 0);
 		}
@@ -269,7 +269,7 @@ namespace Astrology
 				ThePlanet[i].RasiName = SqlData.GetSqlData(DataConnString , "HeadStrings" ,"HED"+ Language, "IdStr", "RASI" + ThePlanet[i].RasiNumber);
 				ThePlanet[i].RasiDegree = Planets.DegreeToString(ThePlanet[i].Position - (ThePlanet[i].RasiNumber - 1) * 30, true);
 				ThePlanet[i].DegreeString = Planets.DegreeToString(ThePlanet[i].Position, false);
-				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" , "NAK" + Language, "IdStr", "S" + (int)(ThePlanet[i].Position * 3 / 40)) + ", " + ((int)(Planets.InternalFunction.fract((double)(ThePlanet[i].Position * 3 / 40)) * 4) + 1).ToString();
+				ThePlanet[i].RasiStar = SqlData.GetSqlData(DataConnString, "NAKSHATRA" , "NAK" + Language, "IdStr", "S" + (int)(ThePlanet[i].Position * 3 / 40)) + ", " + ((int)(Planets.InternalFunction.fract(ThePlanet[i].Position * 3 / 40) * 4) + 1).ToString();
 				if (i != 0 && i < 10)
 				{
 					ThePlanet[i].PosStreng = Planets.PositionalStrength(ThePlanet[i].Position, (PlanetsID)i);
@@ -331,9 +331,9 @@ namespace Astrology
 			Panchanga = p1.Panchanga(ThePlanet[1].Position, ThePlanet[2].Position);
 			BalanceDasa = GetBalanceDasaPeriod(ThePlanet[2].Position);
 			Bhava = p1.Mid12Bhavas(Time);
-			SVargas = InitilizeSVarghas();
-			PapaValuesRasi = BuildPapaValueString(true, papaExceptions);
-			PapaValuesBhava = BuildPapaValueString(false, papaExceptions);
+			SVargas = InitializeSVargas();
+			PapaValuesRasi = BuildPapaValues(true, papaExceptions);
+			PapaValuesBhava = BuildPapaValues(false, papaExceptions);
 			AshVarga = p1.AshtaVargam(Time);
 			RasiChart = BuildPlanetRasiStrBureau(0, out i1, 0);
 		}
@@ -370,7 +370,7 @@ namespace Astrology
         /// 16 Varga Information
         /// </summary>
         /// <returns></returns>
-        private int[,] InitilizeSVarghas()
+        private int[,] InitializeSVargas()
         {
             int[,] arry = new int[23, 12];
             int[] shthavarg = new int[9];
@@ -448,10 +448,10 @@ namespace Astrology
 		/// </summary>
 		/// <param name="Rasibased"></param>
 		/// <returns></returns>
-		private string GetKujaPapaAnalysis(bool Rasibased, out bool Kuja, out string ExcptionStr)
+		private string GetKujaPapaAnalysis(bool Rasibased, out bool Kuja, out string ExceptionStr)
         {
             Kuja = false;
-            ExcptionStr = "";
+            ExceptionStr = "";
             string Str = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaP0");
             int KujaVal = GetKujaPapaValue(Rasibased);
             if (KujaVal == 0)
@@ -463,49 +463,49 @@ namespace Astrology
             switch (ThePlanet[3].PosStreng)
             {
                 case PlnStrength.SwaShethram:
-                    ExcptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "SwaShethramSh") ;
+                    ExceptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "SwaShethramSh") ;
                     Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaSwsh");
                     return Str;
                 case PlnStrength.Ucham:
-                    ExcptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "UchamSh");
+                    ExceptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "UchamSh");
                     Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaUcha");
                     return Str;
                 case PlnStrength.MoolaTrikana:
-                    ExcptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "MoolaTrikanaSh");
+                    ExceptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "MoolaTrikanaSh");
                     Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaMoTrikana");
                     return Str;	
                 case PlnStrength.Neecham:
-                    ExcptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "NeechamSh");
+                    ExceptionStr = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "NeechamSh");
                     Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaNeecha");
                     return Str;
                 default:
                     if (Planets.IsHaveAspect(PlanetsID.Jupiter, ThePlanet[5].RasiNumber, ThePlanet[3].RasiNumber))
                     {
-                        ExcptionStr = SqlData.GetSqlData(DataConnString,"HeadStrings" ,"HED" + Language, "IdStr", "JupterEye");
+                        ExceptionStr = SqlData.GetSqlData(DataConnString,"HeadStrings" ,"HED" + Language, "IdStr", "JupterEye");
                         Str += SqlData.GetSqlData(DataConnString, "HeadStrings" ,"HED" + Language, "IdStr", "KujaJupAspect") ;
                         return Str;
                     }
                     else if (ThePlanet[0].RasiNumber == 4)
                     {
-                       ExcptionStr = "(" + SqlData.GetSqlData(DataConnString, "HeadStrings","HED" + Language, "IdStr", "SPL0") + ")";
+                       ExceptionStr = "(" + SqlData.GetSqlData(DataConnString, "HeadStrings","HED" + Language, "IdStr", "SPL0") + ")";
                        Str += SqlData.GetSqlData(DataConnString, "HeadStrings","HED" + Language, "IdStr", "KujaKarkLeg");
                         return Str;
                     }
                     else if (ThePlanet[0].RasiNumber == 5)
                     {
-                       ExcptionStr = "(" + SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "SPL0")+ ")";
+                       ExceptionStr = "(" + SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "SPL0")+ ")";
                        Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaSimhaLeg");
                         return Str;
                     }
                     else if (Planets.Distance(ThePlanet[1].Position, ThePlanet[3].Position) <= 17)
                     {
-                       ExcptionStr = "(☺)";
+                       ExceptionStr = "(☺)";
                        Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaMowddyam");
                         return Str;
                     }
                     else if (ThePlanet[3].Direction == "<")
                     {
-                        ExcptionStr = "(<)";
+                        ExceptionStr = "(<)";
                         Str += SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KujaRet");
                         return Str;
                     }
@@ -524,18 +524,18 @@ namespace Astrology
 		/// </summary>
 		/// <param name="RasiBased"></param>
 		/// <returns></returns>
-		private PapaValues BuildPapaValueString(bool RasiBased, PapaExceptions papaExceptions)
+		private PapaValues BuildPapaValues(bool RasiBased, PapaExceptions papaExceptions)
         {
             PapaValues PV = new PapaValues();
             PV.PapaStr = new string[4];
             float TotalPapaPoints = 0;
             string ExceptionShortStr;
             PV.PapaStr[0] = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Papa4") + "?";
-            PV.PapaStr[0] += GetPapaValu(9, 1, ref TotalPapaPoints, RasiBased, papaExceptions);
+            PV.PapaStr[0] += GetPapaValue(9, 1, ref TotalPapaPoints, RasiBased, papaExceptions);
             PV.PapaStr[1] = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Papa5") + "?";
-            PV.PapaStr[1] += GetPapaValu(10, (float)0.75, ref TotalPapaPoints, RasiBased, papaExceptions);
+            PV.PapaStr[1] += GetPapaValue(10, (float)0.75, ref TotalPapaPoints, RasiBased, papaExceptions);
             PV.PapaStr[2] = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Papa6") + "?";
-            PV.PapaStr[2] += GetPapaValu(11, (float)0.5, ref TotalPapaPoints, RasiBased, papaExceptions);
+            PV.PapaStr[2] += GetPapaValue(11, (float)0.5, ref TotalPapaPoints, RasiBased, papaExceptions);
             PV.KujaPosition = GetKujaPapaValue(RasiBased);
             PV.Total = TotalPapaPoints;
             PV.PapaStr[3] = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Papa7") + " ? " +  PV.Total.ToString("0.00");
@@ -550,21 +550,21 @@ namespace Astrology
 		/// <returns></returns>
 		private int GetKujaPapaValue(bool RasiBased)
 		{
-				int KujaPapam;
-				int KujaPosition;
+				int KujaHouse;
+				int Column;
                 if (RasiBased)
-                    KujaPosition = 0;
+                    Column = 0;
                 else
-                    KujaPosition = 9;
+                    Column = 9;
                 // Counts Kuja's sign from the lagna, inclusive and wrapping, so 1 is the same
                 // sign. Column 0 is the rasi chart and column 9 is the bhava column filled in
-                // InitilizeSVarghas.
-                KujaPapam = SVargas[3, KujaPosition] - SVargas[0, KujaPosition] + 1;
-				if (KujaPapam < 1)
-					KujaPapam += 12;
+                // InitializeSVargas.
+                KujaHouse = SVargas[3, Column] - SVargas[0, Column] + 1;
+				if (KujaHouse < 1)
+					KujaHouse += 12;
 					// Only houses 2, 4, 7, 8 and 12 count as Kuja papam. Any other house returns
 					// 0, and callers treat 0 as "no dosha".
-					switch (KujaPapam)
+					switch (KujaHouse)
 					{
 						case 2:
 						case 4:
@@ -573,10 +573,10 @@ namespace Astrology
 						case 12:
 							break;
 						default:
-							KujaPapam = 0;
+							KujaHouse = 0;
 							break;
 					}
-				return KujaPapam;
+				return KujaHouse;
 		}
 
 		
@@ -584,21 +584,21 @@ namespace Astrology
 		/// Get Papa value for a given Vargs SthanaPapam and point
 		/// </summary>
 		/// <param name="VargaNo">Varga number</param>
-		/// <param name="PapaValuOfPlanet">Point of the planet (Sun =1 , Jup = .75 etc.)</param>
+		/// <param name="PointValue">Point of the reference (Lagna = 1, Moon = .75, Venus = .5)</param>
 		/// <param name="TotalValue">Total value</param>
 		/// <param name="RasiBased">Based on Rasi (True) or Bhava (false)</param>
 		/// <returns></returns>
-		private string GetPapaValu(int VargaNo, float PapaValuOfPlanet, ref float TotalValue, bool RasiBased, PapaExceptions papaExceptions)
+		private string GetPapaValue(int VargaNo, float PointValue, ref float TotalValue, bool RasiBased, PapaExceptions papaExceptions)
         {
             // The six house counts 1, 2, 4, 7, 8 and 12 give six cells plus a subtotal, joined by
             // '?'. The display splits on '?', so the cell order must stay fixed.
             float V1 = 0;
-            string strPapaVal = GetPapaValueAt(1, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?";
-            strPapaVal += GetPapaValueAt(2, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?";
-            strPapaVal += GetPapaValueAt(4, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?";
-            strPapaVal += GetPapaValueAt(7, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?";
-            strPapaVal += GetPapaValueAt(8, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?";
-            strPapaVal += GetPapaValueAt(12, VargaNo, PapaValuOfPlanet, ref V1, RasiBased, papaExceptions) + "?" + V1.ToString("0.00");
+            string strPapaVal = GetPapaValueAt(1, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?";
+            strPapaVal += GetPapaValueAt(2, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?";
+            strPapaVal += GetPapaValueAt(4, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?";
+            strPapaVal += GetPapaValueAt(7, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?";
+            strPapaVal += GetPapaValueAt(8, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?";
+            strPapaVal += GetPapaValueAt(12, VargaNo, PointValue, ref V1, RasiBased, papaExceptions) + "?" + V1.ToString("0.00");
             TotalValue =  TotalValue + V1;
             return strPapaVal;
         }
@@ -608,37 +608,37 @@ namespace Astrology
 		/// </summary>
 		/// <param name="PapaPosition"></param>
 		/// <param name="VargaNo"></param>
-		/// <param name="PapaValuOfPlanet"></param>
+		/// <param name="PointValue"></param>
 		/// <param name="TotalValue"></param>
 		/// <param name="RasiBased"></param>
 		/// <returns></returns>
-		private string GetPapaValueAt(int PapaPosition, int VargaNo, float PapaValuOfPlanet, ref float TotalValue, bool RasiBased, PapaExceptions papaExceptions)
+		private string GetPapaValueAt(int PapaPosition, int VargaNo, float PointValue, ref float TotalValue, bool RasiBased, PapaExceptions papaExceptions)
         {
             string strShUcham, strShMooltrikana, strShSwasthan, strShNecham;
             strShUcham = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "UchamSh");
             strShMooltrikana = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "MoolaTrikanaSh");
             strShSwasthan = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "SwaShethramSh");
             strShNecham = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "NeechamSh");
-			int TempStorage = 0;
-            const int SunPos = 0, JupPos = 2, MantPos = 6;
+			int ReferenceRow = 0;
+            const int LagnaRow = 0, MoonRow = 2, VenusRow = 6;
             int ShathaNo;
             string ReturnStr = "";
             // The point value passed in also selects the reference body: 1 means lagna (column row
             // 0), 0.75 means row 2, and 0.5 means row 6. Float equality works here because callers
             // pass these exact literal casts.
-            if ( PapaValuOfPlanet == 1)
-                TempStorage = SunPos;
-            else if ( PapaValuOfPlanet == (float)0.75)
-                TempStorage = JupPos;
-            else if (PapaValuOfPlanet == (float)0.5 )
-                TempStorage = MantPos;
+            if ( PointValue == 1)
+                ReferenceRow = LagnaRow;
+            else if ( PointValue == (float)0.75)
+                ReferenceRow = MoonRow;
+            else if (PointValue == (float)0.5 )
+                ReferenceRow = VenusRow;
             // A rasi-based analysis always reads column 0, whatever VargaNo was given.
             if (RasiBased)
 				VargaNo = 0;
             // Inclusive house count of the planet from the reference row, wrapped into 1 through
             // 12. Each of the five planet blocks below repeats the same pattern for rows 1, 3, 7,
             // 8 and 9.
-            ShathaNo = SVargas[1, VargaNo] - SVargas[TempStorage, VargaNo] + 1;
+            ShathaNo = SVargas[1, VargaNo] - SVargas[ReferenceRow, VargaNo] + 1;
             if (ShathaNo < 1)
                 ShathaNo += 12;
             if (ShathaNo == PapaPosition)
@@ -686,9 +686,9 @@ namespace Astrology
 				// A point is added only if no enabled exception matched. The exception marks are
 				// still appended to the text for display.
 				if (Add)
-                    TotalValue =TotalValue + PapaValuOfPlanet;
+                    TotalValue =TotalValue + PointValue;
             }
-            ShathaNo = SVargas[3, VargaNo] - SVargas[TempStorage, VargaNo] + 1;
+            ShathaNo = SVargas[3, VargaNo] - SVargas[ReferenceRow, VargaNo] + 1;
             if (ShathaNo < 1)
                 ShathaNo += 12;
             if (ShathaNo == PapaPosition)
@@ -745,9 +745,9 @@ namespace Astrology
                     Add = false;
                 }
 				if (Add)
-                    TotalValue =TotalValue + PapaValuOfPlanet;
+                    TotalValue =TotalValue + PointValue;
             }
-            ShathaNo = SVargas[7, VargaNo] - SVargas[TempStorage, VargaNo] + 1;
+            ShathaNo = SVargas[7, VargaNo] - SVargas[ReferenceRow, VargaNo] + 1;
             if (ShathaNo < 1)
                 ShathaNo += 12;
             if (ShathaNo == PapaPosition)
@@ -802,9 +802,9 @@ namespace Astrology
                     Add = false;
                 }
 				if (Add)
-					TotalValue = TotalValue + PapaValuOfPlanet;
+					TotalValue = TotalValue + PointValue;
             }
-            ShathaNo = SVargas[8, VargaNo] - SVargas[TempStorage, VargaNo] + 1;
+            ShathaNo = SVargas[8, VargaNo] - SVargas[ReferenceRow, VargaNo] + 1;
             if (ShathaNo < 1)
                 ShathaNo += 12;
             if (ShathaNo == PapaPosition)
@@ -848,9 +848,9 @@ namespace Astrology
 					Add = false;
                 }
                 if (Add)
-					TotalValue = TotalValue + PapaValuOfPlanet;
+					TotalValue = TotalValue + PointValue;
             }
-            ShathaNo = SVargas[9, VargaNo] - SVargas[TempStorage, VargaNo] + 1;
+            ShathaNo = SVargas[9, VargaNo] - SVargas[ReferenceRow, VargaNo] + 1;
             if (ShathaNo < 1)
                 ShathaNo += 12;
             if (ShathaNo == PapaPosition)
@@ -894,7 +894,7 @@ namespace Astrology
 					Add = false;
                 }
                 if (Add)
-					TotalValue = TotalValue + PapaValuOfPlanet;
+					TotalValue = TotalValue + PointValue;
             }
             // "-" marks a house with no afflicting planet, so the '?'-separated row keeps its cell
             // count.
@@ -1245,7 +1245,7 @@ namespace Astrology
 			PanchagaString PS = new PanchagaString ();
 			string T1 = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Lang, "IdStr", "T1");
 			string T2 = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Lang, "IdStr", "T2");
-			PS.SrarHD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG17");
+			PS.StarHD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG17");
 			PS.Star = SqlData.GetSqlData(DataConnString, "NAKSHATRA" , "NAK" +Lang, "IdStr", "S" + PAN.Star);
 			PS.StarMis1HD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG18");	
 			PS.StarMis1 = SqlData.GetSqlData(DataConnString, "NAKSHATRA" ,"Mis1" +Lang, "IdStr", "S" + PAN.Star);
@@ -1320,9 +1320,9 @@ namespace Astrology
             string DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + MyDocPath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 
             // Dasa
-            int[] DaY = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
+            int[] DasaYears = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
 			//Dasa[0 for i Ketu, 1 for Venus, 2 for Sun, 3 for Moon, 4 for mars, 5 for Rahu, 6 Jupiter, 7 Saturn, 8 Mercury
-			List<string> DP = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
+			List<string> DasaNames = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
 			List<DasaPeriod> prList = new List<DasaPeriod>();
             if (antardasaPeriod.StartDT > BirthTime)
             {//incomming
@@ -1333,7 +1333,7 @@ namespace Astrology
                 {
                     // The pratyantardasa length in days is the product of the three lords' years
                     // divided by 40. Example: 20 * 20 * 20 / 40 = 200 days.
-                    double days = DaY[mDasaNo] * DaY[antardasaPeriod.DasaNo] * DaY[anCounter] / 40.0;
+                    double days = DasaYears[mDasaNo] * DasaYears[antardasaPeriod.DasaNo] * DasaYears[anCounter] / 40.0;
                     // The ninth sub-period is pinned to the antardasa end, so rounding in the
                     // added days cannot leave a gap or overlap at the boundary.
                     if (i == 8)
@@ -1341,9 +1341,9 @@ namespace Astrology
                     else
                         tempDP.EndDT = tempDP.StartDT.AddDays(days);
                     tempDP.AgeString = " ";
-                    tempDP.DasaName = DP[anCounter];
+                    tempDP.DasaName = DasaNames[anCounter];
                     tempDP.DasaNo = anCounter;
-                    tempDP.DasaPrdIndxStr = DP[mDasaNo] + " // " + DP[antardasaPeriod.DasaNo] + " // " + tempDP.DasaName;
+                    tempDP.DasaPrdIndxStr = DasaNames[mDasaNo] + " // " + DasaNames[antardasaPeriod.DasaNo] + " // " + tempDP.DasaName;
                     prList.Add(tempDP);
                     tempDP.StartDT = tempDP.EndDT;
                     anCounter++;
@@ -1356,21 +1356,21 @@ namespace Astrology
                 double days = 0;
                 // This rebuilds the full antardasa start with the same 3.04375 factor used in
                 // BuildAntardasaList, so both lists share one timescale.
-                antardasaPeriod.StartDT = antardasaPeriod.EndDT.AddDays(DaY[antardasaPeriod.DasaNo] * DaY[mDasaNo] * 3.04375 * -1);
+                antardasaPeriod.StartDT = antardasaPeriod.EndDT.AddDays(DasaYears[antardasaPeriod.DasaNo] * DasaYears[mDasaNo] * 3.04375 * -1);
                 DasaPeriod tempDP = antardasaPeriod;
                 int anCounter = antardasaPeriod.DasaNo;
 
                 for (int i = 0; i < 9; i++)
                 {
-                    days = DaY[mDasaNo] * DaY[antardasaPeriod.DasaNo] * DaY[anCounter] / 40.0;
+                    days = DasaYears[mDasaNo] * DasaYears[antardasaPeriod.DasaNo] * DasaYears[anCounter] / 40.0;
                     if (i == 8)
                         tempDP.EndDT = antardasaPeriod.EndDT; //to fix time and date error
                     else
                         tempDP.EndDT =tempDP.StartDT.AddDays(days); ;
                     tempDP.AgeString = " ";
-                    tempDP.DasaName = DP[anCounter];
+                    tempDP.DasaName = DasaNames[anCounter];
                     tempDP.DasaNo = anCounter;
-                    tempDP.DasaPrdIndxStr = DP[mDasaNo] + " // " + DP[antardasaPeriod.DasaNo] + " // " + tempDP.DasaName;
+                    tempDP.DasaPrdIndxStr = DasaNames[mDasaNo] + " // " + DasaNames[antardasaPeriod.DasaNo] + " // " + tempDP.DasaName;
                     if (tempDP.EndDT > BirthTime)
                     {
                         if (tempDP.StartDT < BirthTime)
@@ -1393,9 +1393,9 @@ namespace Astrology
             string DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + MyDocPath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 
             // Dasa
-            int[] DaY = new int[] {7, 20, 6, 10, 7, 18, 16, 19, 17};
+            int[] DasaYears = new int[] {7, 20, 6, 10, 7, 18, 16, 19, 17};
 			//Dasa[0 for i Ketu, 1 for Venus, 2 for Sun, 3 for Moon, 4 for mars, 5 for Rahu, 6 Jupiter, 7 Saturn, 8 Mercury
-			List<string> DP = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
+			List<string> DasaNames = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
 			string YYMMDD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
 			List<DasaPeriod> daList = new List<DasaPeriod>();
             if (dasaPeriod.StartDT > BirthTime)
@@ -1407,10 +1407,10 @@ namespace Astrology
                     // The antardasa length in days is mahadasa years times sub-lord years times
                     // 3.04375, which is 365.25 / 120. Example: a 20-year lord with a 20-year
                     // sub-lord gives 400 * 3.04375 = 1217.5 days.
-                    double days = DaY[dasaPeriod.DasaNo] * DaY[anCounter] * 3.04375;
+                    double days = DasaYears[dasaPeriod.DasaNo] * DasaYears[anCounter] * 3.04375;
                     tempDP.EndDT = tempDP.StartDT.AddDays(days);
                     tempDP.AgeString = new Age(tempDP.EndDT - BirthTime, YYMMDD ).AgeStringLong;
-                    tempDP.DasaName = DP[anCounter];
+                    tempDP.DasaName = DasaNames[anCounter];
                     tempDP.DasaNo = anCounter;
                     tempDP.DasaPrdIndxStr = dasaPeriod.DasaNo.ToString() + "_" + anCounter.ToString();
                     daList.Add(tempDP);
@@ -1425,15 +1425,15 @@ namespace Astrology
                 // For a mahadasa already running at birth, only its end is real. The start is
                 // rebuilt by going back the full period so the sub-periods line up, and then the
                 // ones ending before birth are dropped.
-                dasaPeriod.StartDT = dasaPeriod.EndDT.AddYears(DaY[dasaPeriod.DasaNo] * -1);
+                dasaPeriod.StartDT = dasaPeriod.EndDT.AddYears(DasaYears[dasaPeriod.DasaNo] * -1);
                 DasaPeriod tempDP = dasaPeriod;
                 int anCounter = dasaPeriod.DasaNo;
                 for (int i = 0; i < 9; i++)
                 {
-                    double days = DaY[dasaPeriod.DasaNo] * DaY[anCounter] * 3.04375;
+                    double days = DasaYears[dasaPeriod.DasaNo] * DasaYears[anCounter] * 3.04375;
                     tempDP.EndDT = tempDP.StartDT.AddDays(days);
                     tempDP.AgeString = new Age(tempDP.EndDT - BirthTime, YYMMDD ).AgeStringLong;
-                    tempDP.DasaName = DP[anCounter];
+                    tempDP.DasaName = DasaNames[anCounter];
                     tempDP.DasaNo = anCounter;
                     tempDP.DasaPrdIndxStr = dasaPeriod.DasaNo.ToString() + "_" + anCounter.ToString();
                     if (tempDP.EndDT > BirthTime)
@@ -1466,17 +1466,17 @@ namespace Astrology
             string DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + MyDocPath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 
             // Dasa
-            int[] DaY = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
-			//Dasa[0 for i Ketu, 1 for Venus, 2 for Sun, 3 for Moon, 4 for mars, 5 for Rahu, 6 Jupiter, 7 Saturn, 8 Mercury
-			List<string>  Dasa = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Langu, "IdStr", "DP", 0, 8);
+            int[] DasaYears = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
+			//DasaNames[0 for i Ketu, 1 for Venus, 2 for Sun, 3 for Moon, 4 for mars, 5 for Rahu, 6 Jupiter, 7 Saturn, 8 Mercury
+			List<string>  DasaNames = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Langu, "IdStr", "DP", 0, 8);
 			string YYMMDD = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Langu, "IdStr", "YYMMDD");
 			DasaPeriod[] daList = new DasaPeriod[9];
 			// The first mahadasa runs only for the birth balance. Each later one starts at the
-			// previous end and lasts its lord's full years, in the cyclic order of DaY.
+			// previous end and lasts its lord's full years, in the cyclic order of DasaYears.
 			daList[0].StartDT = StartTime;
             daList[0].DasaNo = bDasa.DasaNo;
             daList[0].DasaPrdIndxStr = bDasa.DasaNo.ToString() + "__0";
-            daList[0].DasaName = Dasa[bDasa.DasaNo];
+            daList[0].DasaName = DasaNames[bDasa.DasaNo];
             daList[0].EndDT = daList[0].StartDT.AddYears(bDasa.Years);
             daList[0].EndDT = daList[0].EndDT.AddMonths(bDasa.Months);
             daList[0].EndDT = daList[0].EndDT.AddDays(bDasa.Days);
@@ -1493,8 +1493,8 @@ namespace Astrology
                 daList[i].StartDT = daList[i - 1].EndDT;
                 daList[i].DasaNo = MDcounter;
                 daList[i].DasaPrdIndxStr = MDcounter.ToString() + "__0";
-                daList[i].DasaName = Dasa[MDcounter];
-                daList[i].EndDT = daList[i].StartDT.AddYears(DaY[MDcounter]);
+                daList[i].DasaName = DasaNames[MDcounter];
+                daList[i].EndDT = daList[i].StartDT.AddYears(DasaYears[MDcounter]);
                 daList[i].AgeString = new Age(daList[i].EndDT - StartTime, YYMMDD ).AgeStringLong;
             }
             return daList;
@@ -1510,19 +1510,19 @@ namespace Astrology
         public static  BalanceDasa GetBalanceDasaPeriod(double Moon)
         {
             BalanceDasa BD1 = new BalanceDasa();
-			int[] DasaList = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
+			int[] DasaYears = new int[] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
 			//Dasa[0 for i Ketu, 1 for Venus, 2 for Sun, 3 for Moon, 4 for mars, 5 for Rahu, 6 Jupiter, 7 Saturn, 8 Mercury
-			string[] DBD = new string[] {"Ketu",  "Venus", "Sun", "Moon", "Mars", "Rahu", "Jupiter", "Saturn", "Mercury"};
+			string[] DasaLordNames = new string[] {"Ketu",  "Venus", "Sun", "Moon", "Mars", "Rahu", "Jupiter", "Saturn", "Mercury"};
 			// Moon longitude picks the dasa lord: each 120 degrees holds all 9 periods, so each
 			// lord covers 13°20'. Example: Moon = 100 gives 9 * fract(100/120) = 7.5, so DasaNo 7
 			// with half of its 19 years elapsed.
 			double NA = 9 * Planets.InternalFunction.fract(Moon / 120);
-            double PeriYears = Planets.InternalFunction.fract(NA);
+            double ElapsedFraction = Planets.InternalFunction.fract(NA);
             BD1.DasaNo = (int)NA;
-            BD1.DasaName = DBD[BD1.DasaNo];
+            BD1.DasaName = DasaLordNames[BD1.DasaNo];
             // The balance is the unelapsed fraction times the lord's full years. With NA = 7.5
             // this is 0.5 * 19 = 9.5 years.
-            double NA1 = (1d - PeriYears) * DasaList[BD1.DasaNo];
+            double NA1 = (1d - ElapsedFraction) * DasaYears[BD1.DasaNo];
             //Birth Balamce Dasa 
             BD1.TotalDays = (int)(NA1 * 365.25);
             BD1.Years = (int)NA1;

@@ -58,7 +58,7 @@ namespace Astrology
 
     public struct MatchArray
     {
-        public MatchType Mach_Type;
+        public MatchType MatchType;
         public Results MatchResult;
         public string MatchResultString;
     }

@@ -39,7 +39,7 @@ namespace Astrology
 
             if (mFlags.Papasamya)
             {
-                BuidPapasamya(HoroF, HoroM, mFlags);
+                BuildPapasamya(HoroF, HoroM, mFlags);
             }
             else
             {
@@ -181,18 +181,18 @@ namespace Astrology
 
             }
             MatchArray m_DasaOverlap;
-            m_DasaOverlap.Mach_Type = MatchType.DasaOverlap;
+            m_DasaOverlap.MatchType = MatchType.DasaOverlap;
             m_DasaOverlap.MatchResult = DasaMatch.DasaOverlapResult;
             m_DasaOverlap.MatchResultString = DasaMatch.DasaOverlapStr;
             FinalResult.ResultList.Add(m_DasaOverlap);
 
             MatchArray m_EqualDasa;
-            m_EqualDasa.Mach_Type =MatchType.EqualDasa;
+            m_EqualDasa.MatchType =MatchType.EqualDasa;
             m_EqualDasa.MatchResult = DasaMatch.EqualDasaResult;
             m_EqualDasa.MatchResultString =DasaMatch.EqualDasaStr;
             FinalResult.ResultList.Add(m_EqualDasa);
         }
-        private void BuidPapasamya(Horoscope HoroF, Horoscope HoroM, MatchNeedFlags mFlags)
+        private void BuildPapasamya(Horoscope HoroF, Horoscope HoroM, MatchNeedFlags mFlags)
         {
             List<string> Result = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
 
@@ -249,7 +249,7 @@ namespace Astrology
                 PapaSamya.ResultPapaStr = SqlData.GetSqlData(DataConnString,"HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa24");
             }
             MatchArray m_Papasamya;
-            m_Papasamya.Mach_Type = MatchType.PapaSamya;
+            m_Papasamya.MatchType = MatchType.PapaSamya;
             m_Papasamya.MatchResult = PapaSamya.ResultPapa;
             m_Papasamya.MatchResultString = PapaSamya.ResultPapaStr;
             FinalResult.ResultList.Add(m_Papasamya);
@@ -327,7 +327,7 @@ namespace Astrology
             }
             
             MatchArray mKujaPapa;
-            mKujaPapa.Mach_Type = MatchType.KujaPapa;
+            mKujaPapa.MatchType = MatchType.KujaPapa;
             mKujaPapa.MatchResult = PapaSamya.ResultKuja;
             mKujaPapa.MatchResultString = PapaSamya.ResultKujaStr;
             FinalResult.ResultList.Add(mKujaPapa);
@@ -411,7 +411,7 @@ namespace Astrology
 
             StarMatch.ResultHeading = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch18");
             StarMatch.ResultString = Result[(int)StarMatch.Result];
-            mSmatch.Mach_Type = MatchType.Star;
+            mSmatch.MatchType = MatchType.Star;
             mSmatch.MatchResult = StarMatch.Result;
             // The displayed text joins the total heading, the halved score and the verdict word.
             mSmatch.MatchResultString = StarMatch.TotalHeading + StarMatch.Total + ", " + StarMatch.ResultHeading + StarMatch.ResultString;
@@ -648,7 +648,7 @@ namespace Astrology
         }
         private Results VasyaPorutham(int Vrasi1, int Vrasi2)
         {
-            Results VaasyaRasi = Results.Bad;
+            Results ResVasya = Results.Bad;
 
             // The sign numbers run from 1 to 12. A number outside that range matches no case and
             // stays Bad. The check is one-way, from the bride's sign to the groom's.
@@ -658,11 +658,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 5 || Vrasi2 == 8)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -670,11 +670,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 4 || Vrasi2 == 7)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -682,11 +682,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 6)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -694,11 +694,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 9 || Vrasi2 == 8)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -706,11 +706,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 7)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -718,11 +718,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 3 || Vrasi2 == 12)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -730,11 +730,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 6 || Vrasi2 == 10)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -742,11 +742,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 4)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -754,11 +754,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 12)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -766,11 +766,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 11 || Vrasi2 == 1)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -778,11 +778,11 @@ namespace Astrology
                     {
                         if (Vrasi2 == 1)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
@@ -790,16 +790,16 @@ namespace Astrology
                     {
                         if (Vrasi2 == 10)
                         {
-                            VaasyaRasi = Results.Good;
+                            ResVasya = Results.Good;
                         }
                         else
                         {
-                            VaasyaRasi = Results.Bad;
+                            ResVasya = Results.Bad;
                         }
                         break;
                     }
             }
-            return VaasyaRasi;
+            return ResVasya;
         }
         private Results RasiAdhipaPorutham(int KingPlanetF, int KingPlanetM)
         {

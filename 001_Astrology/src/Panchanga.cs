@@ -37,7 +37,7 @@ namespace Astrology
     public struct PanchagaString
     {
         public string Star;
-        public string SrarHD;
+        public string StarHD;
         public string StarMis1;
         public string StarMis1HD;
         public string StarMis2;

@@ -35,7 +35,7 @@ namespace Astrology
                 + eph1.nYoga + "\r\n\r\n"
                 + eph1.PlanetRiseTimes.Replace("|", "\r\n") + "\r\n"
                 + eph1.RahuKal + "\r\n"
-                + eph1.DethDefects.Replace("|", "\r\n") + "\r\n"
+                + eph1.DeathDefects.Replace("|", "\r\n") + "\r\n"
                 + eph1.KalaHora.Replace("|", "\r\n") + "\r\n"
                 + eph1.DayLengthStr + "\r\n"
                 + eph1.MidNoonStr + "\r\n"

@@ -175,31 +175,31 @@ namespace Astrology
         private string GetStarRise(DateTime birTime)
         {
             //Star Calculations
-            double RahuDeg, KehuDeg;
+            double RahuDeg, KethuDeg;
             // 27 stars over 360 degrees gives 13.33 degrees each, so degrees*3/40 is the star
             // index. Example: 100 degrees gives 300/40 = 7.5, truncated to 7.
-            int starNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KehuDeg) * 3 / 40);
+            int starNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) * 3 / 40);
             int starTooNum = starNum;
             string row1 = SqlData.GetSqlData(DataConnString1, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starNum);
             do
             {
                 birTime = birTime.AddHours(1);
-                starTooNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KehuDeg) * 3 / 40);
+                starTooNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) * 3 / 40);
             } while (starNum == starTooNum);
             birTime = birTime.AddHours(-1);
             starTooNum = starNum;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                starTooNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KehuDeg) * 3 / 40);
+                starTooNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) * 3 / 40);
             } while (starNum == starTooNum);
             return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString1, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starTooNum);
         }
 
         private int GetThithiKaranamYogaNumber(DateTime birTime, out int KaranaNo, out int nYogaNo)
         {
-            double RahuDeg, KehuDeg;
-            double MoonMean = Plan.MoonRahuKethu(birTime, out RahuDeg, out KehuDeg);
+            double RahuDeg, KethuDeg;
+            double MoonMean = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
             double SunMean = Plan.Sun(birTime);
             double diff = MoonMean - SunMean;
             if (diff < 0)

@@ -350,7 +350,7 @@ namespace Astrology
             AnantKalsarpa212_1to212_12(Planet);
 
             // 7xx xxx
-            PlanetConjuctYoga(Planet);
+            PlanetConjunctYoga(Planet);
 
             #endregion
 
@@ -2994,7 +2994,7 @@ namespace Astrology
         /// checks then mark IDs for larger groups sharing that sign. The same group can be reached
         /// from several blocks, and repeated marking is harmless.
         /// </summary>
-        void PlanetConjuctYoga(YogaPlanet[] Planet)
+        void PlanetConjunctYoga(YogaPlanet[] Planet)
         {
             // Sun and Moon in one sign.
             if (Planet[1].RasiNumber == Planet[2].RasiNumber)

@@ -194,7 +194,7 @@ namespace PROPHET2012
             this.splitContainerYoga.Visible = true;
         }
 
-        private void DrawForAstrologr()
+        private void DrawForAstrologer()
         {
             this.splitContainerAstrologer.Visible = true;
 
@@ -270,7 +270,7 @@ namespace PROPHET2012
             listViewFace.Font = Font1;
             PanchagaString PS = Horoscope.PanchangaStr(this.HoroM.Panchanga, this.Language);
             listViewFace.Clear();
-            listViewFace.Columns.Add(PS.SrarHD, 100, HorizontalAlignment.Left);
+            listViewFace.Columns.Add(PS.StarHD, 100, HorizontalAlignment.Left);
             listViewFace.Columns.Add(PS.Star + ", " + PS.StarPada + ", " + PS.StarNazika, 300, HorizontalAlignment.Left);
             listViewFace.Items.Add(new ListViewItem(new string[] { PS.ThithiHD, PS.Thithi + ", " + PS.ThithiNazika }));
             listViewFace.Items.Add(new ListViewItem(new string[] { PS.KaranamHD, PS.Karanam + ", " + PS.KaranamNazika }));
@@ -505,7 +505,7 @@ namespace PROPHET2012
             else if (Tab == tabPageAstaka) DrawAshtakaVarga();
             else if (Tab == tabPagePapa) DrawPapaValue();
             else if (Tab == tabPageYogas) DrawYoga();
-            else if (Tab == tabPageAstro) DrawForAstrologr();
+            else if (Tab == tabPageAstro) DrawForAstrologer();
         }
 
         private void CbRefresh_CheckedChanged(object sender, EventArgs e)
