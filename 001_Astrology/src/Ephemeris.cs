@@ -80,7 +80,7 @@ namespace Astrology
 			DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + FolderLocation + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			Language = Lan;
 
-			double moon, rahu, kethu, sun, lagna, mars, jupiter, venus, abhi;
+			double moon, rahu, kethu, sun, lagna, mars, jupiter, venus, nextDayPos;
 			int RasiNo = 0;
 			String StrX = "";
 
@@ -364,8 +364,8 @@ namespace Astrology
 
 			// Comparing with tomorrow's longitude marks direct (">") or retrograde ("<") motion. A
 			// sign wrap at 0° reverses the comparison.
-			abhi = Plan.Mars(BirTime.AddDays(1));
-			if (mars < abhi)
+			nextDayPos = Plan.Mars(BirTime.AddDays(1));
+			if (mars < nextDayPos)
 				StrX = ">";
 			else
 				StrX = "<";
@@ -377,8 +377,8 @@ namespace Astrology
 
 			double mercury = Plan.Mercury(BirTime);
 
-			abhi = Plan.Mercury(BirTime.AddDays(1));
-			if (mercury < abhi)
+			nextDayPos = Plan.Mercury(BirTime.AddDays(1));
+			if (mercury < nextDayPos)
 				StrX = ">";
 			else
 				StrX = "<";
@@ -391,8 +391,8 @@ namespace Astrology
 			RasiNo = (int)(mercury / (double)30) + 1; //rasi idha ;
 			Mercury = Heads[4] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(mercury - (RasiNo - 1) * 30, true) + StrX + "?" + GetMercuryRiseSet(BirTime, 1) + " To " + GetMercuryRiseSet(BirTime, -1);
 
-			abhi = Plan.Jupiter(BirTime.AddDays(1));
-			if (jupiter < abhi)
+			nextDayPos = Plan.Jupiter(BirTime.AddDays(1));
+			if (jupiter < nextDayPos)
 				StrX = ">";
 			else
 				StrX = "<";
@@ -403,9 +403,9 @@ namespace Astrology
 			StrX = StrX + " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(jupiter * 3 / 40));
 			Jupiter = Heads[5] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(jupiter - (RasiNo - 1) * 30, true) + StrX + "?" + GetJupiterRiseSet(BirTime, 1) + " To " + GetJupiterRiseSet(BirTime, -1);
 
-			abhi = Plan.Venus(BirTime.AddDays(1));
+			nextDayPos = Plan.Venus(BirTime.AddDays(1));
 
-			if (venus < abhi)
+			if (venus < nextDayPos)
 				StrX = ">";
 			else
 				StrX = "<";
@@ -418,8 +418,8 @@ namespace Astrology
 
 			double saturn = Plan.Saturn(BirTime);
 
-			abhi = Plan.Saturn(BirTime.AddDays(1));
-			if (saturn < abhi)
+			nextDayPos = Plan.Saturn(BirTime.AddDays(1));
+			if (saturn < nextDayPos)
 				StrX = ">";
 			else
 				StrX = "<";
@@ -432,15 +432,15 @@ namespace Astrology
 
 
 
-			String StrRIse = GetRahuRiseSet(BirTime, 1) + " To " + GetRahuRiseSet(BirTime, -1);
+			String RahuRiseSet = GetRahuRiseSet(BirTime, 1) + " To " + GetRahuRiseSet(BirTime, -1);
 
 			RasiNo = (int)(rahu / (double)30) + 1; //rasi idha ;
 			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(rahu * 3 / 40));
-			sRahu = Heads[8] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(rahu - (RasiNo - 1) * 30, true) + StrX + "?" + StrRIse;
+			sRahu = Heads[8] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(rahu - (RasiNo - 1) * 30, true) + StrX + "?" + RahuRiseSet;
 
 			StrX = " - " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + (int)(kethu * 3 / 40));
 			RasiNo = (int)(kethu / (double)30) + 1; //rasi idha ;
-			sKethu = Heads[9] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(kethu - (RasiNo - 1) * 30, true) + StrX + "?" + StrRIse;
+			sKethu = Heads[9] + " - " + RasiStr[RasiNo - 1] + " " + Planets.DegreeToString(kethu - (RasiNo - 1) * 30, true) + StrX + "?" + RahuRiseSet;
 
 
 
@@ -903,15 +903,15 @@ namespace Astrology
 
 			DateTime BdTime = SunRise;
 			DateTime BdTime2;
-			// This is one eighth of the daylight, not the whole day. For example, 43200 / 8 = 5400
-			// s per part and 360 s per fifteenth.
-			double DayLength = SunSet.Subtract(SunRise).TotalSeconds / 8;
-			double EightDace = DayLength / 15;
+			// One eighth of the daylight: for example, 43200 / 8 = 5400 s per part and 360 s per
+			// fifteenth.
+			double PartLength = SunSet.Subtract(SunRise).TotalSeconds / 8;
+			double SubPartLength = PartLength / 15;
 			if (BirTime < SunRise || BirTime >= SunSet)
 			{
 				BddTime = "|" + Heads[1] + "|";
-				DayLength = (86400 - SunSet.Subtract(SunRise).TotalSeconds) / 8;
-				EightDace = DayLength / 15;
+				PartLength = (86400 - SunSet.Subtract(SunRise).TotalSeconds) / 8;
+				SubPartLength = PartLength / 15;
 				BdTime = SunSet;
 			}
 			if (BirTime < SunRise)
@@ -920,7 +920,7 @@ namespace Astrology
 			int pos;
 			for (int i = 0; i < 8; i++)
 			{
-				BddTime = BddTime + (i + 1) + ")" + Heads[i % 2 + 2] + "?" + BdTime.ToString("hh:mm:ss tt") + " To " + (BdTime.AddSeconds(DayLength).ToString("hh:mm:ss tt")) + "|";
+				BddTime = BddTime + (i + 1) + ")" + Heads[i % 2 + 2] + "?" + BdTime.ToString("hh:mm:ss tt") + " To " + (BdTime.AddSeconds(PartLength).ToString("hh:mm:ss tt")) + "|";
 				DateTime SdTime = BdTime;
 				for (int j = 0; j < 5; j++)
 				{
@@ -928,7 +928,7 @@ namespace Astrology
 						pos = 5 - j;
 					else
 						pos = j + 1;
-					DateTime PsDTime = SdTime.AddSeconds((EightDace * pos));
+					DateTime PsDTime = SdTime.AddSeconds((SubPartLength * pos));
 					BddTime = BddTime + (i + 1) + "." + (j + 1) + ")" + Heads[pos + 3] + "?" + SdTime.ToString("hh:mm:ss tt") + " To " + PsDTime.ToString("hh:mm:ss tt");
 					if ((SdTime <= BirTime) && (PsDTime > BirTime))
 						BddTime = BddTime + M;
@@ -937,7 +937,7 @@ namespace Astrology
 
 					SdTime = PsDTime;
 				}
-				BdTime = BdTime.AddSeconds(DayLength);
+				BdTime = BdTime.AddSeconds(PartLength);
 			}
 
 			return BddTime;
@@ -950,7 +950,7 @@ namespace Astrology
 		{
 			String M = "   <<<- " + BirTime.ToString("dd-MM-yyyy hh:mm:ss tt") + "|";
 			List<String> Heads;
-			String BdTime = "";
+			String MuhoortaStr = "";
 
 			double MHDuration;
 			DateTime TmTime;
@@ -967,7 +967,7 @@ namespace Astrology
 				MHDuration = SunSet.Subtract(SunRise).TotalSeconds / 15;
 				TmTime = SunRise;
 			}
-			BdTime = BdTime + Heads[0] + "|";
+			MuhoortaStr = MuhoortaStr + Heads[0] + "|";
 			if (BirTime < SunRise)
 				BirTime = BirTime.AddDays(1);
 
@@ -975,15 +975,15 @@ namespace Astrology
 			for (int i = 1; i < 16; i++)
 			{
 				PtTime = TmTime.AddSeconds(MHDuration);
-				BdTime = BdTime + i + ")" + Heads[i] + "?" + TmTime.ToString("hh:mm:ss tt") + " To " + PtTime.ToString("hh:mm:ss tt");
+				MuhoortaStr = MuhoortaStr + i + ")" + Heads[i] + "?" + TmTime.ToString("hh:mm:ss tt") + " To " + PtTime.ToString("hh:mm:ss tt");
 				if ((TmTime <= BirTime) && (PtTime > BirTime))
-					BdTime = BdTime + M;
+					MuhoortaStr = MuhoortaStr + M;
 				else
-					BdTime = BdTime + "|";
+					MuhoortaStr = MuhoortaStr + "|";
 				TmTime = PtTime;
 			}
 
-			return BdTime;
+			return MuhoortaStr;
 		}
 
 		/// <summary>
@@ -1324,7 +1324,7 @@ namespace Astrology
 
 			String KaHoDT = "";
 			double DayLength = SunSet.Subtract(SunRise).TotalSeconds;
-			double Eight = DayLength / 12.0;
+			double HoraLength = DayLength / 12.0;
 			DateTime HoTime = SunRise;
 			DateTime TmpTime;
 
@@ -1343,7 +1343,7 @@ namespace Astrology
 			if (BirTime < SunRise || BirTime >= SunSet)
 			{
 				DayLength = 86400 - DayLength;
-				Eight = DayLength / 12.0;
+				HoraLength = DayLength / 12.0;
 				HoTime = SunSet;
 				// Night horas start from the planet four weekdays on. The modulo below keeps DOI
 				// within 0..6.
@@ -1363,7 +1363,7 @@ namespace Astrology
 				int pos = i + DOI * 3 - 1;
 				if (pos > 27)
 					pos = pos % 28;
-				TmpTime = HoTime.AddSeconds(Eight);
+				TmpTime = HoTime.AddSeconds(HoraLength);
 				KaHoDT = KaHoDT + i + ")" + Heads[Hours[pos]] + "?" + HoTime.ToString("hh:mm:ss tt") + " To " + TmpTime.ToString("hh:mm:ss tt");
 				if ((HoTime <= BirTime) && (TmpTime > BirTime))
 					KaHoDT = KaHoDT + M;
@@ -1663,16 +1663,16 @@ namespace Astrology
 			} while (RasiNo == TmpRasiNo);
 			birTime = birTime.AddSeconds(Dir);
 			DateTime RiseTime = Plan.SunRise(birTime);
-			double TimeSpan = birTime.Subtract(RiseTime).TotalSeconds;
+			double SecondsSinceRise = birTime.Subtract(RiseTime).TotalSeconds;
 
 
 			//(0 = SunRise)
-			if (TimeSpan < 0)
-				TimeSpan = TimeSpan + 86400;
-			int Daygon = (int)(TimeSpan / 1440);
-			int Hours = (int)(TimeSpan - Daygon * 1440) / 24;
+			if (SecondsSinceRise < 0)
+				SecondsSinceRise = SecondsSinceRise + 86400;
+			int Nazika = (int)(SecondsSinceRise / 1440);
+			int Vinazika = (int)(SecondsSinceRise - Nazika * 1440) / 24;
 			List<String> Heads = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Turn", 0, 5);
-			Heads[0] = Heads[0].Replace("@", "" + Daygon + ":" + Hours);
+			Heads[0] = Heads[0].Replace("@", "" + Nazika + ":" + Vinazika);
 			// For the exit time, the label uses the sign entered next. TmpRasiNo still holds that
 			// sign from the last search loop.
 			if (Dir != 1)

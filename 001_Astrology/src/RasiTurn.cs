@@ -10,8 +10,8 @@ namespace Astrology
     /// </summary>
     public class RasiTurn
     {
-        string DataConnString1;
-        string DataConnString2;
+        string DataConnString;
+        string CustConnString;
         string Language;
         string DatabasePath;
 
@@ -31,55 +31,55 @@ namespace Astrology
 
             string[] p = Path.GetFullPath(System.Environment.CurrentDirectory).Split(Path.DirectorySeparatorChar);
             DatabasePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\" + p[p.Length - 1];
-            DataConnString1 = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + DatabasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+            DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + DatabasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
             // Sign names 1..12 sit at list indices 0..11, so every lookup divides a longitude by
             // 30. A longitude must stay below 360 or the index runs past the list.
-            RasiStr = SqlData.GetSqlDataGroup(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "RASI", 1, 12);
+            RasiStr = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "RASI", 1, 12);
             // Body names are indexed in the order used below: 0 ascendant, 1 sun, 2 moon, 3 mars,
             // 4 mercury, 5 jupiter, 6 venus, 7 saturn, 8 rahu, 9 kethu.
-            PlanetNameStr = SqlData.GetSqlDataGroup(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "PL", 0, 13);
+            PlanetNameStr = SqlData.GetSqlDataGroup(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PL", 0, 13);
             // Assign the receiving database
-            DataConnString2 = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + DatabasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True";
+            CustConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + DatabasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True";
             // Emptied first so each run holds only the turns from this request, not rows left by
             // an earlier one.
-            SqlData.TruncateTable(DataConnString2, "RasiTurn"); // Truncate the table
+            SqlData.TruncateTable(CustConnString, "RasiTurn"); // Truncate the table
             LatLonLoc LatLonLoc1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
             Plan = new Planets(LatLonLoc1, Ayanamsa.Lahari);
             
             if (rasiTurnDataIn.isLagnam)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);
             if (rasiTurnDataIn.isSun)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillSunRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[1]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillSunRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[1]);
             if (rasiTurnDataIn.isMoon)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillMoonRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[2]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillMoonRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[2]);
             if (rasiTurnDataIn.isMars)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillMarsRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[3]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillMarsRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[3]);
             if (rasiTurnDataIn.isMercury)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillMercuryRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[4]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillMercuryRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[4]);
             if (rasiTurnDataIn.isJupiter)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillJupiterRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillJupiterRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
             if (rasiTurnDataIn.isVenus)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillVenusRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[6]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillVenusRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[6]);
             if (rasiTurnDataIn.isSaturn)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillSaturnRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[7]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillSaturnRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[7]);
             if (rasiTurnDataIn.isRahu)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillRahuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[8]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillRahuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[8]);
             if (rasiTurnDataIn.isKethu)
-                SqlData.InsertInRasiTurnList(this.DataConnString2, this.FillKethuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[9]);
+                SqlData.InsertInRasiTurnList(this.CustConnString, this.FillKethuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[9]);
         }
         #region Fill transit times
         /// <summary>
-        /// Turn times come from GetRahuRiseSet, which follows the sign of the first out value. The
-        /// sign names here are read from the second out value.
+        /// Turn times come from GetRahuRiseSet, which follows Rahu's sign. The sign
+        /// names here are read from Kethu's sign.
         /// </summary>
         List<rasiTurn> FillKethuRiseSet(DateTime FromTime, DateTime ToTime)
         {
-            double a, b;
-            Plan.MoonRahuKethu(FromTime, out a, out b);
+            double rahu, kethu;
+            Plan.MoonRahuKethu(FromTime, out rahu, out kethu);
 
             List<rasiTurn> RasiTurnsList = new List<rasiTurn>();
             rasiTurn RasiTurns = default(rasiTurn);
-            RasiTurns.rasiNameTo = RasiStr[(int)(b / 30)];
+            RasiTurns.rasiNameTo = RasiStr[(int)(kethu / 30)];
 
             // A do-while always adds at least one entry, even when FromTime is already past
             // ToTime. The last entry may also fall after ToTime.
@@ -90,8 +90,8 @@ namespace Astrology
                 // Skips a day past the crossing so the next search starts inside the new sign and
                 // does not find the same crossing again.
                 FromTime = FromTime.AddDays(1);
-                Plan.MoonRahuKethu(FromTime, out a, out b);
-                RasiTurns.rasiNameTo = RasiStr[(int)(b / 30)];
+                Plan.MoonRahuKethu(FromTime, out rahu, out kethu);
+                RasiTurns.rasiNameTo = RasiStr[(int)(kethu / 30)];
                 RasiTurnsList.Add(RasiTurns);
             }
             while (FromTime <= ToTime);
@@ -100,20 +100,20 @@ namespace Astrology
 
         List<rasiTurn> FillRahuRiseSet(DateTime FromTime, DateTime ToTime)
         {
-            double a, b;
-            Plan.MoonRahuKethu(FromTime, out a, out b);
+            double rahu, kethu;
+            Plan.MoonRahuKethu(FromTime, out rahu, out kethu);
 
             List<rasiTurn> RasiTurnsList = new List<rasiTurn>();
             rasiTurn RasiTurns = default(rasiTurn);
-            RasiTurns.rasiNameTo = RasiStr[(int)(a / 30)];
+            RasiTurns.rasiNameTo = RasiStr[(int)(rahu / 30)];
 
             do
             {
                 RasiTurns.rasiNameFrom = RasiTurns.rasiNameTo;
                 FromTime = RasiTurns.turnTime = this.GetRahuRiseSet(FromTime);
                 FromTime = FromTime.AddDays(1);
-                Plan.MoonRahuKethu(FromTime, out a, out b);
-                RasiTurns.rasiNameTo = RasiStr[(int)(a / 30)];
+                Plan.MoonRahuKethu(FromTime, out rahu, out kethu);
+                RasiTurns.rasiNameTo = RasiStr[(int)(rahu / 30)];
                 RasiTurnsList.Add(RasiTurns);
             }
             while (FromTime <= ToTime);
@@ -235,17 +235,17 @@ namespace Astrology
 
         List<rasiTurn> FillMoonRiseSet(DateTime FromTime, DateTime ToTime)
         {
-            double a, b;
+            double rahu, kethu;
             List<rasiTurn> RasiTurnsList = new List<rasiTurn>();
             rasiTurn RasiTurns = default(rasiTurn);
-            RasiTurns.rasiNameTo = RasiStr[(int)Plan.MoonRahuKethu(FromTime, out a, out b)/30];
+            RasiTurns.rasiNameTo = RasiStr[(int)Plan.MoonRahuKethu(FromTime, out rahu, out kethu)/30];
 
             do
             {
                 RasiTurns.rasiNameFrom = RasiTurns.rasiNameTo;
                 FromTime = RasiTurns.turnTime = this.GetMoonRiseSet(FromTime);
                 FromTime = FromTime.AddDays(1);
-                RasiTurns.rasiNameTo = RasiStr[(int)Plan.MoonRahuKethu(FromTime, out a, out b) / 30];
+                RasiTurns.rasiNameTo = RasiStr[(int)Plan.MoonRahuKethu(FromTime, out rahu, out kethu) / 30];
                 RasiTurnsList.Add(RasiTurns);
             }
             while (FromTime <= ToTime);
@@ -273,60 +273,60 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Coarse-to-fine search for the last second at which the first out value still lies in its
+        /// Coarse-to-fine search for the last second at which Rahu still lies in its
         /// starting sign. It steps by days, then hours, minutes and seconds. After each step type
         /// the time is stepped back once so the next, finer pass starts inside the old sign.
         /// Example: a crossing at 10:37:20 returns 10:37:19.
         /// </summary>
         DateTime GetRahuRiseSet(DateTime birTime)
         {
-            double a, b;
-            Plan.MoonRahuKethu(birTime, out a, out b);
+            double rahu, kethu;
+            Plan.MoonRahuKethu(birTime, out rahu, out kethu);
             // The +1 does not change any comparison; only equality with the starting sign matters.
-            int dasaNoStart = (int)(a / 30)+1;
+            int rasiNoStart = (int)(rahu / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 // If the body never leaves its starting sign, this loop has no end.
                 birTime = birTime.AddDays(1);
-                Plan.MoonRahuKethu(birTime, out a, out b);
-                dasaNo = (int)(a / 30)+1;
+                Plan.MoonRahuKethu(birTime, out rahu, out kethu);
+                rasiNo = (int)(rahu / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                Plan.MoonRahuKethu(birTime, out a, out b);
-                dasaNo = (int)(a / 30)+1;
+                Plan.MoonRahuKethu(birTime, out rahu, out kethu);
+                rasiNo = (int)(rahu / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                Plan.MoonRahuKethu(birTime, out a, out b);
-                dasaNo = (int)(a / 30)+1;
+                Plan.MoonRahuKethu(birTime, out rahu, out kethu);
+                rasiNo = (int)(rahu / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
             
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                Plan.MoonRahuKethu(birTime, out a, out b);
-                dasaNo = (int)(a / 30)+1;
+                Plan.MoonRahuKethu(birTime, out rahu, out kethu);
+                rasiNo = (int)(rahu / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
             
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
@@ -336,36 +336,36 @@ namespace Astrology
         /// </summary>
         DateTime GetLagnamRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Lagnam(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Lagnam(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Lagnam(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Lagnam(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Lagnam(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Lagnam(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Lagnam(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Lagnam(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
@@ -375,42 +375,42 @@ namespace Astrology
         /// </summary>
         DateTime GetSunRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Sun(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Sun(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Sun(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Sun(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Sun(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Sun(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Sun(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Sun(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Sun(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Sun(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
             return birTime;
@@ -421,263 +421,263 @@ namespace Astrology
         /// </summary>
         DateTime GetMoonRiseSet(DateTime birTime)
         {
-            double a,b;
-            int dasaNoStart = (int)(Plan.MoonRahuKethu(birTime, out a, out b) / 30)+1;
+            double rahu,kethu;
+            int rasiNoStart = (int)(Plan.MoonRahuKethu(birTime, out rahu, out kethu) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.MoonRahuKethu(birTime, out a, out b) / 30) + 1;
+                rasiNo = (int)(Plan.MoonRahuKethu(birTime, out rahu, out kethu) / 30) + 1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.MoonRahuKethu(birTime, out a, out b) / 30) + 1;
+                rasiNo = (int)(Plan.MoonRahuKethu(birTime, out rahu, out kethu) / 30) + 1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.MoonRahuKethu(birTime, out a, out b) / 30) + 1;
+                rasiNo = (int)(Plan.MoonRahuKethu(birTime, out rahu, out kethu) / 30) + 1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.MoonRahuKethu(birTime, out a, out b) / 30)+1;
+                rasiNo = (int)(Plan.MoonRahuKethu(birTime, out rahu, out kethu) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
             
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
         DateTime GetSaturnRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Saturn(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Saturn(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Saturn(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Saturn(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Saturn(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Saturn(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Saturn(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Saturn(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Saturn(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Saturn(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
         DateTime GetVenusRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Venus(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Venus(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Venus(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Venus(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Venus(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Venus(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Venus(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Venus(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Venus(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Venus(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
         DateTime GetJupiterRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Jupiter(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Jupiter(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Jupiter(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Jupiter(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
         DateTime GetMercuryRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Mercury(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Mercury(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Mercury(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mercury(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Mercury(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mercury(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Mercury(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mercury(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Mercury(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mercury(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             return birTime;
         }
 
         DateTime GetMarsRiseSet(DateTime birTime)
         {
-            int dasaNoStart = (int)(Plan.Mars(birTime) / 30)+1;
+            int rasiNoStart = (int)(Plan.Mars(birTime) / 30)+1;
 
-            int dasaNo = dasaNoStart;
+            int rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddDays(1);
-                dasaNo = (int)(Plan.Mars(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mars(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddDays(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddHours(1);
-                dasaNo = (int)(Plan.Mars(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mars(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddHours(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                dasaNo = (int)(Plan.Mars(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mars(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddMinutes(-1);
 
-            dasaNo = dasaNoStart;
+            rasiNo = rasiNoStart;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                dasaNo = (int)(Plan.Mars(birTime) / 30)+1;
+                rasiNo = (int)(Plan.Mars(birTime) / 30)+1;
             }
-            while (dasaNoStart == dasaNo);
+            while (rasiNoStart == rasiNo);
             birTime = birTime.AddSeconds(-1);
 
             return birTime;

@@ -5,8 +5,8 @@ namespace Astrology
 {
     public class YearlyPanchanga
     {
-        private string DataConnString1;
-        private string DataConnString2;
+        private string DataConnString;
+        private string CustConnString;
         private string Language;
         private string DatabasePath;
         private Planets Plan;
@@ -28,17 +28,17 @@ namespace Astrology
             // started.
             DatabasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + dirs[dirs.Length - 1];
             
-            DataConnString1 = @"Data Source=.\SQLEXPRESS;AttachDbFilename=" + DatabasePath + @"\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";    
-            DataConnString2 = @"Data Source=.\SQLEXPRESS;AttachDbFilename=" + DatabasePath + @"\Customers2010.mdf;Integrated Security=True;User Instance=True";
+            DataConnString = @"Data Source=.\SQLEXPRESS;AttachDbFilename=" + DatabasePath + @"\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";    
+            CustConnString = @"Data Source=.\SQLEXPRESS;AttachDbFilename=" + DatabasePath + @"\Customers2010.mdf;Integrated Security=True;User Instance=True";
 
             // Existing rows are removed first, so each run replaces the whole almanac.
-            SqlData.TruncateTable(DataConnString2, "Panchanga");
+            SqlData.TruncateTable(CustConnString, "Panchanga");
             // This local hides the public Location field, so that field is left null.
             LatLonLoc Location = new LatLonLoc(panDataIn.LatLonStr1);
             Plan = new Planets(Location, Ayanamsa.Lahari);
             panDataIn.FromTime = Miscellaneous.InitTimeto12AM(panDataIn.FromTime);
 
-            string rahuKalLabel = SqlData.GetSqlData(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");
+            string rahuKalLabel = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");
             
             // Remarks is set only when isGulika is on, so otherwise the first row writes an empty
             // value. Later rows reuse the previous day's value.
@@ -88,9 +88,9 @@ namespace Astrology
                 }
                 if (panDataIn.isGulika)
                 {
-                    panMon.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, SunRise, SunSet, DataConnString1, Language);
+                    panMon.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, SunRise, SunSet, DataConnString, Language);
                 }                   
-                SqlData.InsertInPanchaga(DataConnString2, panMon);
+                SqlData.InsertInPanchaga(CustConnString, panMon);
                 panDataIn.FromTime = panDataIn.FromTime.AddDays(1);
             }
             while (panDataIn.FromTime <= panDataIn.ToTime);
@@ -100,7 +100,7 @@ namespace Astrology
         {
             int karNum, yogNum;
             GetThithiKaranamYogaNumber(birTime, out karNum, out yogNum);
-            string row1 = SqlData.GetSqlData(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "NitYog" + yogNum);
+            string row1 = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "NitYog" + yogNum);
             // Steps by hour until the yoga changes, goes back one hour, then steps by minute, so
             // the time found is the first minute after the change. A yoga that never changes keeps
             // this loop running.
@@ -117,14 +117,14 @@ namespace Astrology
                 birTime = birTime.AddMinutes(1);
                 GetThithiKaranamYogaNumber(birTime, out karNum, out yogNumTo);
             } while (yogNum == yogNumTo);
-            return row1 + " " + birTime.ToString("dd-MMM hh:mm:ss tt") + " " + SqlData.GetSqlData(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "NitYog" + yogNumTo);
+            return row1 + " " + birTime.ToString("dd-MMM hh:mm:ss tt") + " " + SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "NitYog" + yogNumTo);
         }
 
         private string GetKaranamRise(DateTime birTime, out DateTime outbirTime, int flag)
         {
             int karNum, yogNum;
             int tithiNum = GetThithiKaranamYogaNumber(birTime, out karNum, out yogNum);
-            string row1 = SqlData.GetSqlData(DataConnString1, "TITHI", "KAR" + karNum + Language, "IdStr", "T" + tithiNum);
+            string row1 = SqlData.GetSqlData(DataConnString, "TITHI", "KAR" + karNum + Language, "IdStr", "T" + tithiNum);
             int karTooNum = karNum;
             do
             {
@@ -143,11 +143,11 @@ namespace Astrology
             outbirTime = birTime.AddMinutes(5);
             if (flag == 0)
             {
-                return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString1, "TITHI", "KAR" + karTooNum + Language, "IdStr", "T" + tithiNum);
+                return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString, "TITHI", "KAR" + karTooNum + Language, "IdStr", "T" + tithiNum);
             }
             else
             {
-                return " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString1, "TITHI", "KAR" + karTooNum + Language, "IdStr", "T" + tithiNum);
+                return " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString, "TITHI", "KAR" + karTooNum + Language, "IdStr", "T" + tithiNum);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Astrology
             int karNum, yogNum;
             int tithiNum = GetThithiKaranamYogaNumber(birTime, out karNum, out yogNum);
             int tithiTooNum = tithiNum;
-            string row1 = SqlData.GetSqlData(DataConnString1, "TITHI", "TIT" + Language, "IdStr", "T" + tithiNum);
+            string row1 = SqlData.GetSqlData(DataConnString, "TITHI", "TIT" + Language, "IdStr", "T" + tithiNum);
             do
             {
                 birTime = birTime.AddHours(1);
@@ -169,7 +169,7 @@ namespace Astrology
                 birTime = birTime.AddMinutes(1);
                 tithiTooNum = GetThithiKaranamYogaNumber(birTime, out karNum, out yogNum);
             } while (tithiNum == tithiTooNum);
-            return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString1, "TITHI", "TIT" + Language, "IdStr", "T" + tithiTooNum);
+            return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString, "TITHI", "TIT" + Language, "IdStr", "T" + tithiTooNum);
         }
 
         private string GetStarRise(DateTime birTime)
@@ -180,7 +180,7 @@ namespace Astrology
             // index. Example: 100 degrees gives 300/40 = 7.5, truncated to 7.
             int starNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) * 3 / 40);
             int starTooNum = starNum;
-            string row1 = SqlData.GetSqlData(DataConnString1, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starNum);
+            string row1 = SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starNum);
             do
             {
                 birTime = birTime.AddHours(1);
@@ -193,15 +193,15 @@ namespace Astrology
                 birTime = birTime.AddMinutes(1);
                 starTooNum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) * 3 / 40);
             } while (starNum == starTooNum);
-            return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString1, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starTooNum);
+            return row1 + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlData(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + starTooNum);
         }
 
         private int GetThithiKaranamYogaNumber(DateTime birTime, out int KaranaNo, out int nYogaNo)
         {
             double RahuDeg, KethuDeg;
-            double MoonMean = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
-            double SunMean = Plan.Sun(birTime);
-            double diff = MoonMean - SunMean;
+            double MoonPos = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
+            double SunPos = Plan.Sun(birTime);
+            double diff = MoonPos - SunPos;
             if (diff < 0)
                 diff = diff + 360;
             // Tithi is each 12 degrees of Moon-Sun elongation, 0..29. Example: 130 degrees gives
@@ -216,7 +216,7 @@ namespace Astrology
             // Yoga uses the sum of the longitudes in 13.33-degree steps. One subtraction of 27
             // handles sums below 720 degrees. The result is truncated, so a yoga value exactly at
             // 27 stays 27.
-            diff = (MoonMean + SunMean) * 3.0 / 40.0;
+            diff = (MoonPos + SunPos) * 3.0 / 40.0;
             if (diff > 27)
                 diff = diff - 27;
             nYogaNo = (int)diff;
