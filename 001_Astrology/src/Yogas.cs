@@ -370,13 +370,13 @@ namespace Astrology
             // The 9th lord is read the same way, as an index into Planet.
             PlanetsID LordOfNineth = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 9);
             // Only the 7th lord's strength is tested. The 9th lord needs only its sign.
-            PlnStrength _stLordOf = Planets.PositionalStrength(Planet[(int)LordOfSeventh].Position, LordOfSeventh);
+            PlnStrength SeventhLordStrength = Planets.PositionalStrength(Planet[(int)LordOfSeventh].Position, LordOfSeventh);
             
             // Both lords must sit in the 10th zodiac sign itself (RasiNumber 10), not in the 10th
-            // house. The strength cast must reach at least 32.
+            // house. The 7th lord must be at least SwaShethram.
             if (Planet[(int)LordOfSeventh].RasiNumber == 10 &&
                 Planet[(int)LordOfNineth].RasiNumber == 10 &&
-                ((int)_stLordOf >= 32))
+                (SeventhLordStrength >= PlnStrength.SwaShethram))
             {
                 // Shrinatha yoga.
                 this.MakeYogaApplicable("120");
@@ -519,7 +519,7 @@ namespace Astrology
             }
             // The Sun's absolute sign is tested first, then its house from the Lagna, then the
             // Moon, Jupiter and Saturn. Each nested step must hold.
-            if (Planet[(int)1].RasiNumber == 5)
+            if (Planet[1].RasiNumber == 5)
             {
                 // Sun in the 5th house from the Lagna.
                 if (BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber) == 5)
@@ -542,7 +542,7 @@ namespace Astrology
             }
 
             // Same pattern for the Moon, in sign 4.
-            if (Planet[(int)2].RasiNumber == 4)
+            if (Planet[2].RasiNumber == 4)
             {
                 // Moon in the 5th house from the Lagna.
                 if (BhavaNumber(Planet[0].RasiNumber, Planet[2].RasiNumber) == 5)
@@ -972,39 +972,36 @@ namespace Astrology
             }
 
 
-            // The names do not match the values. Each one holds the house from the Lagna, or from
-            // the Sun, of the planet in the slot read on its line: 4 Mercury, 5 Jupiter, 6 Venus,
-            // 1 Sun, 3 Mars, 7 Saturn.
-            int h4th = BhavaNumber(Planet[0].RasiNumber, Planet[4].RasiNumber);
-            int h7th = BhavaNumber(Planet[0].RasiNumber, Planet[5].RasiNumber);
-            int h10th = BhavaNumber(Planet[0].RasiNumber, Planet[6].RasiNumber);
-            int p9hSun = BhavaNumber(Planet[1].RasiNumber, Planet[4].RasiNumber);
-            int p9hju = BhavaNumber(Planet[1].RasiNumber, Planet[5].RasiNumber);
-            int p9hMo = BhavaNumber(Planet[1].RasiNumber, Planet[6].RasiNumber);
-            int h1th = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
-            int h5th = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
-            int h9th = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
-            int p5hSun = BhavaNumber(Planet[1].RasiNumber, Planet[3].RasiNumber);
-            int p9hSun2 = BhavaNumber(Planet[1].RasiNumber, Planet[7].RasiNumber);
+            int mercuryHouse = BhavaNumber(Planet[0].RasiNumber, Planet[4].RasiNumber);
+            int jupiterHouse = BhavaNumber(Planet[0].RasiNumber, Planet[5].RasiNumber);
+            int venusHouse = BhavaNumber(Planet[0].RasiNumber, Planet[6].RasiNumber);
+            int mercuryFromSun = BhavaNumber(Planet[1].RasiNumber, Planet[4].RasiNumber);
+            int jupiterFromSun = BhavaNumber(Planet[1].RasiNumber, Planet[5].RasiNumber);
+            int venusFromSun = BhavaNumber(Planet[1].RasiNumber, Planet[6].RasiNumber);
+            int sunHouse = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
+            int marsHouse = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
+            int saturnHouse = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
+            int marsFromSun = BhavaNumber(Planet[1].RasiNumber, Planet[3].RasiNumber);
+            int saturnFromSun = BhavaNumber(Planet[1].RasiNumber, Planet[7].RasiNumber);
             // ID 144 needs two things. First, Mercury, Jupiter and Venus must all be in houses 2,
             // 4 or 5, counted from the Lagna or counted from the Sun. Second, the Sun, Mars and
             // Saturn must be in 3 or 6 from the Lagna, or Mars and Saturn must be in 3 or 6 from
             // the Sun.
-            if (((h4th == 2 || h4th == 4 || h4th == 5) &&
-                (h7th == 2 || h7th == 4 || h7th == 5) &&
-                (h10th == 2 || h10th == 4 || h10th == 5))
+            if (((mercuryHouse == 2 || mercuryHouse == 4 || mercuryHouse == 5) &&
+                (jupiterHouse == 2 || jupiterHouse == 4 || jupiterHouse == 5) &&
+                (venusHouse == 2 || venusHouse == 4 || venusHouse == 5))
                 ||
-                ((p9hSun == 2 || p9hSun == 4 || p9hSun == 5) &&
-                (p9hju == 2 || p9hju == 4 || p9hju == 5) &&
-                (p9hMo == 2 || p9hMo == 4 || p9hMo == 5)))
+                ((mercuryFromSun == 2 || mercuryFromSun == 4 || mercuryFromSun == 5) &&
+                (jupiterFromSun == 2 || jupiterFromSun == 4 || jupiterFromSun == 5) &&
+                (venusFromSun == 2 || venusFromSun == 4 || venusFromSun == 5)))
             {
                 // Second stage of ID 144.
-                if (((h1th == 3 || h1th == 6) &&
-                    (h5th == 3 || h5th == 6) &&
-                    (h9th == 3 || h9th == 6))
+                if (((sunHouse == 3 || sunHouse == 6) &&
+                    (marsHouse == 3 || marsHouse == 6) &&
+                    (saturnHouse == 3 || saturnHouse == 6))
                     ||
-                    ((p5hSun == 3 || p5hSun == 6) &&
-                    (p9hSun2 == 3 || p9hSun2 == 6)))
+                    ((marsFromSun == 3 || marsFromSun == 6) &&
+                    (saturnFromSun == 3 || saturnFromSun == 6)))
                 {
                     // ID 144.
                     MakeYogaApplicable("144");
@@ -1031,10 +1028,10 @@ namespace Astrology
                 }
 
             //Simhaasanaarudha_Yoga
-            if ((int)Planets.PositionalStrength(Planet[(int)LOF10].Position, LOF10) >= 32 &&
+            if (Planets.PositionalStrength(Planet[(int)LOF10].Position, LOF10) >= PlnStrength.SwaShethram &&
                     Planets.IsHaveAspect(LOF10, Planet[(int)LOF10].RasiNumber, Planet[0].RasiNumber) == true)
             {
-                // The 10th lord is at least 32 strong and aspects the ascendant sign.
+                // The 10th lord is at least SwaShethram and aspects the ascendant sign.
                 MakeYogaApplicable("150");
             }
 
@@ -1117,15 +1114,13 @@ namespace Astrology
         void KaahalaYoga90_91(YogaPlanet[] Planet)
         {
             PlanetsID LOF4 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 4);
-            // The strength enum is compared through its integer value. At least 32 is required
-            // here.
-            if ((int)Planets.PositionalStrength(Planet[(int)LOF4].Position, LOF4) >= 32)
+            // At least SwaShethram is required here.
+            if (Planets.PositionalStrength(Planet[(int)LOF4].Position, LOF4) >= PlnStrength.SwaShethram)
             {
-                // LoA is the 10th lord.
-                PlanetsID LoA = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 10);
+                PlanetsID LOF10 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 10);
                 // The 10th lord aspects the 4th lord's sign or sits with it.
-                if (Planets.IsHaveAspect(LoA, Planet[(int)LoA].RasiNumber, Planet[(int)LOF4].RasiNumber) == true ||
-                    Planet[(int)LoA].RasiNumber == Planet[(int)LOF4].RasiNumber)
+                if (Planets.IsHaveAspect(LOF10, Planet[(int)LOF10].RasiNumber, Planet[(int)LOF4].RasiNumber) == true ||
+                    Planet[(int)LOF10].RasiNumber == Planet[(int)LOF4].RasiNumber)
                 {
                     // ID 091.
                     MakeYogaApplicable("091");
@@ -1138,8 +1133,8 @@ namespace Astrology
             if (RasiType.IsKendhra(Planet[(int)LOF4].RasiNumber, Planet[(int)LOF9].RasiNumber, out iH) == true)
             {
                 PlanetsID LOF1 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 1);
-                // A lower bar of 16 is used for the lagna lord.
-                if ((int)Planets.PositionalStrength(Planet[(int)LOF1].Position, LOF1) >= 16)
+                // A lower bar, Bandhu, is used for the lagna lord.
+                if (Planets.PositionalStrength(Planet[(int)LOF1].Position, LOF1) >= PlnStrength.Bandhu)
                 {
                     // ID 090.
                     MakeYogaApplicable("090");
@@ -1148,26 +1143,25 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Parvata yoga. The variable names do not match the slots read. Slots 5, 4 and 6 are
-        /// Jupiter, Mercury and Venus; slots 1, 3 and 7 are the Sun, Mars and Saturn.
+        /// Parvata yoga.
         /// </summary>
         void ParvataYoga88_89(YogaPlanet[] Planet)
         {
-            int h5th = BhavaNumber(Planet[0].RasiNumber, Planet[5].RasiNumber);
-            int h4th = BhavaNumber(Planet[0].RasiNumber, Planet[4].RasiNumber);
-            int h6th = BhavaNumber(Planet[0].RasiNumber, Planet[6].RasiNumber);
-            int p1thMo = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
-            int p1thSun = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
-            int p1thju = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
+            int jupiterHouse = BhavaNumber(Planet[0].RasiNumber, Planet[5].RasiNumber);
+            int mercuryHouse = BhavaNumber(Planet[0].RasiNumber, Planet[4].RasiNumber);
+            int venusHouse = BhavaNumber(Planet[0].RasiNumber, Planet[6].RasiNumber);
+            int sunHouse = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
+            int marsHouse = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
+            int saturnHouse = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
 
             // Jupiter, Mercury and Venus must each be in house 1, 4, 6, 7, 8 or 10. None of the
             // Sun, Mars or Saturn may be in house 6 or 8.
-            if ((h5th == 1 || h5th == 4 || h5th == 6 || h5th == 7 || h5th == 8 || h5th == 10) &&
-                    (h4th == 1 || h4th == 4 || h4th == 6 || h4th == 7 || h4th == 8 || h4th == 10) &&
-                    (h6th == 1 || h6th == 4 || h6th == 6 || h6th == 7 || h6th == 8 || h6th == 10) &&
-                    (p1thMo != 6 && p1thMo != 8 &&
-                p1thSun != 6 && p1thSun != 8 &&
-                p1thju != 6 && p1thju != 8))
+            if ((jupiterHouse == 1 || jupiterHouse == 4 || jupiterHouse == 6 || jupiterHouse == 7 || jupiterHouse == 8 || jupiterHouse == 10) &&
+                    (mercuryHouse == 1 || mercuryHouse == 4 || mercuryHouse == 6 || mercuryHouse == 7 || mercuryHouse == 8 || mercuryHouse == 10) &&
+                    (venusHouse == 1 || venusHouse == 4 || venusHouse == 6 || venusHouse == 7 || venusHouse == 8 || venusHouse == 10) &&
+                    (sunHouse != 6 && sunHouse != 8 &&
+                marsHouse != 6 && marsHouse != 8 &&
+                saturnHouse != 6 && saturnHouse != 8))
             {
                 // ID 088.
                 MakeYogaApplicable("088");
@@ -1194,15 +1188,15 @@ namespace Astrology
                 return;   
             } 
             // Jupiter must aspect the Moon's sign.
-            bool LOAonking = Planets.IsHaveAspect(PlanetsID.Jupiter, Planet[5].RasiNumber, Planet[2].RasiNumber);
-            int _iLOAIonking = Planet[5].RasiNumber;
+            bool JupiterAspectsMoon = Planets.IsHaveAspect(PlanetsID.Jupiter, Planet[5].RasiNumber, Planet[2].RasiNumber);
+            int JupiterRasi = Planet[5].RasiNumber;
             // The single & evaluates both sides; with bool operands the result is the same as &&.
             // Jupiter must also share a sign with the Sun, Mars or Saturn.
             if (
-                (_iLOAIonking == Planet[1].RasiNumber ||
-                _iLOAIonking == Planet[3].RasiNumber ||
-                _iLOAIonking == Planet[7].RasiNumber) 
-                & LOAonking == true)
+                (JupiterRasi == Planet[1].RasiNumber ||
+                JupiterRasi == Planet[3].RasiNumber ||
+                JupiterRasi == Planet[7].RasiNumber) 
+                & JupiterAspectsMoon == true)
             {
                 // ID 132.
                 MakeYogaApplicable("132");
@@ -1256,7 +1250,7 @@ namespace Astrology
         {
             int iH;
             // In graha should be in good (Sehatmand)
-            if ((int)Planets.PositionalStrength(Planet[5].Position, PlanetsID.Jupiter) < 16)
+            if (Planets.PositionalStrength(Planet[5].Position, PlanetsID.Jupiter) < PlnStrength.Bandhu)
             { // is graha namely lord
                 // A weak Jupiter stops all three placement tests.
                 return;
@@ -1286,19 +1280,18 @@ namespace Astrology
 
         /// <summary>
         /// Hari, Hara and Brahma. Each rule counts the houses of Mercury, Jupiter and Venus from
-        /// one lord's sign: the 2nd lord for 121, the lagna lord for 122, the 7th lord for 123. The
-        /// names h9, h10 and h11 do not stand for houses 9, 10 and 11.
+        /// one lord's sign: the 2nd lord for 121, the lagna lord for 122, the 7th lord for 123.
         /// </summary>
         void HariHaraBrahmaYoga121_123(YogaPlanet[] Planet)
         {
             PlanetsID LOF = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 2);
-            int h9 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
-            int h10 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
-            int h11 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
+            int mercuryHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
+            int jupiterHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
+            int venusHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
             // Mercury, Jupiter and Venus each in 2, 8 or 12 from the 2nd lord.
-            if ((h9 == 2 || h9 == 8 || h9 == 12) &&
-                (h10 == 2 || h10 == 8 || h10 == 12) &&
-                (h11 == 2 || h11 == 8 || h11 == 12))
+            if ((mercuryHouse == 2 || mercuryHouse == 8 || mercuryHouse == 12) &&
+                (jupiterHouse == 2 || jupiterHouse == 8 || jupiterHouse == 12) &&
+                (venusHouse == 2 || venusHouse == 8 || venusHouse == 12))
             {
                 // ID 121.
                 MakeYogaApplicable("121");
@@ -1306,13 +1299,13 @@ namespace Astrology
 
             // LOF is reused for the lagna lord.
             LOF = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 1);
-            h9 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
-            h10 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
-            h11 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
+            mercuryHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
+            jupiterHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
+            venusHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
             // Mercury, Jupiter and Venus each in 4, 10 or 11 from the lagna lord.
-            if ((h9 == 4 || h9 == 10 || h9 == 11) &&
-                (h10 == 4 || h10 == 10 || h10 == 11) &&
-                (h11 == 4 || h11 == 10 || h11 == 11))
+            if ((mercuryHouse == 4 || mercuryHouse == 10 || mercuryHouse == 11) &&
+                (jupiterHouse == 4 || jupiterHouse == 10 || jupiterHouse == 11) &&
+                (venusHouse == 4 || venusHouse == 10 || venusHouse == 11))
             {
                 // ID 122.
                 MakeYogaApplicable("122");
@@ -1320,13 +1313,13 @@ namespace Astrology
 
             // LOF is reused for the 7th lord.
             LOF = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 7);
-            h9 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
-            h10 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
-            h11 = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
+            mercuryHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[4].RasiNumber);
+            jupiterHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[5].RasiNumber);
+            venusHouse = BhavaNumber(Planet[(int)LOF].RasiNumber, Planet[6].RasiNumber);
             // Mercury, Jupiter and Venus each in 4, 8 or 9 from the 7th lord.
-            if ((h9 == 4 || h9 == 8 || h9 == 9) &&
-                (h10 == 4 || h10 == 8 || h10 == 9) &&
-                (h11 == 4 || h11 == 8 || h11 == 9))
+            if ((mercuryHouse == 4 || mercuryHouse == 8 || mercuryHouse == 9) &&
+                (jupiterHouse == 4 || jupiterHouse == 8 || jupiterHouse == 9) &&
+                (venusHouse == 4 || venusHouse == 8 || venusHouse == 9))
             {
                 // ID 123.
                 MakeYogaApplicable("123");
@@ -1420,14 +1413,14 @@ namespace Astrology
         }
 
         /// <summary>
-        /// The 9th lord's strength gates both 096 and 097. A value below 16 returns before either
+        /// The 9th lord's strength gates both 096 and 097. A value below Bandhu returns before either
         /// test.
         /// </summary>
         void BheriYoga96_97(YogaPlanet[] Planet)
         {
             PlanetsID LOF9 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 9);
-            int Lof9_posStren = (int)Planets.PositionalStrength(Planet[(int)LOF9].Position, LOF9);
-            if (Lof9_posStren < 16)
+            int LordStrength = (int)Planets.PositionalStrength(Planet[(int)LOF9].Position, LOF9);
+            if (LordStrength < (int)PlnStrength.Bandhu)
             {
                 // A weak 9th lord returns before 096 and 097 are tested.
                 return;
@@ -1450,9 +1443,8 @@ namespace Astrology
             }
 
             PlanetsID LOF1 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 1);
-            // The variable named for the 9th lord now holds the lagna lord's strength.
-            Lof9_posStren = (int)Planets.PositionalStrength(Planet[(int)LOF1].Position, LOF1);
-            if (Lof9_posStren >= 16)
+            LordStrength = (int)Planets.PositionalStrength(Planet[(int)LOF1].Position, LOF1);
+            if (LordStrength >= (int)PlnStrength.Bandhu)
             {
                 int H;
                 // Jupiter and Venus both in kendras.
@@ -1470,12 +1462,12 @@ namespace Astrology
         void Khadga_Yoga98(YogaPlanet[] Planet)
         {
             PlanetsID LOF9 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 9);
-            PlanetsID LOFij = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 2);
+            PlanetsID LOF2 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 2);
             int h9 = BhavaNumber(Planet[0].RasiNumber, Planet[(int)LOF9].RasiNumber);
-            int hL = BhavaNumber(Planet[0].RasiNumber, Planet[(int)LOFij].RasiNumber);
+            int h2 = BhavaNumber(Planet[0].RasiNumber, Planet[(int)LOF2].RasiNumber);
 
             // Both halves of the exchange must hold.
-            if (h9 == 2 && hL == 9)
+            if (h9 == 2 && h2 == 9)
             {
                 // ID 098.
                 MakeYogaApplicable("098");
@@ -1490,13 +1482,13 @@ namespace Astrology
         void Chamara_ShankhaYogam92to95(YogaPlanet[] Planet)
         {
             // YogaID=92
-            PlanetsID LOF0 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 1);
+            PlanetsID LOF1 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 1);
             // Strength of the lagna lord.
-            PlnStrength Stf = Planets.PositionalStrength(Planet[(int)LOF0].Position, LOF0);
+            PlnStrength LordStrength = Planets.PositionalStrength(Planet[(int)LOF1].Position, LOF1);
             // Jupiter aspects the lagna lord's sign.
-            bool HaveAsp = Planets.IsHaveAspect(PlanetsID.Jupiter, Planet[5].RasiNumber, Planet[(int)LOF0].RasiNumber);
+            bool HaveAsp = Planets.IsHaveAspect(PlanetsID.Jupiter, Planet[5].RasiNumber, Planet[(int)LOF1].RasiNumber);
             // A strong lagna lord that Jupiter aspects.
-            if ((int)Stf >= 32 && HaveAsp == true)
+            if (LordStrength >= PlnStrength.SwaShethram && HaveAsp == true)
             {
                 // ID 092.
                 MakeYogaApplicable("092");
@@ -1547,13 +1539,13 @@ namespace Astrology
             }
 
             //YogaID=94
-            PlanetsID LOAL = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 5);
+            PlanetsID LOF5 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 5);
             // The 6th lord is in a kendra from the 5th lord.
-            PlanetsID LOAm = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 6);
-            bool IsIn = RasiType.IsKendhra(Planet[(int)LOAL].RasiNumber, Planet[(int)LOAm].RasiNumber, out H);
+            PlanetsID LOF6 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 6);
+            bool IsIn = RasiType.IsKendhra(Planet[(int)LOF5].RasiNumber, Planet[(int)LOF6].RasiNumber, out H);
             // The strength tested is the lagna lord's from the 092 block, not the 5th or 6th
             // lord's.
-            if ((int)Stf >= 32 && IsIn == true)
+            if (LordStrength >= PlnStrength.SwaShethram && IsIn == true)
             {
                 // ID 094.
                 MakeYogaApplicable("094");
@@ -1563,18 +1555,17 @@ namespace Astrology
             // Lords of 1st and 10th are in Chara Rasi and 9th Lord must be in strong position 
 
 
-            if (RasiType.IsCharaRasi(Planet[(int)LOF0].RasiNumber) == true)
+            if (RasiType.IsCharaRasi(Planet[(int)LOF1].RasiNumber) == true)
             {
-                // LOFsani holds the 10th lord, whichever planet that is.
-                PlanetsID LOFsani = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 10);
+                PlanetsID LOF10 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 10);
                 // The 10th lord is also in a chara sign.
-                if (RasiType.IsCharaRasi(Planet[(int)LOFsani].RasiNumber) == true)
+                if (RasiType.IsCharaRasi(Planet[(int)LOF10].RasiNumber) == true)
                 {
                     PlanetsID LOF9 = Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 9);
-                    // Stf is overwritten with the 9th lord's strength.
-                    Stf = Planets.PositionalStrength(Planet[(int)LOF9].Position, LOF9);
+                    // LordStrength is overwritten with the 9th lord's strength.
+                    LordStrength = Planets.PositionalStrength(Planet[(int)LOF9].Position, LOF9);
                     // The 9th lord must reach 32.
-                    if ((int)Stf >= 32)
+                    if (LordStrength >= PlnStrength.SwaShethram)
                     {
                         // ID 095.
                         MakeYogaApplicable("095");
@@ -1589,28 +1580,28 @@ namespace Astrology
         void ViparithaRaja151to153(YogaPlanet[] Planet)
         {
             // Sign of the 6th lord.
-            int LordofHousesisatHouse6or8or12 = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 6)].RasiNumber;
-            if (LordofHousesisatHouse6or8or12 == 6 ||
-                LordofHousesisatHouse6or8or12 == 8 ||
-                LordofHousesisatHouse6or8or12 == 12)
+            int LordRasi = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 6)].RasiNumber;
+            if (LordRasi == 6 ||
+                LordRasi == 8 ||
+                LordRasi == 12)
             {
                 // ID 151.
                 MakeYogaApplicable("151");
             }
             // Sign of the 8th lord.
-            LordofHousesisatHouse6or8or12 = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 8)].RasiNumber;
-            if (LordofHousesisatHouse6or8or12 == 6 ||
-                LordofHousesisatHouse6or8or12 == 8 ||
-                LordofHousesisatHouse6or8or12 == 12)
+            LordRasi = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 8)].RasiNumber;
+            if (LordRasi == 6 ||
+                LordRasi == 8 ||
+                LordRasi == 12)
             {
                 // ID 152.
                 MakeYogaApplicable("152");
             }
             // Sign of the 12th lord.
-            LordofHousesisatHouse6or8or12 = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 12)].RasiNumber;
-            if (LordofHousesisatHouse6or8or12 == 6 ||
-                LordofHousesisatHouse6or8or12 == 8 ||
-                LordofHousesisatHouse6or8or12 == 12)
+            LordRasi = Planet[(int)Horoscope.BhavaAdhipan(Planet[0].RasiNumber, 12)].RasiNumber;
+            if (LordRasi == 6 ||
+                LordRasi == 8 ||
+                LordRasi == 12)
             {
                 // ID 153.
                 MakeYogaApplicable("153");
@@ -1775,14 +1766,14 @@ namespace Astrology
         /// </summary>
         void KartariYogaPaapa86(YogaPlanet[] Planet)
         {
-            int HL = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
-            int Hlou = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
-            int HLoS = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
+            int sunHouse = BhavaNumber(Planet[0].RasiNumber, Planet[1].RasiNumber);
+            int marsHouse = BhavaNumber(Planet[0].RasiNumber, Planet[3].RasiNumber);
+            int saturnHouse = BhavaNumber(Planet[0].RasiNumber, Planet[7].RasiNumber);
 
             // All three must be in house 2 or 12.
-            if ((HL == 2 || HL == 12) &&
-                    (Hlou == 2 || Hlou == 12) &&
-                    (HLoS == 2 || HLoS == 12))
+            if ((sunHouse == 2 || sunHouse == 12) &&
+                    (marsHouse == 2 || marsHouse == 12) &&
+                    (saturnHouse == 2 || saturnHouse == 12))
             {
                 // ID 086.
                 MakeYogaApplicable("086");
@@ -1790,17 +1781,17 @@ namespace Astrology
         }
 
         /// <summary>
-        /// The loop variable is a slot index from 1 to 7, the Sun to Saturn, not a house. A single
-        /// planet in a kendra from the reference is enough to set HaveYoga.
+        /// A single planet from the Sun to Saturn in a kendra from the reference is enough to set
+        /// HaveYoga.
         /// </summary>
         void ChandraKalpadruma63_64(YogaPlanet[] Planet, PlanetsID planetsID)
         {
             bool HaveYoga = false;
             int tempH = 0;
-            for (int houseNumber = 1; houseNumber < 8; houseNumber++)
+            for (int slot = 1; slot < 8; slot++)
             {
                 // Slot index (int)planetsID of the reference, Lagna or Moon.
-                if (RasiType.IsKendhra(Planet[(int)planetsID].RasiNumber, Planet[houseNumber].RasiNumber, out tempH) == true)
+                if (RasiType.IsKendhra(Planet[(int)planetsID].RasiNumber, Planet[slot].RasiNumber, out tempH) == true)
                 {
                     HaveYoga = true;
                 }
@@ -1911,36 +1902,36 @@ namespace Astrology
         /// </summary>
         void RaviVeshi_UbhayChariYoga80_81_83(YogaPlanet[] Planet)
         {
-            bool een2 = false;
-            bool een12 = false;
+            bool anyIn2nd = false;
+            bool anyIn12th = false;
             for (int i = 3; i < 8; i++)
             {
                // House of the planet counted from the Sun.
                int iH = BhavaNumber(Planet[1].RasiNumber,Planet[i].RasiNumber);
                 if (iH == 12)
                 {
-                    een12 = true;
+                    anyIn12th = true;
                 }
 
                 if (iH == 2)
                 {
-                    een2 = true;
+                    anyIn2nd = true;
                 }
             }
             // Some planet is 2nd from the Sun.
-            if (een2 == true)
+            if (anyIn2nd == true)
             {
                 // ID 080.
                 MakeYogaApplicable("080");
             }
             // Some planet is 12th from the Sun.
-            if (een12 == true)
+            if (anyIn12th == true)
             {
                 // ID 081.
                 MakeYogaApplicable("081");
             }
             // Planets on both sides of the Sun.
-            if (een12 == true && een2 == true)
+            if (anyIn12th == true && anyIn2nd == true)
             {
                 // ID 083.
                 MakeYogaApplicable("083");
@@ -2058,22 +2049,21 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Amala and kartari. iH, iL and iLm hold the houses of Jupiter, Mercury and Venus from the
-        /// Lagna; iM, iMj and iMm hold the same planets' houses from the Moon.
+        /// Amala and kartari, counted from the Lagna and from the Moon.
         /// </summary>
         void AmalaKirti_KartariShubha84_85_87(YogaPlanet[] Planet)
         {
             // Planet 10 from Lang or Mo
             // Amal Kirti
-            int iH = BhavaNumber(Planet[0].RasiNumber,Planet[5].RasiNumber);
-            int iL = BhavaNumber(Planet[0].RasiNumber,Planet[4].RasiNumber);
-            int iLm = BhavaNumber(Planet[0].RasiNumber,Planet[6].RasiNumber);
-            int iM = BhavaNumber(Planet[2].RasiNumber,Planet[5].RasiNumber);
-            int iMj = BhavaNumber(Planet[2].RasiNumber,Planet[4].RasiNumber);
-            int iMm = BhavaNumber(Planet[2].RasiNumber,Planet[6].RasiNumber);
+            int jupiterHouse = BhavaNumber(Planet[0].RasiNumber,Planet[5].RasiNumber);
+            int mercuryHouse = BhavaNumber(Planet[0].RasiNumber,Planet[4].RasiNumber);
+            int venusHouse = BhavaNumber(Planet[0].RasiNumber,Planet[6].RasiNumber);
+            int jupiterFromMoon = BhavaNumber(Planet[2].RasiNumber,Planet[5].RasiNumber);
+            int mercuryFromMoon = BhavaNumber(Planet[2].RasiNumber,Planet[4].RasiNumber);
+            int venusFromMoon = BhavaNumber(Planet[2].RasiNumber,Planet[6].RasiNumber);
             // Any one of the three planets in the 10th house from either reference is enough.
-            if (iH == 10 || iL== 10 || iLm == 10
-                || iM ==10 || iMj == 10 || iMm == 10)
+            if (jupiterHouse == 10 || mercuryHouse== 10 || venusHouse == 10
+                || jupiterFromMoon ==10 || mercuryFromMoon == 10 || venusFromMoon == 10)
             {
                 // ID 084.
                 MakeYogaApplicable("084");
@@ -2083,18 +2073,18 @@ namespace Astrology
             // Kartari_Shubha_Yoga YogaId=85;Plane 2 benifit with benific planets.
             // KartariYoga YogaId=87; As in above Malefic planets in 12th and 2nd of the reference planet
 
-            if ((iH == 2 || iH == 12) &&
-                (iLm == 2 || iLm == 12) &&
-                (iL == 2 || iL == 12))
+            if ((jupiterHouse == 2 || jupiterHouse == 12) &&
+                (venusHouse == 2 || venusHouse == 12) &&
+                (mercuryHouse == 2 || mercuryHouse == 12))
             {
                 // ID 085.
                 MakeYogaApplicable("085");
             }
 
             // ID 087 reads the same three planets and accepts houses 7 and 8.
-            if ((iH == 7 || iH == 8) &&
-                (iLm == 7 || iLm == 8) &&
-                (iL == 7 || iL == 8))
+            if ((jupiterHouse == 7 || jupiterHouse == 8) &&
+                (venusHouse == 7 || venusHouse == 8) &&
+                (mercuryHouse == 7 || mercuryHouse == 8))
             {
                 // ID 087.
                 MakeYogaApplicable("087");
@@ -2199,14 +2189,14 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber, giving a house from 1 to 12.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
 
                 // Houses 1 and 7 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 1:
                     case 7:
@@ -2228,14 +2218,14 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
  
                 // Houses 4 and 10 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 4:
                     case 10:
@@ -2257,14 +2247,14 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
                 
                 // Houses 1, 5 and 9 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 1:
                     case 5:
@@ -2286,14 +2276,14 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
                 
                 // Houses 2, 6 and 10 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 2:
                     case 6:
@@ -2316,14 +2306,14 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
                 
                 // Houses 3, 7 and 11 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 3:
                     case 7:
@@ -2346,13 +2336,13 @@ namespace Astrology
             for (int i = 1; i < 8; i++)
             {
                 // The same arithmetic as BhavaNumber.
-                int lHOfMe = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
-                if (lHOfMe < 1)
+                int house = (Planet[i].RasiNumber - Planet[0].RasiNumber) + 1;
+                if (house < 1)
                 {
-                    lHOfMe = lHOfMe + 12;
+                    house = house + 12;
                 }
                 // Houses 4, 8 and 12 continue the loop. Any other house returns.
-                switch (lHOfMe)
+                switch (house)
                 {
                     case 4:
                     case 8:
@@ -2612,28 +2602,28 @@ namespace Astrology
         /// </summary>
         void Sankhya_Yoga28to34(YogaPlanet[] Planet)
         {
-            ArrayList HouseList = new ArrayList();
+            ArrayList SignList = new ArrayList();
             // The Sun seeds the list, so the count is at least 1.
-            HouseList.Add(Planet[1].RasiNumber);
+            SignList.Add(Planet[1].RasiNumber);
 
             for (int planet = 2; planet < 8; planet++)
             {
-                bool According = false;
-                for (int sign = 0; sign < HouseList.Count; sign++)
+                bool AlreadyListed = false;
+                for (int sign = 0; sign < SignList.Count; sign++)
                 {
-                    if ((int)HouseList[sign] == Planet[planet].RasiNumber)
+                    if ((int)SignList[sign] == Planet[planet].RasiNumber)
                     {
-                        According = true;
+                        AlreadyListed = true;
                         break;
                     }
                 }
                 // A sign not seen before adds 1 to the count.
-                if (According == false)
+                if (AlreadyListed == false)
                 {
-                    HouseList.Add(Planet[planet].RasiNumber);
+                    SignList.Add(Planet[planet].RasiNumber);
                 }
             }
-            switch (HouseList.Count)
+            switch (SignList.Count)
             {
                 case 1:
                     MakeYogaApplicable("028");
@@ -2670,49 +2660,49 @@ namespace Astrology
         {
             // Jupiter's house counted from the Moon. For example, Moon 11 and Jupiter 2 give 2 -
             // 11 + 1 = -8, plus 12 = 4, so 045 is marked.
-            int Me = JupiterRasi - MoonRasi + 1;
-            if (Me < 1)
+            int JupiterFromMoon = JupiterRasi - MoonRasi + 1;
+            if (JupiterFromMoon < 1)
             {
-                Me = (Me + 12);
+                JupiterFromMoon = (JupiterFromMoon + 12);
             }
 
 
             // Jupiter in the Moon's sign.
-            if (Me == 1)
+            if (JupiterFromMoon == 1)
             {
                 // Jupiter's house counted from the Lagna.
-                int M = JupiterRasi - LagnaRasi + 1;
-                if (M < 1)
+                int JupiterFromLagna = JupiterRasi - LagnaRasi + 1;
+                if (JupiterFromLagna < 1)
                 {
-                    M = (M + 12);
+                    JupiterFromLagna = (JupiterFromLagna + 12);
                 }
                 // The Gaja_Kesari_Yoga. YogaID = 040
-                if (M == 1)
+                if (JupiterFromLagna == 1)
                 {
                     // ID 040.
                     MakeYogaApplicable("040");
                     return;
                 }
 
-                if (M == 4)
+                if (JupiterFromLagna == 4)
                 {
                     // ID 041.
                     MakeYogaApplicable("041");
                     return;
                 }
-                if (M == 7)
+                if (JupiterFromLagna == 7)
                 {
                     // ID 042.
                     MakeYogaApplicable("042");
                     return;
                 }
-                if (M == 10)
+                if (JupiterFromLagna == 10)
                 {
                     // ID 043.
                     MakeYogaApplicable("043");
                     return;
                 }
-                if (M == 9)
+                if (JupiterFromLagna == 9)
                 {
                     // ID 044.
                     MakeYogaApplicable("044");
@@ -2722,19 +2712,19 @@ namespace Astrology
             else
             {
                 // Jupiter in a kendra from the Moon other than the Moon's own sign.
-                if (Me == 4)
+                if (JupiterFromMoon == 4)
                 {
                     // ID 045.
                     MakeYogaApplicable("045");
                     return;
                 }
-                if (Me == 7)
+                if (JupiterFromMoon == 7)
                 {
                     // ID 046.
                     MakeYogaApplicable("046");
                     return;
                 }
-                if (Me == 10)
+                if (JupiterFromMoon == 10)
                 {
                     // ID 047.
                     MakeYogaApplicable("047");
@@ -2744,29 +2734,28 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Adhi yoga: the variable names give the accepted range, not each planet's required house.
-        /// Mercury, Jupiter and Venus may each be in any of houses 6, 7 or 8 from the Moon.
+        /// Adhi yoga: Mercury, Jupiter and Venus may each be in any of houses 6, 7 or 8 from the Moon.
         /// </summary>
         void Chandra_Adhi48(YogaPlanet[] Planet)
         {
             /*Planet Mercury,Jupiter,Venus is in 6,7,8th of Moon*/
-            int h6 = BhavaNumber(Planet[2].RasiNumber, Planet[4].RasiNumber);
-            int h7 = BhavaNumber(Planet[2].RasiNumber, Planet[5].RasiNumber);
-            int h8 = BhavaNumber(Planet[2].RasiNumber, Planet[6].RasiNumber);
+            int mercuryFromMoon = BhavaNumber(Planet[2].RasiNumber, Planet[4].RasiNumber);
+            int jupiterFromMoon = BhavaNumber(Planet[2].RasiNumber, Planet[5].RasiNumber);
+            int venusFromMoon = BhavaNumber(Planet[2].RasiNumber, Planet[6].RasiNumber);
             // Mercury outside houses 6 to 8 returns.
-            if (h6 < 6 || h6 > 8)
+            if (mercuryFromMoon < 6 || mercuryFromMoon > 8)
             {
                 return;
             }
 
             // Jupiter outside houses 6 to 8 returns.
-            if (h7 < 6 || h7 > 8)
+            if (jupiterFromMoon < 6 || jupiterFromMoon > 8)
             {
                 return;
             }
 
             // Venus outside houses 6 to 8 returns.
-            if (h8 < 6 || h8 > 8)
+            if (venusFromMoon < 6 || venusFromMoon > 8)
             {
                 return;
             }
@@ -2782,8 +2771,8 @@ namespace Astrology
         void ChandraYoga49to54_Durudhara5234to5267(YogaPlanet[] Planet)
         {
             /*Planet Mars,Mercury,Jupiter,Venus,Saturn is in 2 or 12 of Moon*/
-            bool een2 = false;
-            bool een12 = false;
+            bool anyIn2nd = false;
+            bool anyIn12th = false;
             // Slots 3 to 7, Mars to Saturn. The Sun and the nodes are not counted on either side.
             for (int i = 3; i < 8; i++)
             {
@@ -2791,34 +2780,34 @@ namespace Astrology
                 int h2 = BhavaNumber(Planet[2].RasiNumber, Planet[i].RasiNumber);
                 if (h2 == 12)
                 {
-                    een12 = true;
+                    anyIn12th = true;
                 }
 
                 if (h2 == 2)
                 {
-                    een2 = true;
+                    anyIn2nd = true;
                 }
             }
             // Some planet is 2nd from the Moon.
-            if (een2 == true)
+            if (anyIn2nd == true)
             {
                 // ID 049.
                 MakeYogaApplicable("049");
             }
             // Some planet is 12th from the Moon.
-            if (een12 == true)
+            if (anyIn12th == true)
             {
                 // ID 050.
                 MakeYogaApplicable("050");
             }
             // Planets on both sides of the Moon.
-            if (een12 == true && een2 == true)
+            if (anyIn12th == true && anyIn2nd == true)
             {
                 // ID 051.
                 MakeYogaApplicable("051");
             }
             // Neither side is occupied.
-            if (een12 == false && een2 == false)
+            if (anyIn12th == false && anyIn2nd == false)
             {
                 // ID 053.
                 MakeYogaApplicable("053");
@@ -2967,7 +2956,7 @@ namespace Astrology
         /// </summary>
         void PanchaMahaPurusha(int LagnaRasi, int MoonRasi, double Position, PlanetsID planetsID, string YogaID)
         {
-            int Mev = 30;
+            int MinStrength = 30;
             PlnStrength stf;
             stf = Planets.PositionalStrength(Position, planetsID);
             // The same sign formula as the constructor.
@@ -2975,14 +2964,14 @@ namespace Astrology
             int H;
             bool IL = RasiType.IsKendhra(LagnaRasi, RasiNumber, out H);
             bool IM = RasiType.IsKendhra(MoonRasi, RasiNumber, out H);
-            if (IM == true && (int)stf > Mev)
+            if (IM == true && (int)stf > MinStrength)
             {
                 // Both the Moon test and the Lagna test mark the same ID, so meeting both changes
                 // nothing.
                 MakeYogaApplicable(YogaID);
             }
 
-            if (IL == true && (int)stf > Mev)
+            if (IL == true && (int)stf > MinStrength)
             {
                 MakeYogaApplicable(YogaID);
             }
@@ -3731,17 +3720,17 @@ namespace Astrology
 
             for (int planet = 2; planet < 8; planet++)
             {
-                bool According = false;
+                bool AlreadyListed = false;
                 for (int house = 0; house < HouseList.Count; house++)
                 {
                     if ((int)HouseList[house] == Planet[planet].HouseNo)
                     {
-                        According = true;
+                        AlreadyListed = true;
                         break;
                     }
                 }
                 // A house not seen before is added.
-                if (According == false)
+                if (AlreadyListed == false)
                 {
                     HouseList.Add(Planet[planet].HouseNo);
                 }
