@@ -155,8 +155,8 @@ namespace Astrology
         {
             bool flag = true;
             string SourceDB = System.IO.Path.GetFullPath(System.Environment.CurrentDirectory) + "\\SqlData";
-            string[] TempDir = System.IO.Path.GetFullPath(System.Environment.CurrentDirectory).Split(System.IO.Path.DirectorySeparatorChar);
-            string DestDB = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\" + TempDir[TempDir.Length - 1];
+            string[] PathParts = System.IO.Path.GetFullPath(System.Environment.CurrentDirectory).Split(System.IO.Path.DirectorySeparatorChar);
+            string DestDB = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\" + PathParts[PathParts.Length - 1];
 
 
             // Deleting and copying never happen in one call; with Delete set, the files are not
@@ -250,7 +250,7 @@ namespace Astrology
         /// </summary>
         public static PapaExceptions GetRegistryMatchPapaExceptions()
         {
-            PapaExceptions strPapaEx;
+            PapaExceptions PapaEx;
             RegistryKey rKey;
 
             rKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\MatchOptions", true);
@@ -266,21 +266,21 @@ namespace Astrology
                 rKey.SetValue("ExJupiterAspect", "true");
             }
 
-            strPapaEx.Ucham = bool.Parse((String)rKey.GetValue("ExUcham", "true"));
-            strPapaEx.MoolaTrikona = bool.Parse((String)rKey.GetValue("ExMoolaTrikona", "true"));
-            strPapaEx.SwaShethram = bool.Parse((String)rKey.GetValue("ExSwaShethram", "true"));
-            strPapaEx.Neecham = bool.Parse((String)rKey.GetValue("ExNeecham", "true"));
-            strPapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
-            strPapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
-            strPapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
+            PapaEx.Ucham = bool.Parse((String)rKey.GetValue("ExUcham", "true"));
+            PapaEx.MoolaTrikona = bool.Parse((String)rKey.GetValue("ExMoolaTrikona", "true"));
+            PapaEx.SwaShethram = bool.Parse((String)rKey.GetValue("ExSwaShethram", "true"));
+            PapaEx.Neecham = bool.Parse((String)rKey.GetValue("ExNeecham", "true"));
+            PapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
+            PapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
+            PapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
             rKey.Close();
             
-            return strPapaEx;
+            return PapaEx;
         }
 
         public static PapaExceptions GetRegistryHoroPapaExceptions()
         {
-            PapaExceptions strPapaEx;
+            PapaExceptions PapaEx;
             RegistryKey rKey;
 
             rKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\HoroOptions", true);
@@ -296,16 +296,16 @@ namespace Astrology
                 rKey.SetValue("ExJupiterAspect", "true");
             }
 
-            strPapaEx.Ucham = bool.Parse((String)rKey.GetValue("ExUcham", "true"));
-            strPapaEx.MoolaTrikona = bool.Parse((String)rKey.GetValue("ExMoolaTrikona", "true"));
-            strPapaEx.SwaShethram = bool.Parse((String)rKey.GetValue("ExSwaShethram", "true"));
-            strPapaEx.Neecham = bool.Parse((String)rKey.GetValue("ExNeecham", "true"));
-            strPapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
-            strPapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
-            strPapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
+            PapaEx.Ucham = bool.Parse((String)rKey.GetValue("ExUcham", "true"));
+            PapaEx.MoolaTrikona = bool.Parse((String)rKey.GetValue("ExMoolaTrikona", "true"));
+            PapaEx.SwaShethram = bool.Parse((String)rKey.GetValue("ExSwaShethram", "true"));
+            PapaEx.Neecham = bool.Parse((String)rKey.GetValue("ExNeecham", "true"));
+            PapaEx.Mowddyam = bool.Parse((String)rKey.GetValue("ExMowddyam", "true"));
+            PapaEx.Ret = bool.Parse((String)rKey.GetValue("ExRet", "true"));
+            PapaEx.JupiterAspect = bool.Parse((String)rKey.GetValue("ExJupiterAspect", "true"));
             rKey.Close();
             
-            return strPapaEx;
+            return PapaEx;
         }
 
         /// <summary>

@@ -31,21 +31,20 @@ namespace Astrology
             DataConnString = "Data Source=.\\SQLExpress;AttachDbFileName=" + FolderPath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
             
             Language = Lan;
-            LatLonLoc LatLonLoc1 = new LatLonLoc(LatLonStr1);
-            Plan = new Planets(LatLonLoc1, Ayanamsa.Lahari);
+            Plan = new Planets(new LatLonLoc(LatLonStr1), Ayanamsa.Lahari);
         }
         /// <summary>
         /// Overwrites the sun, moon, rahu and kethu fields as a side effect. A later call sees the
         /// values from the most recent date.
         /// </summary>
-        public string GetPanchangaStrings(DateTime dateTimeX)
+        public string GetPanchangaStrings(DateTime dateTime)
         {
-            sun = Plan.Sun(dateTimeX);
-            moon = Plan.MoonRahuKethu(dateTimeX, out rahu, out kethu);
+            sun = Plan.Sun(dateTime);
+            moon = Plan.MoonRahuKethu(dateTime, out rahu, out kethu);
 
             Panchaga P1 = Plan.Panchanga(sun, moon);
 
-            string SReturn = dateTimeX.ToLongDateString() + " " + dateTimeX.ToShortTimeString() + "\r\n\r\n" +
+            string SReturn = dateTime.ToLongDateString() + " " + dateTime.ToShortTimeString() + "\r\n\r\n" +
             SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Title0") + "\r\n\r\n" +
             SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Nak" + (P1.Star+1).ToString()) + "\r\n\r\n";
             string Tithi = SqlData.GetSqlData(this.DataConnString, "TITHI", "TIT" + Language, "IdStr", "T" + P1.Thithi);
@@ -61,7 +60,7 @@ namespace Astrology
             string Karanam = SqlData.GetSqlData(this.DataConnString, "TITHI", "KarNo" + P1.Karanam.ToString(), "IdStr", "T" + P1.Thithi.ToString());
             string Yoga = SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Kar" + Karanam) + "\r\n\r\n" +
             SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Yog" + (P1.NithayYoga + 1).ToString())+ "\r\n\r\n" +
-            SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Day" + ((int)dateTimeX.DayOfWeek).ToString()) + "\r\n\r\n" ;
+            SqlData.GetSqlData(this.DataConnString, "MemoStrings", Language, "IdStr", "Day" + ((int)dateTime.DayOfWeek).ToString()) + "\r\n\r\n" ;
             return SReturn + Yoga;
         }
 

@@ -43,8 +43,7 @@ namespace Astrology
             // Emptied first so each run holds only the turns from this request, not rows left by
             // an earlier one.
             SqlData.TruncateTable(CustConnString, "RasiTurn"); // Truncate the table
-            LatLonLoc LatLonLoc1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
-            Plan = new Planets(LatLonLoc1, Ayanamsa.Lahari);
+            Plan = new Planets(new LatLonLoc(rasiTurnDataIn.Location), Ayanamsa.Lahari);
             
             if (rasiTurnDataIn.isLagnam)
                 SqlData.InsertInRasiTurnList(this.CustConnString, this.FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);

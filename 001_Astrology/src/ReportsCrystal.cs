@@ -12,11 +12,11 @@ namespace Astrology
     {
         public ReportsCrystal(ref CrystalDecisions.CrystalReports.Engine.ReportDocument reportDocument1, HoroscopeInData HoroInData, ReportType Rt)
         {
-            GenOptions genId1 = Miscellaneous.GetRegistryGenOptions();
+            GenOptions GenOpts = Miscellaneous.GetRegistryGenOptions();
             // The heading font is two points larger than the body font and comes from the same
             // stored options.
-            Font font1 = new Font(genId1.ConFontName, genId1.ConFontSize, FontStyle.Regular);
-            Font font2 = new Font(genId1.ConFontName, genId1.ConFontSize + 2, FontStyle.Regular);
+            Font font1 = new Font(GenOpts.ConFontName, GenOpts.ConFontSize, FontStyle.Regular);
+            Font font2 = new Font(GenOpts.ConFontName, GenOpts.ConFontSize + 2, FontStyle.Regular);
             // Ephemeris
             if (Rt == ReportType.Ephemeris)
             {
@@ -80,7 +80,7 @@ namespace Astrology
                 // formula field.
                 this.SetFormulaText(reportDocument1.DataDefinition.FormulaFields["Details"], str1.Replace("?", "  "));
                 ((FieldObject)reportDocument1.ReportDefinition.Sections["Section3"].ReportObjects["Details1"]).ApplyFont(font1);
-                this.SetFormulaText(reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by Soldavo,1 Sample Road,Exampletown-1,Samplestate. Tel:5550100, 5550101(R). www.soldavoweb.example\r\n" + genId1.OwnAddress);
+                this.SetFormulaText(reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by Soldavo,1 Sample Road,Exampletown-1,Samplestate. Tel:5550100, 5550101(R). www.soldavoweb.example\r\n" + GenOpts.OwnAddress);
             }
             font1.Dispose();
             font2.Dispose();

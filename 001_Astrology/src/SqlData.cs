@@ -64,11 +64,11 @@ namespace Astrology
         /// </summary>
         public static void InsertInRasiTurnList(String ConnString, List<rasiTurn> rasiTurnList, String PlntName)
         {
-            SqlConnection PanConnection = new SqlConnection(ConnString);
-            PanConnection.Open();
+            SqlConnection Connection = new SqlConnection(ConnString);
+            Connection.Open();
             foreach (rasiTurn rTurn in rasiTurnList)
             {
-                SqlCommand Command = new SqlCommand("INSERT INTO RasiTurn ([PlanetName], [FromRasi],[ToRasi], [TurnTime]) VALUES (@PlanetName, @FromRasi, @ToRasi, @TurnTime)", PanConnection);
+                SqlCommand Command = new SqlCommand("INSERT INTO RasiTurn ([PlanetName], [FromRasi],[ToRasi], [TurnTime]) VALUES (@PlanetName, @FromRasi, @ToRasi, @TurnTime)", Connection);
                 Command.Parameters.Add("@PlanetName", SqlDbType.NVarChar).Value = PlntName;
                 Command.Parameters.Add("@FromRasi", SqlDbType.NVarChar).Value = rTurn.rasiNameFrom;
                 Command.Parameters.Add("@ToRasi", SqlDbType.NVarChar).Value = rTurn.rasiNameTo;
@@ -79,7 +79,7 @@ namespace Astrology
                 }
                 catch
                 {
-                    PanConnection.Close();
+                    Connection.Close();
                     throw;
                 }
                 finally
@@ -87,7 +87,7 @@ namespace Astrology
                     Command.Dispose();
                 }
             }
-            PanConnection.Close();
+            Connection.Close();
         }
 
         public static void TruncateTable(String ConnString, String TableName)
@@ -129,7 +129,7 @@ namespace Astrology
         /// </summary>
         public static int GetSqlDataInt(String ConnString, String TableName, String ColName, String IdCol, String IdNoValue)
         {
-            int IntMan = 0;
+            int IntValue = 0;
             SqlConnection Connection = new SqlConnection(ConnString);
             SqlCommand Command = new SqlCommand();
             SqlDataReader reader;
@@ -141,7 +141,7 @@ namespace Astrology
             try
             {
                 reader.Read();
-                IntMan = reader.GetInt32(0);
+                IntValue = reader.GetInt32(0);
             }
             finally
             {
@@ -150,12 +150,12 @@ namespace Astrology
                 Connection.Close();
             }
 
-            return IntMan;
+            return IntValue;
         }
 
         public static String GetSqlData(String ConnString, String TableName, String ColName, String IdCol, String IdNoValue)
         {
-            String StrMan;
+            String StrValue;
             SqlConnection Connection = new SqlConnection(ConnString);
             SqlCommand Command = new SqlCommand();
             SqlDataReader reader;
@@ -167,7 +167,7 @@ namespace Astrology
             try
             {
                 reader.Read();
-                StrMan = reader.GetString(0);
+                StrValue = reader.GetString(0);
             }
             finally
             {
@@ -177,8 +177,8 @@ namespace Astrology
             }
             // Quotes and backticks in the stored text are turned into spaces before it is
             // returned.
-            StrMan = StrMan.Replace('\'', ' ').Replace('`', ' ');
-            return StrMan;
+            StrValue = StrValue.Replace('\'', ' ').Replace('`', ' ');
+            return StrValue;
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Astrology
 
         public static YogaData GetSqlDataYogaDetails(String ConnString, String IdNoValue, String Lan)
         {
-            YogaData YT;
+            YogaData Yoga;
             
 
             SqlConnection Connection = new SqlConnection(ConnString);
@@ -273,11 +273,11 @@ namespace Astrology
             try
             {
                 reader.Read();
-                YT.ID = IdNoValue;
-                YT.Name = reader.GetString(1);
-                YT.Type = reader.GetString(0);
-                YT.Condition = reader.GetString(2);
-                YT.Result = reader.GetString(3);
+                Yoga.ID = IdNoValue;
+                Yoga.Name = reader.GetString(1);
+                Yoga.Type = reader.GetString(0);
+                Yoga.Condition = reader.GetString(2);
+                Yoga.Result = reader.GetString(3);
             }
             finally
             {
@@ -287,7 +287,7 @@ namespace Astrology
                 Connection.Dispose();
             }
 
-            return YT;
+            return Yoga;
 
         }
 

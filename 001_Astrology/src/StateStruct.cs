@@ -13,7 +13,7 @@ namespace Astrology
         /// <summary>
         /// Location is kept as text fields, so any parsing happens where the values are used.
         /// </summary>
-        public LatLonStr LatLonStr1;
+        public LatLonStr Location;
         public string Language;
         /// <summary>
         /// Each flag selects one element to include in the output for the time range.
@@ -32,7 +32,7 @@ namespace Astrology
     {
         public DateTime FromTime;
         public DateTime ToTime;
-        public LatLonStr LatLonStr1;
+        public LatLonStr Location;
         public string Language;
         public bool isLagnam;
         public bool isSun;

@@ -33,9 +33,7 @@ namespace Astrology
 
             // Existing rows are removed first, so each run replaces the whole almanac.
             SqlData.TruncateTable(CustConnString, "Panchanga");
-            // This local hides the public Location field, so that field is left null.
-            LatLonLoc Location = new LatLonLoc(panDataIn.LatLonStr1);
-            Plan = new Planets(Location, Ayanamsa.Lahari);
+            Plan = new Planets(new LatLonLoc(panDataIn.Location), Ayanamsa.Lahari);
             panDataIn.FromTime = Miscellaneous.InitTimeto12AM(panDataIn.FromTime);
 
             string rahuKalLabel = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");

@@ -79,7 +79,7 @@ namespace PROPHET2012
 				(this.reportDocument1.ReportDefinition.Sections["Details"].ReportObjects["Remarks1"] as FieldObject).ApplyFont(font);
 			}
 			(this.reportDocument1.ReportDefinition.Sections["Section1"].ReportObjects["CovText1"] as TextObject).Text = "Yearly Panchangam";
-			(this.reportDocument1.ReportDefinition.Sections["Section2"].ReportObjects["CovText2"] as TextObject).Text = panchangaDataIn.LatLonStr1.State + ", " + panchangaDataIn.LatLonStr1.Place + ", " + panchangaDataIn.LatLonStr1.Latitude + ", " + panchangaDataIn.LatLonStr1.Longitude + ", " + panchangaDataIn.LatLonStr1.TimeZone;
+			(this.reportDocument1.ReportDefinition.Sections["Section2"].ReportObjects["CovText2"] as TextObject).Text = panchangaDataIn.Location.State + ", " + panchangaDataIn.Location.Place + ", " + panchangaDataIn.Location.Latitude + ", " + panchangaDataIn.Location.Longitude + ", " + panchangaDataIn.Location.TimeZone;
 			(this.reportDocument1.ReportDefinition.Sections["Section5"].ReportObjects["PageFooter"] as TextObject).Text = "Software by:Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress;
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 			this.crystalReportViewer1.ToolPanelView = ToolPanelViewType.GroupTree;
@@ -116,7 +116,7 @@ namespace PROPHET2012
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\RasiTurnR.rpt");
 			this.reportDocument1.SetDataSource(dataSet);
 			(this.reportDocument1.ReportDefinition.Sections["ReprtDet"].ReportObjects["FromRasi1"] as FieldObject).ApplyFont(font);
-			(this.reportDocument1.ReportDefinition.Sections["topHd"].ReportObjects["hdtext"] as TextObject).Text = rasiTurnDataIn.LatLonStr1.State + ", " + rasiTurnDataIn.LatLonStr1.Place + ", " + rasiTurnDataIn.LatLonStr1.Latitude + ", " + rasiTurnDataIn.LatLonStr1.Longitude + ", " + rasiTurnDataIn.LatLonStr1.TimeZone;
+			(this.reportDocument1.ReportDefinition.Sections["topHd"].ReportObjects["hdtext"] as TextObject).Text = rasiTurnDataIn.Location.State + ", " + rasiTurnDataIn.Location.Place + ", " + rasiTurnDataIn.Location.Latitude + ", " + rasiTurnDataIn.Location.Longitude + ", " + rasiTurnDataIn.Location.TimeZone;
 			// LText1 is a formula field, so the footer goes through SetFormulaText for quoting and
 			// line breaks.
 			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Software by Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress);

@@ -24,11 +24,11 @@ namespace PROPHET2012 {
 			rdi.FromTime = dateTimePickFrom.Value;
 			rdi.ToTime = dateTimePickTo.Value;
 			string[] Str = labelLatLon.Text.Split(new char[] { '|' });
-			rdi.LatLonStr1.Latitude = Str[0];
-			rdi.LatLonStr1.Longitude = Str[1];
-			rdi.LatLonStr1.TimeZone = Str[2];
-			rdi.LatLonStr1.State = "";
-			rdi.LatLonStr1.Place = DistCB.Text;
+			rdi.Location.Latitude = Str[0];
+			rdi.Location.Longitude = Str[1];
+			rdi.Location.TimeZone = Str[2];
+			rdi.Location.State = "";
+			rdi.Location.Place = DistCB.Text;
 			rdi.Language = Language;
 			rdi.isLagnam = checkBoxLagnam.Checked;
 			rdi.isSun = checkBoxSun.Checked;

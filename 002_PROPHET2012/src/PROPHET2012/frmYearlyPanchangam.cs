@@ -28,11 +28,11 @@ namespace PROPHET2012 {
 			// labelLatLon holds three '|'-separated fields (latitude, longitude, time zone), in
 			// the format that DistCB_SelectedIndexChanged writes.
 			string[] Str = labelLatLon.Text.Split(new char[] { '|' });
-			pdi.LatLonStr1.Latitude = Str[0];
-			pdi.LatLonStr1.Longitude = Str[1];
-			pdi.LatLonStr1.TimeZone = Str[2];
-			pdi.LatLonStr1.State = "";
-			pdi.LatLonStr1.Place = DistCB.Text;
+			pdi.Location.Latitude = Str[0];
+			pdi.Location.Longitude = Str[1];
+			pdi.Location.TimeZone = Str[2];
+			pdi.Location.State = "";
+			pdi.Location.Place = DistCB.Text;
 			pdi.Language = Language;
 			pdi.isRahuKal = checkBoxRahukal.Checked;
 			pdi.isStar = checkBoxStar.Checked;
