@@ -26,7 +26,7 @@ namespace PROPHET2012.Tests
                 Field<DateTimePicker>(form, "StartDateTime").Value = new DateTime(2007, 3, 4, 10, 0, 0);
                 Field<NumericUpDown>(form, "numericUpDownDays").Value = 16;
                 Field<ComboBox>(form, "comboBoxEvent").SelectedItem = "Wedding";
-                typeof(FrmMuhurtham).GetMethod("button1_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                typeof(FrmMuhurtham).GetMethod("buttonGraph_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { null, EventArgs.Empty });
 
                 Chart chart = Field<Chart>(form, "chart1");

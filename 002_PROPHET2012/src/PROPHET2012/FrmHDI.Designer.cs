@@ -326,7 +326,7 @@ namespace PROPHET2012
             lbxYoga.Name = "lbxYoga";
             lbxYoga.Sorted = true;
             HoroTip.SetToolTip(lbxYoga, resources.GetString("lbxYoga.ToolTip"));
-            lbxYoga.SelectedIndexChanged += listBox1_SelectedIndexChanged;
+            lbxYoga.SelectedIndexChanged += lbxYoga_SelectedIndexChanged;
             // 
             // rbtnAll
             // 
@@ -860,7 +860,7 @@ namespace PROPHET2012
             tabControlPreview.Name = "tabControlPreview";
             tabControlPreview.SelectedIndex = 0;
             HoroTip.SetToolTip(tabControlPreview, resources.GetString("tabControlPreview.ToolTip"));
-            tabControlPreview.SelectedIndexChanged += tabControl1_SelectedIndexChanged;
+            tabControlPreview.SelectedIndexChanged += tabControlPreview_SelectedIndexChanged;
             // 
             // tabPageFace
             // 

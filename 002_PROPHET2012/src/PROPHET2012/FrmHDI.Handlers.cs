@@ -22,10 +22,10 @@ namespace PROPHET2012
             Astrology.HoroscopeInData hrs = new Astrology.HoroscopeInData();
             hrs.Name = TxbName.Text;
             hrs.Sex = RbtnMale.Checked;
-            string[] LatLonName = labelLatLon.Text.Split('|');
-            hrs.Location.Latitude = LatLonName[0];
-            hrs.Location.Longitude = LatLonName[1];
-            hrs.Location.TimeZone = LatLonName[2];
+            string[] locdata = labelLatLon.Text.Split('|');
+            hrs.Location.Latitude = locdata[0];
+            hrs.Location.Longitude = locdata[1];
+            hrs.Location.TimeZone = locdata[2];
             hrs.Location.State = "";
             hrs.Location.Place = comboBoxPlace.Text;
             hrs.BirTime = bDateTime.Value;
@@ -35,13 +35,13 @@ namespace PROPHET2012
 
         }
 
-        private void listBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void lbxYoga_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (lbxYoga.SelectedIndex != -1)
             {
-                Astrology.YogaIdName Yogauu;
-                Yogauu = (Astrology.YogaIdName)lbxYoga.SelectedItem;
-                Astrology.YogaData Yd = Astrology.SqlData.GetSqlDataYogaDetails(DataConnString, Yogauu.YogaID, Language);
+                Astrology.YogaIdName SelectedYoga;
+                SelectedYoga = (Astrology.YogaIdName)lbxYoga.SelectedItem;
+                Astrology.YogaData Yd = Astrology.SqlData.GetSqlDataYogaDetails(DataConnString, SelectedYoga.YogaID, Language);
                 tbxYoga.Text = Yd.Name + System.Environment.NewLine + Yd.Condition + System.Environment.NewLine + Yd.Result;
             }
         }
@@ -208,10 +208,10 @@ namespace PROPHET2012
             hrs.Sex = RbtnMale.Checked;
             hrs.BirTime = bDateTime.Value;
 
-            string[] LatLonName = labelLatLon.Text.Split('|');
-            hrs.Location.Latitude = LatLonName[0];
-            hrs.Location.Longitude = LatLonName[1];
-            hrs.Location.TimeZone = LatLonName[2];
+            string[] locdata = labelLatLon.Text.Split('|');
+            hrs.Location.Latitude = locdata[0];
+            hrs.Location.Longitude = locdata[1];
+            hrs.Location.TimeZone = locdata[2];
             hrs.Location.State = "";
             hrs.Location.Place = comboBoxPlace.Text;
             hrs.Language = Language;
@@ -243,10 +243,10 @@ namespace PROPHET2012
             hrs.Sex = RbtnMale.Checked;
             hrs.BirTime = bDateTime.Value;
 
-            string[] LatLonName = labelLatLon.Text.Split('|');
-            hrs.Location.Latitude = LatLonName[0];
-            hrs.Location.Longitude = LatLonName[1];
-            hrs.Location.TimeZone = LatLonName[2];
+            string[] locdata = labelLatLon.Text.Split('|');
+            hrs.Location.Latitude = locdata[0];
+            hrs.Location.Longitude = locdata[1];
+            hrs.Location.TimeZone = locdata[2];
             hrs.Location.State = "";
             hrs.Location.Place = comboBoxPlace.Text;
 
@@ -279,10 +279,10 @@ namespace PROPHET2012
             hrs.Sex = RbtnMale.Checked;
             hrs.BirTime = bDateTime.Value;
 
-            string[] LatLonName = labelLatLon.Text.Split('|');
-            hrs.Location.Latitude = LatLonName[0];
-            hrs.Location.Longitude = LatLonName[1];
-            hrs.Location.TimeZone = LatLonName[2];
+            string[] locdata = labelLatLon.Text.Split('|');
+            hrs.Location.Latitude = locdata[0];
+            hrs.Location.Longitude = locdata[1];
+            hrs.Location.TimeZone = locdata[2];
             hrs.Location.State = "";
             hrs.Location.Place = comboBoxPlace.Text;
             hrs.Language = Language;
@@ -300,10 +300,10 @@ namespace PROPHET2012
         string GetStarList(int MalMonth, int StarNo, System.DateTime bDateTime, System.DateTime dateFrom, System.DateTime dateTo, bool isMonthly)
         {
             Astrology.MalDateTime Mal, Mal1;
-            double sunM, RahuM, Ketu;
-            string BirthDates_0 = "";
-            string[] LatLonName = labelLatLon.Text.Split('|');
-            Astrology.LatLonLoc llloc = new Astrology.LatLonLoc(LatLonName[0], LatLonName[1], LatLonName[2], "", comboBoxPlace.Text);
+            double MoonM, RahuM, Ketu;
+            string BirthDates = "";
+            string[] locdata = labelLatLon.Text.Split('|');
+            Astrology.LatLonLoc llloc = new Astrology.LatLonLoc(locdata[0], locdata[1], locdata[2], "", comboBoxPlace.Text);
             Astrology.Planets P = new Astrology.Planets(llloc, Astrology.Ayanamsa.Lahari);
 
             if (isMonthly == true)
@@ -312,14 +312,14 @@ namespace PROPHET2012
                 {
                     if (dateFrom > dateTo)
                         break;
-                    sunM = P.MoonRahuKethu(dateFrom, out RahuM, out Ketu);
+                    MoonM = P.MoonRahuKethu(dateFrom, out RahuM, out Ketu);
 
-                    if ((int)((sunM * 3) / 40) == StarNo)
+                    if ((int)((MoonM * 3) / 40) == StarNo)
                     {
-                        Astrology.PanchagaString PString = Astrology.Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), sunM),
+                        Astrology.PanchagaString PString = Astrology.Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonM),
                             Language);
                         Mal = P.EngDateToMalayalam(dateFrom);
-                        BirthDates_0 = BirthDates_0 + dateFrom.ToString("yyyy MMM dd ddd") + ",  "
+                        BirthDates = BirthDates + dateFrom.ToString("yyyy MMM dd ddd") + ",  "
                               + Mal.Year + " " + Astrology.SqlData.GetSqlData(this.DataConnString, "HeadStrings",
                               "HED" + Language, "IdStr", "M" + Mal.Month) + "  " + Mal.Date + ",  " + PString.Star + ",  " + PString.Thithi +
                               ",  " + PString.NithayYoga +
@@ -347,14 +347,14 @@ namespace PROPHET2012
                         dateFrom = dateFrom.AddDays(-Mal.Date);
                         for (int i = 0; i < 65; i++)
                         {
-                            sunM = P.MoonRahuKethu(dateFrom, out RahuM, out Ketu);
+                            MoonM = P.MoonRahuKethu(dateFrom, out RahuM, out Ketu);
 
-                            if ((int)((sunM * 3) / 40) == StarNo)
+                            if ((int)((MoonM * 3) / 40) == StarNo)
                             {
-                                Astrology.PanchagaString PString = Astrology.Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), sunM),
+                                Astrology.PanchagaString PString = Astrology.Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonM),
                                     Language);
                                 Mal = P.EngDateToMalayalam(dateFrom);
-                                BirthDates_0 = BirthDates_0 + dateFrom.ToString("yyyy MMM dd ddd") + ",  "
+                                BirthDates = BirthDates + dateFrom.ToString("yyyy MMM dd ddd") + ",  "
                                       + Mal.Year + " " + Astrology.SqlData.GetSqlData(this.DataConnString, "HeadStrings",
                                       "HED" + Language, "IdStr", "M" + Mal.Month) + "  " + Mal.Date + ",  " + PString.Star + ",  " + PString.Thithi +
                                       ",  " + PString.NithayYoga +
@@ -371,20 +371,20 @@ namespace PROPHET2012
                     dateFrom = dateFrom.AddDays(16);
                 } while (true);
             }
-            return BirthDates_0;
+            return BirthDates;
 
         }
 
         private void comboBoxPlace_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            System.Data.SqlClient.SqlConnection Sda = new System.Data.SqlClient.SqlConnection();
-            Sda.ConnectionString = @"Data Source=.\SQLExpress;" + @"AttachDbFileName=" + DatabasePath + @"\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True";
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
+            con.ConnectionString = @"Data Source=.\SQLExpress;" + @"AttachDbFileName=" + DatabasePath + @"\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True";
             System.Data.SqlClient.SqlCommand Scmd = new System.Data.SqlClient.SqlCommand();
-            Scmd.Connection = Sda;
+            Scmd.Connection = con;
             Scmd.CommandText = "SELECT * FROM LatLon WHERE (PLACE = @PLC)";
 
             Scmd.Parameters.Add("@PLC", System.Data.SqlDbType.NVarChar, 255, "PLACE").Value = comboBoxPlace.Text;
-            Sda.Open();
+            con.Open();
             System.Data.SqlClient.SqlDataReader SDr = null;
 
             try
@@ -402,8 +402,8 @@ namespace PROPHET2012
             {
                 if (SDr != null) SDr.Close();
                 Scmd.Dispose();
-                Sda.Close();
-                Sda.Dispose();
+                con.Close();
+                con.Dispose();
             }
 
         }

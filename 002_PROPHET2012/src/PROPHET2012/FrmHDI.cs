@@ -56,13 +56,13 @@ namespace PROPHET2012
             // The SHAD2 string must split into at least ten '?'-separated parts. The same array
             // first supplies the column headers and is then overwritten as the buffer for each
             // row.
-            string[] IVCData = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + this.Language, "IdStr", "SHAD2").Split('?');
+            string[] Cells = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + this.Language, "IdStr", "SHAD2").Split('?');
 
             listViewShadV.Clear();
             // Ten columns, matching the ten cells filled for each row below.
             for (int i = 0; i < 10; i++)
             {
-                listViewShadV.Columns.Add(IVCData[i], 70, HorizontalAlignment.Left);
+                listViewShadV.Columns.Add(Cells[i], 70, HorizontalAlignment.Left);
             }
             for (int i = 0; i < 23; i++)
             {
@@ -70,20 +70,20 @@ namespace PROPHET2012
                 // rows out of the 23 entries.
                 if ((i != 11) && (i != 12) && (i != 13))
                 {
-                    IVCData[0] = HoroM.ThePlanet[i].LongName;
+                    Cells[0] = HoroM.ThePlanet[i].LongName;
                     // Columns built with "-" show the varga rasi number followed by the short name
                     // of that rasi's lord. Columns 1 and 8 hold a planet index and show that
                     // planet's short name only.
-                    IVCData[1] = HoroM.SVargas[i, 0] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 0])].ShortName;
-                    IVCData[2] = HoroM.ThePlanet[HoroM.SVargas[i, 1]].ShortName;
-                    IVCData[3] = HoroM.SVargas[i, 2] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 2])].ShortName;
-                    IVCData[4] = HoroM.SVargas[i, 3] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 3])].ShortName;
-                    IVCData[5] = HoroM.SVargas[i, 4] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 4])].ShortName;
-                    IVCData[6] = HoroM.SVargas[i, 5] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 5])].ShortName;
-                    IVCData[7] = HoroM.SVargas[i, 6] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 6])].ShortName;
-                    IVCData[8] = HoroM.SVargas[i, 7] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 7])].ShortName;
-                    IVCData[9] = HoroM.ThePlanet[HoroM.SVargas[i, 8]].ShortName;
-                    this.listViewShadV.Items.Add(new ListViewItem(IVCData));
+                    Cells[1] = HoroM.SVargas[i, 0] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 0])].ShortName;
+                    Cells[2] = HoroM.ThePlanet[HoroM.SVargas[i, 1]].ShortName;
+                    Cells[3] = HoroM.SVargas[i, 2] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 2])].ShortName;
+                    Cells[4] = HoroM.SVargas[i, 3] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 3])].ShortName;
+                    Cells[5] = HoroM.SVargas[i, 4] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 4])].ShortName;
+                    Cells[6] = HoroM.SVargas[i, 5] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 5])].ShortName;
+                    Cells[7] = HoroM.SVargas[i, 6] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 6])].ShortName;
+                    Cells[8] = HoroM.SVargas[i, 7] + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 7])].ShortName;
+                    Cells[9] = HoroM.ThePlanet[HoroM.SVargas[i, 8]].ShortName;
+                    this.listViewShadV.Items.Add(new ListViewItem(Cells));
                 }
             }
             listViewShadV.Visible = true;
@@ -209,7 +209,7 @@ namespace PROPHET2012
                                                     .AgeStringLong + ", " + Horoscope.NowDasaAntharDasa(HoroM.BalanceDasa, HoroM.Time, HoroM.Language);
 
             textBoxAstro.Font = Font1;
-            textBoxAstro.Text = Data.ToString();
+            textBoxAstro.Text = Data;
 
             imageListChartAstro.Images.Clear();
             listViewChartAstro.Clear();
@@ -490,10 +490,10 @@ namespace PROPHET2012
             HoroData.Language = Language;
             HoroM = new Horoscope(HoroData, CDPath, BuildPapaExceptionsFlags());
             if (CbRefresh.Checked)
-                tabControl1_SelectedIndexChanged(sender, e);
+                tabControlPreview_SelectedIndexChanged(sender, e);
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabControlPreview_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The selected preview tab is drawn from HoroM.
             TabPage Tab = tabControlPreview.SelectedTab;

@@ -146,7 +146,7 @@ namespace PROPHET2012
             // 
             resources.ApplyResources(this.marriageCompatibilityToolStripMenuItem, "marriageCompatibilityToolStripMenuItem");
             this.marriageCompatibilityToolStripMenuItem.Name = "marriageCompatibilityToolStripMenuItem";
-            this.marriageCompatibilityToolStripMenuItem.Click += new System.EventHandler(this.marriageCompatiblityToolStripMenuItem_Click);
+            this.marriageCompatibilityToolStripMenuItem.Click += new System.EventHandler(this.marriageCompatibilityToolStripMenuItem_Click);
             // 
             // toolStripMenuItemOnePageHoro
             // 
@@ -219,7 +219,7 @@ namespace PROPHET2012
             // 
             resources.ApplyResources(this.exitToolStripMenuItem, "exitToolStripMenuItem");
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.ExitToolsStripMenuItem_Click);
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.ExitToolStripMenuItem_Click);
             // 
             // editToolStripMenuItem
             // 
@@ -462,7 +462,7 @@ namespace PROPHET2012
             resources.ApplyResources(this.toolStripMenuItemRestore, "toolStripMenuItemRestore");
             this.toolStripMenuItemRestore.Image = global::PROPHET2015.Properties.Resources.Data_Database_Backup_icon;
             this.toolStripMenuItemRestore.Name = "toolStripMenuItemRestore";
-            this.toolStripMenuItemRestore.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItemRestore.Click += new System.EventHandler(this.toolStripMenuItemRestore_Click);
             // 
             // windowsMenu
             // 
@@ -487,7 +487,7 @@ namespace PROPHET2012
             resources.ApplyResources(this.tileVerticalToolStripMenuItem, "tileVerticalToolStripMenuItem");
             this.tileVerticalToolStripMenuItem.Image = global::PROPHET2015.Properties.Resources.ver;
             this.tileVerticalToolStripMenuItem.Name = "tileVerticalToolStripMenuItem";
-            this.tileVerticalToolStripMenuItem.Click += new System.EventHandler(this.TileVerticleToolStripMenuItem_Click);
+            this.tileVerticalToolStripMenuItem.Click += new System.EventHandler(this.TileVerticalToolStripMenuItem_Click);
             // 
             // tileHorizontalToolStripMenuItem
             // 
@@ -539,7 +539,7 @@ namespace PROPHET2012
             resources.ApplyResources(this.MatchToolStripButton, "MatchToolStripButton");
             this.MatchToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.MatchToolStripButton.Name = "MatchToolStripButton";
-            this.MatchToolStripButton.Click += new System.EventHandler(this.marriageCompatiblityToolStripMenuItem_Click);
+            this.MatchToolStripButton.Click += new System.EventHandler(this.marriageCompatibilityToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 

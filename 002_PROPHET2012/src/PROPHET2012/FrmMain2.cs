@@ -219,7 +219,7 @@ namespace PROPHET2012
         /// Child windows are closed first so each gets its own Close before the main form and
         /// application shut down.
         /// </summary>
-        private void ExitToolsStripMenuItem_Click(object sender, System.EventArgs e)
+        private void ExitToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             CloseAllToolStripMenuItem_Click(sender, e);
             this.Close();
@@ -249,7 +249,7 @@ namespace PROPHET2012
             LayoutMdi(MdiLayout.Cascade);
         }
 
-        private void TileVerticleToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void TileVerticalToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             LayoutMdi(MdiLayout.TileVertical);
         }
@@ -334,7 +334,7 @@ namespace PROPHET2012
             HoroscopeInData HoroscopeInputData = (HoroscopeInData)frmHDI.Tag;
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-            FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,2);
+            FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,(int)Miscellaneous.HFCommnd.OnePageHoro);
             frmChildCr.MdiParent = this;
             frmChildCr.Show();
             frmChildCr.Text = "One Page Horoscope: " + HoroscopeInputData.Name;
@@ -357,7 +357,7 @@ namespace PROPHET2012
             
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,3);
+                FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,(int)Miscellaneous.HFCommnd.Panchangam);
                 frmChildCr.MdiParent = this;
                 frmChildCr.Show();
                 frmChildCr.Text = "Panchangam: " + HoroscopeInputData.Name;
@@ -411,7 +411,7 @@ namespace PROPHET2012
                 }
         }
 
-        private void marriageCompatiblityToolStripMenuItem_Click(object sender, EventArgs e)
+        private void marriageCompatibilityToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmMatch FrmMatch1 = new FrmMatch(CDPath);
 
@@ -594,7 +594,7 @@ namespace PROPHET2012
 
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,3);
+                FormChildCr frmChildCr = new FormChildCr(HoroscopeInputData, statusStrip1,(int)Miscellaneous.HFCommnd.Panchangam);
                 frmChildCr.MdiParent = this;
                 frmChildCr.Show();
                 frmChildCr.Text = "Panchangam: " + HoroscopeInputData.Name;
@@ -649,7 +649,7 @@ namespace PROPHET2012
             FrmDatabase.Show();
             }
 
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItemRestore_Click(object sender, EventArgs e)
             {
 
             OpenFileDialog openFileDialog1 = new OpenFileDialog();

@@ -169,7 +169,7 @@ namespace PROPHET2012
             resources.ApplyResources(this.button1, "button1");
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // comboBoxEvent
             // 
@@ -195,7 +195,7 @@ namespace PROPHET2012
             resources.ApplyResources(this.buttonGraph, "buttonGraph");
             this.buttonGraph.Name = "buttonGraph";
             this.buttonGraph.UseVisualStyleBackColor = true;
-            this.buttonGraph.Click += new System.EventHandler(this.button1_Click);
+            this.buttonGraph.Click += new System.EventHandler(this.buttonGraph_Click);
             // 
             // GBoxPlace
             // 

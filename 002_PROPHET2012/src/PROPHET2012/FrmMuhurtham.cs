@@ -73,10 +73,7 @@ namespace PROPHET2012
             dateTimePickerPanchanga.Value = StartDateTime.Value;
         }
 
-        /// <summary>
-        /// Wired to buttonGraph. button1 uses button1_Click_1.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonGraph_Click(object sender, EventArgs e)
         {
             //Create Lat Lon Structure
             LatLonStr LatLonStr1 = new LatLonStr();
@@ -297,7 +294,7 @@ namespace PROPHET2012
             Language = GenOpts.ConLanguage;
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             FormDatabase dbShare = new FormDatabase("Stringth settings of Panchanga", @"Select * From Muhoortham");
             // Requires this form to sit inside a container whose own parent is the MDI form. A
