@@ -34,18 +34,18 @@ namespace PROPHET2012
 		public FormChildCr(PanchangaDataIn panchangaDataIn)
 		{
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
 			// The data folder is My Documents plus the last folder name of the start-up path. For
 			// example, a start-up path of C:\Apps\Prophet gives <Documents>\Prophet, and every
 			// .mdf is attached from there.
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
 			// User Instance attaches the .mdf file at run time under the current Windows user.
-			SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
+			SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
 			SqlCommand selectCommand = new SqlCommand("SELECT * FROM Panchanga", selectConnection)
 			{
 				CommandTimeout = 30
@@ -89,14 +89,14 @@ namespace PROPHET2012
 		public FormChildCr(RasiTurnDataIn rasiTurnDataIn)
 		{
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
 			SqlCommand selectCommand = new SqlCommand("SELECT * FROM RasiTurn", selectConnection)
 			{
 				CommandTimeout = 30
@@ -126,25 +126,25 @@ namespace PROPHET2012
 		}
 
 		/// <summary>
-		/// flag 1 gives the bureau list, 2 the place list, 3 the sign-transit list, and any other
+		/// listKind 1 gives the bureau list, 2 the place list, 3 the sign-transit list, and any other
 		/// value the panchanga list.
 		/// </summary>
-		public FormChildCr(int flag)
+		public FormChildCr(int listKind)
 		{
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			if (flag == 1)
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			if (listKind == 1)
 			{
 				// Headings come from Prophet2014SQL.mdf, while the listing rows come from
 				// Customers2010.mdf.
-				this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
-				SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
+				this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + databasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+				SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
 				SqlCommand selectCommand = new SqlCommand("SELECT * FROM MarriageBureau", selectConnection)
 				{
 					CommandTimeout = 30
@@ -179,59 +179,59 @@ namespace PROPHET2012
 				(this.reportDocument1.ReportDefinition.Sections["SecAstro"].ReportObjects["NavamsaText"] as TextObject).Text = SqlData.GetSqlData(DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "DIV4");
 				this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress);
 			}
-			else if (flag == 2)
+			else if (listKind == 2)
 			{
-				SqlConnection selectConnection2 = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True");
-				SqlCommand selectCommand2 = new SqlCommand("SELECT * FROM LATLON", selectConnection2)
+				SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\LatLon2015SQL.mdf;Integrated Security=True;User Instance=True");
+				SqlCommand selectCommand = new SqlCommand("SELECT * FROM LATLON", selectConnection)
 				{
 					CommandTimeout = 30
 				};
-				SqlDataAdapter sqlDataAdapter2 = new SqlDataAdapter();
-				sqlDataAdapter2.SelectCommand = selectCommand2;
-				selectConnection2.Open();
-				DataSet dataSet2 = new DataSet();
-				sqlDataAdapter2.Fill(dataSet2, "LATLON");
-				selectConnection2.Close();
+				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
+				sqlDataAdapter.SelectCommand = selectCommand;
+				selectConnection.Open();
+				DataSet dataSet = new DataSet();
+				sqlDataAdapter.Fill(dataSet, "LATLON");
+				selectConnection.Close();
 				this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\LatLonR.rpt");
-				this.reportDocument1.SetDataSource(dataSet2);
+				this.reportDocument1.SetDataSource(dataSet);
 			}
-			else if (flag == 3)
+			else if (listKind == 3)
 			{
-				SqlConnection selectConnection3 = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
-				SqlCommand selectCommand3 = new SqlCommand("SELECT * FROM RasiTurn", selectConnection3)
+				SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
+				SqlCommand selectCommand = new SqlCommand("SELECT * FROM RasiTurn", selectConnection)
 				{
 					CommandTimeout = 30
 				};
-				SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter();
-				sqlDataAdapter3.SelectCommand = selectCommand3;
-				selectConnection3.Open();
-				DataSet dataSet3 = new DataSet();
-				sqlDataAdapter3.Fill(dataSet3, "RasiTurn");
-				selectConnection3.Close();
+				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
+				sqlDataAdapter.SelectCommand = selectCommand;
+				selectConnection.Open();
+				DataSet dataSet = new DataSet();
+				sqlDataAdapter.Fill(dataSet, "RasiTurn");
+				selectConnection.Close();
 				this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\RasiTurnR.rpt");
-				this.reportDocument1.SetDataSource(dataSet3);
+				this.reportDocument1.SetDataSource(dataSet);
 				(this.reportDocument1.ReportDefinition.Sections["ReprtDet"].ReportObjects["FromRasi1"] as FieldObject).ApplyFont(font);
 				(this.reportDocument1.ReportDefinition.Sections["ReprtDet"].ReportObjects["ToRasi1"] as FieldObject).ApplyFont(font);
 				this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["LText1"], "Software by: Software by Contoso Soft, Main Road, Sample City. Tel. 555-0100. www.contososoft.example\r\n" + this.GenOpts.OwnAddress);
 			}
 			else
 			{
-				SqlConnection selectConnection4 = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + text + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
-				SqlCommand selectCommand4 = new SqlCommand("SELECT * FROM Panchanga", selectConnection4)
+				SqlConnection selectConnection = new SqlConnection("Data Source=.\\SQLExpress;AttachDbFileName=" + databasePath + "\\Customers2010.mdf;Integrated Security=True;User Instance=True");
+				SqlCommand selectCommand = new SqlCommand("SELECT * FROM Panchanga", selectConnection)
 				{
 					CommandTimeout = 30
 				};
-				SqlDataAdapter sqlDataAdapter4 = new SqlDataAdapter();
-				sqlDataAdapter4.SelectCommand = selectCommand4;
-				selectConnection4.Open();
-				DataSet dataSet4 = new DataSet();
-				sqlDataAdapter4.Fill(dataSet4, "Panchanga");
-				selectConnection4.Close();
+				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
+				sqlDataAdapter.SelectCommand = selectCommand;
+				selectConnection.Open();
+				DataSet dataSet = new DataSet();
+				sqlDataAdapter.Fill(dataSet, "Panchanga");
+				selectConnection.Close();
 				this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\Panchanga.rpt");
 				(this.reportDocument1.ReportDefinition.Sections["Details"].ReportObjects["MalDate1"] as FieldObject).ApplyFont(font);
 				(this.reportDocument1.ReportDefinition.Sections["Details"].ReportObjects["Panchanga1"] as FieldObject).ApplyFont(font);
 				(this.reportDocument1.ReportDefinition.Sections["Details"].ReportObjects["Remarks1"] as FieldObject).ApplyFont(font);
-				this.reportDocument1.SetDataSource(dataSet4);
+				this.reportDocument1.SetDataSource(dataSet);
 			}
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 			this.crystalReportViewer1.ToolPanelView = ToolPanelViewType.GroupTree;
@@ -241,12 +241,12 @@ namespace PROPHET2012
 		public FormChildCr(HoroscopeInData HoroInData, DateTime DasaStartTime, DateTime DasaEndTime, StatusStrip statusStrip, string path)
 		{
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + databasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
 			// CDpath is assigned only in this constructor. The match, query and one-page paths
 			// build Horoscope with it unset (null).
@@ -257,12 +257,12 @@ namespace PROPHET2012
 		public FormChildCr(MatchInData MatchData, StatusStrip statusStrip)
 		{
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + databasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
 			this.BuildMatch(MatchData, statusStrip);
 		}
@@ -270,34 +270,34 @@ namespace PROPHET2012
 		public FormChildCr(HoroscopeInData HoroInData, StatusStrip statusStrip)
 		{
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + databasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
 			this.BuildPrasnam(HoroInData, statusStrip);
 		}
 
-		public FormChildCr(HoroscopeInData HoroInData, StatusStrip statusStrip, int _result)
+		public FormChildCr(HoroscopeInData HoroInData, StatusStrip statusStrip, int mode)
 		{
 			this.InitializeComponent();
-			string[] array = System.Windows.Forms.Application.StartupPath.Split(new char[]
+			string[] saveFolder = System.Windows.Forms.Application.StartupPath.Split(new char[]
 			{
 				System.IO.Path.DirectorySeparatorChar
 			});
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + array[array.Length - 1];
-			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + text + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
+			string databasePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + saveFolder[saveFolder.Length - 1];
+			this.DataConnString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=" + databasePath + "\\Prophet2014SQL.mdf;Integrated Security=True;User Instance=True";
 			this.GenOpts = Miscellaneous.GetRegistryGenOptions();
-			// 2 builds the one-page horoscope and 3 the daily panchanga. Any other value leaves
-			// the viewer without a report.
-			if (_result == 2)
+			// OnePageHoro builds the one-page horoscope and Panchangam the daily panchanga. Any
+			// other value leaves the viewer without a report.
+			if (mode == (int)Miscellaneous.HFCommnd.OnePageHoro)
 			{
 				this.BuildOnePageHoro(HoroInData, statusStrip);
 				return;
 			}
-			if (_result == 3)
+			if (mode == (int)Miscellaneous.HFCommnd.Panchangam)
 			{
 				this.BuildPanchanga(HoroInData, statusStrip);
 			}
@@ -319,7 +319,7 @@ namespace PROPHET2012
 		/// </summary>
 		private void BuildHoroscope(HoroscopeInData HoroInData, DateTime DasaStartTime, DateTime DasaEndTime, StatusStrip statusStrip, string cdPath)
 		{
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			RasiCharStyle chartStyle = this.GenOpts.RasiCharSouth ? RasiCharStyle.South : RasiCharStyle.North;
 			bool leftJustified = this.GenOpts.ConLanguage == "ENG";
 			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\HoroOptions");
@@ -412,7 +412,7 @@ namespace PROPHET2012
 
 		private void BuildOnePageHoro(HoroscopeInData HoroInData, StatusStrip statusStrip)
 		{
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\HoroSouSmall.rpt");
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 			// The horoscope exception settings are used here, while the match uses the match
@@ -491,7 +491,7 @@ namespace PROPHET2012
 
 		private void BuildPrasnam(HoroscopeInData HoroInData, StatusStrip statusStrip)
 		{
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			this.reportDocument1.Load(System.Windows.Forms.Application.StartupPath + "\\Reports\\Prasnam.rpt");
 			this.crystalReportViewer1.ReportSource = this.reportDocument1;
 			this.HoroM = new Horoscope(HoroInData, this.CDpath, Miscellaneous.GetRegistryHoroPapaExceptions());
@@ -518,102 +518,74 @@ namespace PROPHET2012
 			{
 				if (i != 11 && i != 12 && i != 13)
 				{
-					List<string> list = sqlDataGroup;
-					int index = 1;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].LongName;
-					list = sqlDataGroup;
-					index = 2;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].StrPosStreng;
-					list = sqlDataGroup;
-					index = 3;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].RasiName;
-					list = sqlDataGroup;
-					index = 4;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].RasiDegree;
-					list = sqlDataGroup;
-					index = 5;
+					sqlDataGroup[1] += "\r\n" + this.HoroM.ThePlanet[i].LongName;
+					sqlDataGroup[2] += "\r\n" + this.HoroM.ThePlanet[i].StrPosStreng;
+					sqlDataGroup[3] += "\r\n" + this.HoroM.ThePlanet[i].RasiName;
+					sqlDataGroup[4] += "\r\n" + this.HoroM.ThePlanet[i].RasiDegree;
 					// Division cells print as "sign-lord short name". SVargas columns 1 and 8
 					// (list entries 6 and 13) are used directly as planet indices and print only a
 					// short name.
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[5] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[5],
 						"\r\n",
 						this.HoroM.SVargas[i, 0],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 0])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 6;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[this.HoroM.SVargas[i, 1]].ShortName;
-					list = sqlDataGroup;
-					index = 7;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[6] += "\r\n" + this.HoroM.ThePlanet[this.HoroM.SVargas[i, 1]].ShortName;
+					sqlDataGroup[7] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[7],
 						"\r\n",
 						this.HoroM.SVargas[i, 2],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 2])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 8;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[8] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[8],
 						"\r\n",
 						this.HoroM.SVargas[i, 3],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 3])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 9;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[9] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[9],
 						"\r\n",
 						this.HoroM.SVargas[i, 4],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 4])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 10;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[10] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[10],
 						"\r\n",
 						this.HoroM.SVargas[i, 5],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 5])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 11;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[11] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[11],
 						"\r\n",
 						this.HoroM.SVargas[i, 6],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 6])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 12;
-					list[index] = string.Concat(new object[]
+					sqlDataGroup[12] = string.Concat(new object[]
 					{
-						list[index],
+						sqlDataGroup[12],
 						"\r\n",
 						this.HoroM.SVargas[i, 7],
 						"-",
 						this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.SVargas[i, 7])].ShortName
 					});
-					list = sqlDataGroup;
-					index = 13;
-					list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[this.HoroM.SVargas[i, 8]].ShortName;
+					sqlDataGroup[13] += "\r\n" + this.HoroM.ThePlanet[this.HoroM.SVargas[i, 8]].ShortName;
 				}
 			}
-			List<string> list2 = sqlDataGroup;
-			int index2 = 2;
-			list2[index2] += "\r\n";
+			sqlDataGroup[2] += "\r\n";
 			// Columns 1–13 go to the report objects PCol1–PCol13. Column 0 holds the first heading
 			// and is not placed here.
 			for (int i = 1; i < 14; i++)
@@ -630,7 +602,7 @@ namespace PROPHET2012
 
 		private void BuildMatch(MatchInData MatchInData, StatusStrip statusStrip)
 		{
-			Font font = new Font(this.GenOpts.ConFontName, (float)this.GenOpts.ConFontSize, FontStyle.Regular);
+			Font font = new Font(this.GenOpts.ConFontName, this.GenOpts.ConFontSize, FontStyle.Regular);
 			// The female chart is built first and passed first to Match.
 			this.HoroF = new Horoscope(MatchInData.FemaleHoroscopeInput, this.CDpath, Miscellaneous.GetRegistryMatchPapaExceptions());
 			this.HoroM = new Horoscope(MatchInData.MaleHoroscopeInput, this.CDpath, Miscellaneous.GetRegistryMatchPapaExceptions());
@@ -828,9 +800,9 @@ namespace PROPHET2012
 		{
 			// RasiOrBava defaults to true when absent. True uses the Rasi-based heading and
 			// values, false the Bhava-based ones. The MatchOptions key must exist.
-			bool flag = bool.Parse(Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\MatchOptions").GetValue("RasiOrBava", true).ToString());
+			bool rasiBased = bool.Parse(Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\MatchOptions").GetValue("RasiOrBava", true).ToString());
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapHD1"] as TextObject).ApplyFont(font);
-			if (flag)
+			if (rasiBased)
 			{
 				(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapHD1"] as TextObject).Text = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "MatPapa0");
 			}
@@ -855,7 +827,7 @@ namespace PROPHET2012
 			for (int j = 0; j < 3; j++)
 			{
 				string[] array2;
-				if (flag)
+				if (rasiBased)
 				{
 					array2 = this.HoroF.PapaValuesRasi.PapaStr[j].Split(new char[]
 					{
@@ -881,7 +853,7 @@ namespace PROPHET2012
 			}
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapF14"] as TextObject).ApplyFont(font);
 			// PapaStr[3] is shown on one line, with each '?' turned into " = ".
-			if (flag)
+			if (rasiBased)
 			{
 				(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapF14"] as TextObject).Text = this.HoroF.PapaValuesRasi.PapaStr[3].Replace("?", " = ");
 			}
@@ -903,7 +875,7 @@ namespace PROPHET2012
 			for (int j = 0; j < 3; j++)
 			{
 				string[] array3;
-				if (flag)
+				if (rasiBased)
 				{
 					array3 = this.HoroM.PapaValuesRasi.PapaStr[j].Split(new char[]
 					{
@@ -928,7 +900,7 @@ namespace PROPHET2012
 				this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["PapM" + i.ToString()], array[i]);
 			}
 			(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapM14"] as TextObject).ApplyFont(font);
-			if (flag)
+			if (rasiBased)
 			{
 				(this.reportDocument1.ReportDefinition.Sections["SecPapa"].ReportObjects["PapM14"] as TextObject).Text = this.HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ");
 			}
@@ -1115,75 +1087,74 @@ namespace PROPHET2012
 		/// </summary>
 		private string SevenHalfSaturnPeriods(bool RasiBased)
 		{
-			string text2;
+			string result;
 			// The age format text is read once and reused for every line.
-			string text = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "YYMMDD");
+			string ageFormat = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "YYMMDD");
 			// The reference point stays fixed for the whole scan; only Saturn's position is
 			// recomputed.
-			double position = this.HoroM.ThePlanet[2].Position;
+			double moonPosition = this.HoroM.ThePlanet[2].Position;
 			Planets planets = new Planets(this.HoroM.Location, Ayanamsa.Lahari);
 			DateTime dateTime = this.HoroM.Time;
 			// Upper limit of the scan is 80 years from birth, stepped one day at a time (roughly
 			// 29,200 Saturn calculations).
-			DateTime dateTime2 = this.HoroM.Time.AddYears(80);
+			DateTime scanEnd = this.HoroM.Time.AddYears(80);
 			if (RasiBased)
 			{
-				text2 = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa7halfHD0") + "\r\n";
+				result = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa7halfHD0") + "\r\n";
 			}
 			else
 			{
-				text2 = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa7halfHD1") + "\r\n";
+				result = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa7halfHD1") + "\r\n";
 			}
 			do
 			{
-				double toPos = planets.Saturn(dateTime);
-				int bhavaPlace = this.GetBhavaPlace(position, toPos, RasiBased);
-				int bhavaPlace2;
+				double saturnPosition = planets.Saturn(dateTime);
+				int placeLeft = this.GetBhavaPlace(moonPosition, saturnPosition, RasiBased);
+				int placeEntered;
 				// Advances day by day until the place changes or the limit is reached. A change is
 				// reported on the first day Saturn is found in the new place.
 				while (true)
 				{
 					dateTime = dateTime.AddDays(1.0);
-					toPos = planets.Saturn(dateTime);
-					bhavaPlace2 = this.GetBhavaPlace(position, toPos, RasiBased);
-					if (bhavaPlace2 != bhavaPlace || dateTime >= dateTime2)
+					saturnPosition = planets.Saturn(dateTime);
+					placeEntered = this.GetBhavaPlace(moonPosition, saturnPosition, RasiBased);
+					if (placeEntered != placeLeft || dateTime >= scanEnd)
 					{
 						break;
 					}
 				}
 				// The limit was reached with Saturn still in its place: there is no change to report.
-				if (bhavaPlace2 == bhavaPlace)
+				if (placeEntered == placeLeft)
 				{
 					break;
 				}
-				// bhavaPlace is the place left and bhavaPlace2 the place entered. The neighbour it
-				// came from picks the text key: entering 1 from 12 uses Sa1D, while entering 1
-				// from anywhere else uses Sa1R.
-				switch (bhavaPlace2)
+				// The neighbour Saturn came from picks the heading key: entering 1 from 12 uses Sa1D,
+				// while entering 1 from anywhere else uses Sa1R.
+				switch (placeEntered)
 				{
 				case 1:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 12)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 12)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa1D") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa1D") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa1R") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa1R") + "\r\n";
 					}
 					break;
 				}
 				case 2:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 1)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 1)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa2D") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa2D") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa2R") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa2R") + "\r\n";
 					}
 					break;
 				}
@@ -1191,137 +1162,137 @@ namespace PROPHET2012
 				// tested here. Any other entry into them adds nothing.
 				case 3:
 				{
-					if (bhavaPlace == 2)
+					if (placeLeft == 2)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa3D") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa3D") + "\r\n";
 					}
-					if (bhavaPlace == 4)
+					if (placeLeft == 4)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR3") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR3") + "\r\n";
 					}
 					break;
 				}
 				case 4:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 3)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 3)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD4") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD4") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR4") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR4") + "\r\n";
 					}
 					break;
 				}
 				case 5:
 				{
-					if (bhavaPlace == 4)
+					if (placeLeft == 4)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD5") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD5") + "\r\n";
 					}
 					break;
 				}
 				case 6:
 				{
-					if (bhavaPlace == 7)
+					if (placeLeft == 7)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR6") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR6") + "\r\n";
 					}
 					break;
 				}
 				case 7:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 6)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 6)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD7") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD7") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR7") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR7") + "\r\n";
 					}
 					// Entering 7 from 8 writes two lines with the same date: the SaR7 text, then
 					// the SaR7Ash text.
-					if (bhavaPlace == 8)
+					if (placeLeft == 8)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR7Ash") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR7Ash") + "\r\n";
 					}
 					break;
 				}
 				case 8:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
 					// Entering 8 from 7 writes SaD8Ash and then SaD8 with the same date. Entering
 					// from anywhere else writes only SaR8Ash.
-					if (bhavaPlace == 7)
+					if (placeLeft == 7)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD8Ash") + "\r\n";
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD8") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD8Ash") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD8") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR8Ash") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR8Ash") + "\r\n";
 					}
 					break;
 				}
 				case 9:
 				{
-					if (bhavaPlace == 8)
+					if (placeLeft == 8)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD9Ash") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD9Ash") + "\r\n";
 					}
-					if (bhavaPlace == 10)
+					if (placeLeft == 10)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR9") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR9") + "\r\n";
 					}
 					break;
 				}
 				case 10:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 9)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 9)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD10") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD10") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR10") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaR10") + "\r\n";
 					}
 					break;
 				}
 				case 11:
 				{
-					if (bhavaPlace == 12)
+					if (placeLeft == 12)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa11R") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa11R") + "\r\n";
 					}
-					if (bhavaPlace == 10)
+					if (placeLeft == 10)
 					{
-						text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD11") + "\r\n";
+						result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "SaD11") + "\r\n";
 					}
 					break;
 				}
 				case 12:
 				{
-					text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
-					if (bhavaPlace == 11)
+					result = result + new Age(dateTime - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dateTime.ToString("dd-MM-yyyy");
+					if (placeLeft == 11)
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa12D") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa12D") + "\r\n";
 					}
 					else
 					{
-						text2 = text2 + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa12R") + "\r\n";
+						result = result + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "Sa12R") + "\r\n";
 					}
 					break;
 				}
@@ -1330,7 +1301,7 @@ namespace PROPHET2012
 				// starting place.
 				dateTime = dateTime.AddDays(1.0);
 			}
-			while (dateTime < dateTime2);
+			while (dateTime < scanEnd);
 			string key = "GenPhalF";
 			// Only the exact string "Male" selects the male texts. Any other value, including
 			// empty, uses the female table.
@@ -1338,9 +1309,9 @@ namespace PROPHET2012
 			{
 				key = "GenPhalM";
 			}
-			text2 = text2 + "\r\n" + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "SevenHalf") + "\r\n\r\n";
-			text2 = text2 + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "Ashtama") + "\r\n\r\n";
-			return text2 + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "Kandakan") + "\r\n";
+			result = result + "\r\n" + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "SevenHalf") + "\r\n\r\n";
+			result = result + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "Ashtama") + "\r\n\r\n";
+			return result + SqlData.GetSqlData(this.DataConnString, key, "Phal" + this.GenOpts.ConLanguage, "KeyID", "Kandakan") + "\r\n";
 		}
 
 		private void FillHoroscopePage8AshtaVargam(Font font)
@@ -1526,7 +1497,7 @@ namespace PROPHET2012
 			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2015\\HoroOptions");
 			// Years of the nine periods, indexed by dasa number 0–8 and walked in a cycle where 8
 			// wraps to 0. They add up to 120, and the day factors below depend on that total.
-			int[] array = new int[]
+			int[] dasaYears = new int[]
 			{
 				7,
 				20,
@@ -1538,37 +1509,37 @@ namespace PROPHET2012
 				19,
 				17
 			};
-			List<string> sqlDataGroup = SqlData.GetSqlDataGroup(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "DP", 0, 8);
-			List<string> sqlDataGroup2 = SqlData.GetSqlDataGroup(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "DA", 0, 3);
-			string text = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "YYMMDD");
-			int num = 1;
+			List<string> dasaNames = SqlData.GetSqlDataGroup(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "DP", 0, 8);
+			List<string> dasaLabels = SqlData.GetSqlDataGroup(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "DA", 0, 3);
+			string ageFormat = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "YYMMDD");
+			int lineCount = 1;
 			// All four switches default to false when the value is absent. The HoroOptions key
 			// itself must exist, because OpenSubKey returns null for a missing key.
-			bool flag = bool.Parse(registryKey.GetValue("AntharDasa", false).ToString());
-			bool flag2 = bool.Parse(registryKey.GetValue("PratyantarDasa", false).ToString());
-			bool flag3 = bool.Parse(registryKey.GetValue("PredictionsMahaDasa", false).ToString());
-			bool flag4 = bool.Parse(registryKey.GetValue("PredictionsAntharDasa", false).ToString());
+			bool showAntharDasa = bool.Parse(registryKey.GetValue("AntharDasa", false).ToString());
+			bool showPratyantarDasa = bool.Parse(registryKey.GetValue("PratyantarDasa", false).ToString());
+			bool showMahaDasaPredictions = bool.Parse(registryKey.GetValue("PredictionsMahaDasa", false).ToString());
+			bool showAntharDasaPredictions = bool.Parse(registryKey.GetValue("PredictionsAntharDasa", false).ToString());
 			(this.reportDocument1.ReportDefinition.Sections["SecDasa"].ReportObjects["DasaHed"] as TextObject).ApplyFont(font);
-			(this.reportDocument1.ReportDefinition.Sections["SecDasa"].ReportObjects["DasaHed"] as TextObject).Text = sqlDataGroup2[0].ToString();
+			(this.reportDocument1.ReportDefinition.Sections["SecDasa"].ReportObjects["DasaHed"] as TextObject).Text = dasaLabels[0].ToString();
 			// dasaNo is the period running at birth. BalanceDasa.TotalDays is what remains of it,
-			// so dateTime starts as the end of that period.
+			// so mahaEnd starts as the end of that period.
 			int dasaNo = this.HoroM.BalanceDasa.DasaNo;
-			DateTime dateTime2;
-			DateTime dateTime = dateTime2 = this.HoroM.Time.AddDays((double)this.HoroM.BalanceDasa.TotalDays);
+			DateTime antarStart;
+			DateTime mahaEnd = antarStart = this.HoroM.Time.AddDays((double)this.HoroM.BalanceDasa.TotalDays);
 			// Going back the full length of the running period gives its nominal start, which lies
 			// before birth. Antar periods are counted from this point so that those already over
 			// at birth can be skipped.
-			DateTime dateTime3 = dateTime.AddYears(array[dasaNo] * -1);
-			string text2 = new Age(dateTime - this.HoroM.Time, text).AgeStringLong + " ," + sqlDataGroup2[1] + ":" + sqlDataGroup[dasaNo] + ", " + this.HoroM.Time.ToString("dd-MM-yyyy") + " to " + dateTime.ToString("dd-MM-yyyy") + "\r\n";
+			DateTime mahaStart = mahaEnd.AddYears(dasaYears[dasaNo] * -1);
+			string result = new Age(mahaEnd - this.HoroM.Time, ageFormat).AgeStringLong + " ," + dasaLabels[1] + ":" + dasaNames[dasaNo] + ", " + this.HoroM.Time.ToString("dd-MM-yyyy") + " to " + mahaEnd.ToString("dd-MM-yyyy") + "\r\n";
 			// A maha prediction takes the place of the separator line. The separator is written
 			// only when antar lines follow and no prediction is shown.
-			if (flag3)
+			if (showMahaDasaPredictions)
 			{
-				text2 += this.ReadDasaPrediction(dasaNo.ToString() + "__0", dateTime);
+				result += this.ReadDasaPrediction(dasaNo.ToString() + "__0", mahaEnd);
 			}
-			else if (flag)
+			else if (showAntharDasa)
 			{
-				text2 += "--------------------------------------\r\n";
+				result += "--------------------------------------\r\n";
 			}
 			// At most nine passes, one full cycle of the nine lords. Each pass writes the antar
 			// lines of the current maha period and then steps to the next one.
@@ -1577,161 +1548,161 @@ namespace PROPHET2012
 				// Lets the message loop run during a long build, so the form can receive input
 				// while this loop is working.
 				System.Windows.Forms.Application.DoEvents();
-				if (flag)
+				if (showAntharDasa)
 				{
-					double num2 = 0.0;
-					DateTime dateTime4 = dateTime.AddYears(array[dasaNo] * -1);
-					DateTime dateTime5 = dateTime;
-					int num3 = dasaNo;
+					double antarDays = 0.0;
+					DateTime antarEnd = mahaEnd.AddYears(dasaYears[dasaNo] * -1);
+					DateTime pratyantarStart = mahaEnd;
+					int antarLord = dasaNo;
 					// Antar periods follow the same cyclic order as the maha periods, starting
 					// with the maha lord itself.
 					for (int j = 0; j < 9; j++)
 					{
-						dateTime2 = dateTime4;
+						antarStart = antarEnd;
 						// Antar length in days is maha years × antar years × 3.04375, where
 						// 3.04375 = 365.25 / 120. Example: 20 × 6 × 3.04375 = 365.25 days. Across
 						// all nine antar lords the sum is Y × 120 × 3.04375 = Y × 365.25 days for
 						// a Y-year maha period.
-						num2 += (double)(array[dasaNo] * array[num3]) * 3.04375;
-						dateTime4 = dateTime3.AddDays(num2);
+						antarDays += (double)(dasaYears[dasaNo] * dasaYears[antarLord]) * 3.04375;
+						antarEnd = mahaStart.AddDays(antarDays);
 						// Antar periods that end before birth are not printed, but they still
 						// advance the antar lord. The first printed line is therefore the antar
 						// running at birth.
-						if (dateTime4 < this.HoroM.Time)
+						if (antarEnd < this.HoroM.Time)
 						{
-							num3++;
-							if (num3 > 8)
+							antarLord++;
+							if (antarLord > 8)
 							{
-								num3 = 0;
+								antarLord = 0;
 							}
 						}
 						else
 						{
-							text2 = text2 + new Age(dateTime4 - this.HoroM.Time, text).AgeStringLong + ", " + sqlDataGroup2[1] + ":" + sqlDataGroup[dasaNo] + " - " + sqlDataGroup2[2] + ":" + sqlDataGroup[num3] + ", ";
+							result = result + new Age(antarEnd - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dasaLabels[1] + ":" + dasaNames[dasaNo] + " - " + dasaLabels[2] + ":" + dasaNames[antarLord] + ", ";
 							// The antar in progress at birth is shown starting on the birth date
 							// rather than on its nominal start.
-							if (dateTime2 < this.HoroM.Time)
+							if (antarStart < this.HoroM.Time)
 							{
-								text2 = text2 + this.HoroM.Time.ToString("dd-MM-yyyy") + " to ";
+								result = result + this.HoroM.Time.ToString("dd-MM-yyyy") + " to ";
 							}
 							else
 							{
-								text2 = text2 + dateTime2.ToString("dd-MM-yyyy") + " to ";
+								result = result + antarStart.ToString("dd-MM-yyyy") + " to ";
 							}
 							// The last antar is printed as ending at the maha end computed with
 							// AddYears, which can differ by a fraction of a day from the summed
 							// 365.25-day span.
 							if (j == 8)
 							{
-								text2 = text2 + dateTime.ToString("dd-MM-yyyy") + "\r\n";
+								result = result + mahaEnd.ToString("dd-MM-yyyy") + "\r\n";
 							}
 							else
 							{
-								text2 = text2 + dateTime4.ToString("dd-MM-yyyy") + "\r\n";
+								result = result + antarEnd.ToString("dd-MM-yyyy") + "\r\n";
 							}
-							if (flag4)
+							if (showAntharDasaPredictions)
 							{
-								text2 = text2 + this.ReadDasaPrediction(dasaNo.ToString() + "_" + num3.ToString(), dateTime4) + "\r\n";
+								result = result + this.ReadDasaPrediction(dasaNo.ToString() + "_" + antarLord.ToString(), antarEnd) + "\r\n";
 							}
-							else if (flag2)
+							else if (showPratyantarDasa)
 							{
-								text2 += "--------------------------------------------------------------------------\r\n";
+								result += "--------------------------------------------------------------------------\r\n";
 							}
-							num++;
-							if (flag2)
+							lineCount++;
+							if (showPratyantarDasa)
 							{
-								double num4 = 0.0;
+								double pratyantarDays = 0.0;
 								// Steps back one antar length from the antar end to get its start.
-								// Pratyantar offsets are then added to dateTime2, which holds the
+								// Pratyantar offsets are then added to antarStart, which holds the
 								// same start.
-								DateTime dateTime6 = dateTime4.AddDays((double)(array[dasaNo] * array[num3]) * 3.04375 * -1.0);
-								int k = num3;
+								DateTime pratyantarEnd = antarEnd.AddDays((double)(dasaYears[dasaNo] * dasaYears[antarLord]) * 3.04375 * -1.0);
+								int pratyantarLord = antarLord;
 								for (int l = 0; l < 9; l++)
 								{
-									dateTime5 = dateTime6;
+									pratyantarStart = pratyantarEnd;
 									// Pratyantar length in days is the product of the three years
 									// divided by 40. Example: 20 × 6 × 10 / 40 = 30 days. The nine
 									// slices add up to 3 × a × b days, a little under the a × b ×
 									// 3.04375-day antar, so the last slice (l == 8) is printed as
 									// ending at the antar end.
-									num4 += (double)(array[dasaNo] * array[num3] * array[k]) / 40.0;
-									dateTime6 = dateTime2.AddDays(num4);
+									pratyantarDays += (double)(dasaYears[dasaNo] * dasaYears[antarLord] * dasaYears[pratyantarLord]) / 40.0;
+									pratyantarEnd = antarStart.AddDays(pratyantarDays);
 									// Slices ending before birth are skipped the same way as antar
-									// periods, each one advancing the third lord k.
-									if (dateTime6 < this.HoroM.Time)
+									// periods, each one advancing the third lord pratyantarLord.
+									if (pratyantarEnd < this.HoroM.Time)
 									{
-										k++;
-										if (k > 8)
+										pratyantarLord++;
+										if (pratyantarLord > 8)
 										{
-											k = 0;
+											pratyantarLord = 0;
 										}
 									}
 									else
 									{
-										text2 = text2 + new Age(dateTime6 - this.HoroM.Time, text).AgeStringLong + ", " + sqlDataGroup2[1] + ":" + sqlDataGroup[dasaNo] + " - " + sqlDataGroup2[2] + ":" + sqlDataGroup[num3] + " - " + sqlDataGroup2[3] + ":" + sqlDataGroup[k] + ", ";
-										if (dateTime5 < this.HoroM.Time)
+										result = result + new Age(pratyantarEnd - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dasaLabels[1] + ":" + dasaNames[dasaNo] + " - " + dasaLabels[2] + ":" + dasaNames[antarLord] + " - " + dasaLabels[3] + ":" + dasaNames[pratyantarLord] + ", ";
+										if (pratyantarStart < this.HoroM.Time)
 										{
-											text2 = text2 + this.HoroM.Time.ToString("dd-MM-yyyy") + " to ";
+											result = result + this.HoroM.Time.ToString("dd-MM-yyyy") + " to ";
 										}
 										else
 										{
-											text2 = text2 + dateTime5.ToString("dd-MM-yyyy") + " to ";
+											result = result + pratyantarStart.ToString("dd-MM-yyyy") + " to ";
 										}
 										if (l == 8)
 										{
-											text2 = text2 + dateTime4.ToString("dd-MM-yyyy") + "\r\n";
+											result = result + antarEnd.ToString("dd-MM-yyyy") + "\r\n";
 										}
 										else
 										{
-											text2 = text2 + dateTime6.ToString("dd-MM-yyyy") + "\r\n";
+											result = result + pratyantarEnd.ToString("dd-MM-yyyy") + "\r\n";
 										}
-										num++;
-										k++;
-										if (k > 8)
+										lineCount++;
+										pratyantarLord++;
+										if (pratyantarLord > 8)
 										{
-											k = 0;
+											pratyantarLord = 0;
 										}
 									}
 								}
 							}
-							num3++;
-							if (num3 > 8)
+							antarLord++;
+							if (antarLord > 8)
 							{
-								num3 = 0;
+								antarLord = 0;
 							}
 						}
 					}
 				}
-				// Moves to the next maha period: dateTime3 becomes its start and dateTime its end.
+				// Moves to the next maha period: mahaStart becomes its start and mahaEnd its end.
 				dasaNo++;
 				if (dasaNo > 8)
 				{
 					dasaNo = 0;
 				}
-				dateTime3 = dateTime;
-				dateTime = dateTime.AddYears(array[dasaNo]);
+				mahaStart = mahaEnd;
+				mahaEnd = mahaEnd.AddYears(dasaYears[dasaNo]);
 				// The window check only decides whether the heading line of the new maha period is
 				// written. Its antar lines are written at the top of the next pass either way.
-				if (DasaStartTime > dateTime3)
+				if (DasaStartTime > mahaStart)
 				{
 					continue;
 				}
 				// The first maha period that ends after DasaEndTime stops the whole listing,
 				// including its antar lines.
-				if (dateTime > DasaEndTime)
+				if (mahaEnd > DasaEndTime)
 				{
 					break;
 				}
-				text2 = text2 + new Age(dateTime - this.HoroM.Time, text).AgeStringLong + ", " + sqlDataGroup2[1] + ":" + sqlDataGroup[dasaNo] + ", " + dateTime3.ToString("dd-MM-yyyy") + " to " + dateTime.ToString("dd-MM-yyyy") + "\r\n";
-				if (flag3)
+				result = result + new Age(mahaEnd - this.HoroM.Time, ageFormat).AgeStringLong + ", " + dasaLabels[1] + ":" + dasaNames[dasaNo] + ", " + mahaStart.ToString("dd-MM-yyyy") + " to " + mahaEnd.ToString("dd-MM-yyyy") + "\r\n";
+				if (showMahaDasaPredictions)
 				{
-					text2 = text2 + this.ReadDasaPrediction(dasaNo.ToString() + "__0", dateTime) + "\r\n";
+					result = result + this.ReadDasaPrediction(dasaNo.ToString() + "__0", mahaEnd) + "\r\n";
 				}
-				else if (flag)
+				else if (showAntharDasa)
 				{
-					text2 += "--------------------------------------\r\n";
+					result += "--------------------------------------\r\n";
 				}
-				num++;
+				lineCount++;
 			}
 			if (LeftJustified)
 			{
@@ -1742,7 +1713,7 @@ namespace PROPHET2012
 				(this.reportDocument1.ReportDefinition.Sections["SecDasa"].ReportObjects["DasaPred"] as FieldObject).ObjectFormat.HorizontalAlignment = Alignment.Justified;
 			}
 			(this.reportDocument1.ReportDefinition.Sections["SecDasa"].ReportObjects["DasaPred"] as FieldObject).ApplyFont(font);
-			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["DasaPred"], text2);
+			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["DasaPred"], result);
 		}
 
 		private string ReadDasaPrediction(string PlntNoStr, DateTime EndDt)
@@ -1828,28 +1799,28 @@ namespace PROPHET2012
 			(this.reportDocument1.ReportDefinition.Sections["PredGen"].ReportObjects["GenHed"] as TextObject).ApplyFont(font);
 			(this.reportDocument1.ReportDefinition.Sections["PredGen"].ReportObjects["GenHed"] as TextObject).Text = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI0");
 			string text = SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI1") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(1, 0)) + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(1, 2)) + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(1, 3)) + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(1, 4)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(1, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(1, 2)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(1, 3)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(1, 4)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI2") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(4, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(4, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI3") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(2, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(2, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI4") + "\r\n";
 			// The planet-0 paragraph takes its place straight from the division-0 sign instead of
-			// using GetFielValueString.
+			// using GetFieldValueString.
 			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", "0_0_" + this.HoroM.SVargas[0, 0].ToString()) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI5") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(7, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(7, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI6") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(3, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(3, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI7") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(12, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(12, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI8") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(6, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(6, 0)) + "\r\n";
 			text = text + "\r\n" + SqlData.GetSqlData(this.DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PRDI9") + "\r\n";
-			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFielValueString(5, 0)) + "\r\n";
+			text = text + SqlData.GetSqlData(this.DataConnString, tableString, "Detl" + this.GenOpts.ConLanguage, "Pl_Di_Bh", this.GetFieldValueString(5, 0)) + "\r\n";
 			if (LeftJustified)
 			{
 				(this.reportDocument1.ReportDefinition.Sections["PredGen"].ReportObjects["GenPred"] as FieldObject).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -1862,7 +1833,7 @@ namespace PROPHET2012
 			this.SetFormulaText(this.reportDocument1.DataDefinition.FormulaFields["GenPred"], text);
 		}
 
-		private string GetFielValueString(int PlanetNo, int Division)
+		private string GetFieldValueString(int PlanetNo, int Division)
 		{
 			// Counts the planet's place from planet 0 in the same division, wrapping once.
 			// Example: planet in 3 and planet 0 in 10 give 3 − 10 + 1 = −6 → 6, producing key
@@ -1907,35 +1878,23 @@ namespace PROPHET2012
 			string[] array = this.HoroM.BuildPlanetsBhavaRasiString(9);
 			for (int i = 0; i < 12; i++)
 			{
-				List<string> list = sqlDataGroup;
-				int index = 1;
-				list[index] = list[index] + "\r\n" + (i + 1).ToString();
-				list = sqlDataGroup;
-				index = 2;
+				sqlDataGroup[1] += "\r\n" + (i + 1).ToString();
 				// Three degree values per house, from columns 0–2 of Bhava.
-				list[index] = list[index] + "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 0], false);
-				list = sqlDataGroup;
-				index = 3;
-				list[index] = list[index] + "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 1], false);
-				list = sqlDataGroup;
-				index = 4;
-				list[index] = list[index] + "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 2], false);
+				sqlDataGroup[2] += "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 0], false);
+				sqlDataGroup[3] += "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 1], false);
+				sqlDataGroup[4] += "\r\n" + Planets.DegreeToString(this.HoroM.Bhava[i, 2], false);
 				// Each house string has at least two '?'-separated cells. An empty second cell
 				// prints "-".
 				string[] array2 = array[i].Split(new char[]
 				{
 					'?'
 				});
-				list = sqlDataGroup;
-				index = 5;
-				list[index] = list[index] + "\r\n" + array2[0];
+				sqlDataGroup[5] += "\r\n" + array2[0];
 				if (array2[1] == string.Empty)
 				{
 					array2[1] = "-";
 				}
-				list = sqlDataGroup;
-				index = 6;
-				list[index] = list[index] + "\r\n" + array2[1];
+				sqlDataGroup[6] += "\r\n" + array2[1];
 			}
 			for (int i = 1; i < 7; i++)
 			{
@@ -1959,8 +1918,6 @@ namespace PROPHET2012
 				", ",
 				sqlDataGroup[10]
 			});
-			List<string> list;
-			int index;
 			// Headings are rearranged before rows are added. Column 2 becomes "3;2", column 3
 			// takes 11, column 6 takes the old 5, and column 5 takes 12 followed by a line break.
 			sqlDataGroup[2] = sqlDataGroup[3] + ";" + sqlDataGroup[2];
@@ -1969,26 +1926,14 @@ namespace PROPHET2012
 			sqlDataGroup[5] = sqlDataGroup[12] + "\r\n";
 			for (int i = 0; i < 14; i++)
 			{
-				list = sqlDataGroup;
-				index = 1;
-				list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].LongName;
-				list = sqlDataGroup;
-				index = 2;
-				list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].RasiName + ";" + this.HoroM.ThePlanet[i].RasiDegree;
-				list = sqlDataGroup;
-				index = 3;
-				list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].StrPosStreng;
-				list = sqlDataGroup;
-				index = 4;
-				list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.ThePlanet[i].RasiNumber)].ShortName;
-				list = sqlDataGroup;
-				index = 5;
+				sqlDataGroup[1] += "\r\n" + this.HoroM.ThePlanet[i].LongName;
+				sqlDataGroup[2] += "\r\n" + this.HoroM.ThePlanet[i].RasiName + ";" + this.HoroM.ThePlanet[i].RasiDegree;
+				sqlDataGroup[3] += "\r\n" + this.HoroM.ThePlanet[i].StrPosStreng;
+				sqlDataGroup[4] += "\r\n" + this.HoroM.ThePlanet[Planets.GetKingPlanetofRasi(this.HoroM.ThePlanet[i].RasiNumber)].ShortName;
 				// Column 5 appends its value before the line break, unlike the other columns.
 				// Because its heading already ends with a break, the lines stay aligned.
-				list[index] = list[index] + this.HoroM.ThePlanet[i].StrDhristi + "\r\n";
-				list = sqlDataGroup;
-				index = 6;
-				list[index] = list[index] + "\r\n" + this.HoroM.ThePlanet[i].RasiStar;
+				sqlDataGroup[5] += this.HoroM.ThePlanet[i].StrDhristi + "\r\n";
+				sqlDataGroup[6] += "\r\n" + this.HoroM.ThePlanet[i].RasiStar;
 			}
 			for (int i = 1; i < 7; i++)
 			{
@@ -2124,30 +2069,30 @@ namespace PROPHET2012
 		}
 
 		/// <summary>
-		/// Lists dates between dateFrom and dateTo on which the value from MoonRahuKethu falls in
-		/// the same one of 27 segments as at bDateTime. In monthly mode every hit is listed.
-		/// Otherwise only hits inside the Malayalam month of bDateTime are listed.
+		/// Lists dates between dateFrom and dateTo on which the Moon falls in
+		/// the same one of 27 segments as at birthTime. In monthly mode every hit is listed.
+		/// Otherwise only hits inside the Malayalam month of birthTime are listed.
 		/// </summary>
-		private string GetStarList(LatLonStr latlonStr, DateTime bDateTime, DateTime dateFrom, DateTime dateTo, bool isMonthly)
+		private string GetStarList(LatLonStr latlonStr, DateTime birthTime, DateTime dateFrom, DateTime dateTo, bool isMonthly)
 		{
 			LatLonLoc latlonLoc = new LatLonLoc(latlonStr);
 			Planets planets = new Planets(latlonLoc, Ayanamsa.Lahari);
-			int month = planets.EngDateToMalayalam(bDateTime).Month;
+			int birthMonth = planets.EngDateToMalayalam(birthTime).Month;
 			string text = "";
-			double moonPosition;
-			double sunPosition;
-			double num = planets.MoonRahuKethu(bDateTime, out moonPosition, out sunPosition);
+			double rahuPosition;
+			double kethuPosition;
+			double moonPosition = planets.MoonRahuKethu(birthTime, out rahuPosition, out kethuPosition);
 			// Scales a 0–360° value into 27 equal segments of 40/3° each. Example: 100 × 3 / 40 =
 			// 7.5, which gives segment 7.
-			int num2 = (int)(num * 3.0 / 40.0);
+			int birthStar = (int)(moonPosition * 3.0 / 40.0);
 			if (isMonthly)
 			{
 				while (dateFrom <= dateTo)
 				{
-					num = planets.MoonRahuKethu(dateFrom, out moonPosition, out sunPosition);
-					if ((int)(num * 3.0 / 40.0) == num2)
+					moonPosition = planets.MoonRahuKethu(dateFrom, out rahuPosition, out kethuPosition);
+					if ((int)(moonPosition * 3.0 / 40.0) == birthStar)
 					{
-						PanchagaString panchagaString = Horoscope.PanchangaStr(planets.Panchanga(planets.Sun(dateFrom), num), this.GenOpts.ConLanguage);
+						PanchagaString panchagaString = Horoscope.PanchangaStr(planets.Panchanga(planets.Sun(dateFrom), moonPosition), this.GenOpts.ConLanguage);
 						MalDateTime malDateTime = planets.EngDateToMalayalam(dateFrom);
 						text = string.Concat(new object[]
 						{
@@ -2186,17 +2131,17 @@ namespace PROPHET2012
 				while (dateFrom <= dateTo)
 				{
 					MalDateTime malDateTime = planets.EngDateToMalayalam(dateFrom);
-					if (malDateTime.Month == month)
+					if (malDateTime.Month == birthMonth)
 					{
 						// Steps back by the day-of-month number before scanning the month.
 						dateFrom = dateFrom.AddDays((double)(malDateTime.Date * -1));
 						// At most 65 half-day steps, about 32.5 days, for each matching month.
 						for (int i = 0; i < 65; i++)
 						{
-							num = planets.MoonRahuKethu(dateFrom, out moonPosition, out sunPosition);
-							if ((int)(num * 3.0 / 40.0) == num2)
+							moonPosition = planets.MoonRahuKethu(dateFrom, out rahuPosition, out kethuPosition);
+							if ((int)(moonPosition * 3.0 / 40.0) == birthStar)
 							{
-								PanchagaString panchagaString2 = Horoscope.PanchangaStr(planets.Panchanga(planets.Sun(dateFrom), num), this.GenOpts.ConLanguage);
+								PanchagaString panchagaString2 = Horoscope.PanchangaStr(planets.Panchanga(planets.Sun(dateFrom), moonPosition), this.GenOpts.ConLanguage);
 								malDateTime = planets.EngDateToMalayalam(dateFrom);
 								text = string.Concat(new object[]
 								{
