@@ -70,8 +70,7 @@ namespace PROPHET2015.Reports
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// A null key adds nothing of the request to the default cache key.
-			string key=null;
-			return key;
+			return null;
 		}
 	}
 }

@@ -68,8 +68,7 @@ namespace PROPHET2015.Reports
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Null leaves the default cache key unchanged.
-			string key=null;
-			return key;
+			return null;
 		}
 	}
 }

@@ -206,8 +206,7 @@ namespace PROPHET2015.Reports
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Null means no request-specific cache key.
-			string key=null;
-			return key;
+			return null;
 		}
 	}
 }

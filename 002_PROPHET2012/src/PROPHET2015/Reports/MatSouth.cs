@@ -202,8 +202,7 @@ namespace PROPHET2015.Reports
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Null adds no request-specific part to the cache key.
-			string key=null;
-			return key;
+			return null;
 		}
 	}
 }

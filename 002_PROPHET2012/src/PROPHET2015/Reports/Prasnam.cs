@@ -173,8 +173,7 @@ namespace PROPHET2015.Reports
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Null means no per-request cache key.
-			string key=null;
-			return key;
+			return null;
 		}
 	}
 }
