@@ -31,10 +31,10 @@ namespace PROPHET2012.Tests
                 }
         }
 
-        // The text that the view FormChildCr(flag) shows.
-        static string View(int flag)
+        // The text that the view FormChildCr(listKind) shows.
+        static string View(int listKind)
         {
-            using (FormChildCr view = new FormChildCr(flag))
+            using (FormChildCr view = new FormChildCr(listKind))
             {
                 view.Show();
                 return view.Controls["crystalReportViewer1"].Controls[0].Text;
